@@ -1,0 +1,1093 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+using CodeTemplates;
+
+namespace Dalvalor
+{
+	public partial class frmFirstEditor : System.Windows.Forms.Form
+	{
+        [DllImport("user32", EntryPoint = "EnumWindows")]
+        private static extern int EnumWindows(frmFirstEditor.EnumWindowsCallback lpEnumFunc, int lParam);
+        [DllImport("user32", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
+        private static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder lpString, int nMaxCount);
+        [DllImport("user32", EntryPoint = "IsWindowVisible")]
+        private static extern int IsWindowVisible(IntPtr hWnd);
+        [DllImport("User32.dll", EntryPoint = "SetForegroundWindow")]
+        private static extern int SetForegroundWindow(IntPtr hWnd);
+        [DllImport("User32.Dll", EntryPoint = "ShowWindow")]
+        private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
+        [DllImport("user32.dll", EntryPoint = "SetWindowPos")]
+        private static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
+
+        /// <summary>
+        /// Switches the editor to SQL Server highlighting, then loads its colours and font styles
+        /// from the TColor and TStyle sections. A colour entry that is present but not an integer
+        /// makes int.Parse throw. The default "-1" is 0xFFFFFFFF, which gives opaque white.
+        /// </summary>
+        private void OpenTypefrmSQLOption(object sender, EventArgs e)
+        {
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQLServer;
+
+            //色
+            string cColor = "";
+            cColor = ReadConfig("TColor", "-1", "Comment");
+            // Multi-line and single-line comments share the single "Comment" entry, so they always
+            // get the same colour.
+            js.SQLServerMultiCommentColor = Color.FromArgb(int.Parse(cColor));
+            js.SQLServerSingleCommentColor = Color.FromArgb(int.Parse(cColor));
+            cColor = ReadConfig("TColor", "-1", "Keyword1");
+            js.SQLServerKeyWord1Color = Color.FromArgb(int.Parse(cColor));
+            cColor = ReadConfig("TColor", "-1", "Keyword2");
+            js.SQLServerKeyWord2Color = Color.FromArgb(int.Parse(cColor));
+            cColor = ReadConfig("TColor", "-1", "Keyword3");
+            js.SQLServerFuncKeyWordColor = Color.FromArgb(int.Parse(cColor));
+            cColor = ReadConfig("TColor", "-1", "QuotedStr");
+            js.SQLServerSingleQuoteColor = Color.FromArgb(int.Parse(cColor));
+
+            //文字スタイル
+            string cStyle = "";
+            // A style entry is a comma-separated list such as "Bold, Italic". Each token is
+            // trimmed and ORed in, and unknown tokens are ignored, so "Bold, Italic" gives Bold |
+            // Italic.
+            cStyle = ReadConfig("TStyle", "Regular", "Keyword1");
+            // The style is reset to Regular before the flags are ORed in, so calling this again
+            // does not keep flags from an earlier run.
+            js.SQLServerKeyWordStyle = FontStyle.Regular;
+            if (cStyle != "Regular")
+            {
+                string[] s = cStyle.Split(',');
+                foreach (string s1 in s)
+                {
+                    if (s1.Trim() == "Bold")
+                    {
+                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Bold;
+                    }
+                    else if (s1.Trim() == "Italic")
+                    {
+                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Italic;
+                    }
+                    else if (s1.Trim() == "Underline")
+                    {
+                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Underline;
+                    }
+                }
+            }
+            cStyle = ReadConfig("TStyle", "Regular", "Keyword2");
+            // Same parsing as Keyword1, applied to the second keyword group.
+            js.SQLServerKeyWordStyle2 = FontStyle.Regular;
+            if (cStyle != "Regular")
+            {
+                string[] s = cStyle.Split(',');
+                foreach (string s1 in s)
+                {
+                    if (s1.Trim() == "Bold")
+                    {
+                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Bold;
+                    }
+                    else if (s1.Trim() == "Italic")
+                    {
+                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Italic;
+                    }
+                    else if (s1.Trim() == "Underline")
+                    {
+                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Underline;
+                    }
+                }
+            }
+            cStyle = ReadConfig("TStyle", "Regular", "Keyword3");
+            // Same parsing again; the Keyword3 entry drives the function-word style.
+            js.SQLServerFuncWordStyle = FontStyle.Regular;
+            if (cStyle != "Regular")
+            {
+                string[] s = cStyle.Split(',');
+                foreach (string s1 in s)
+                {
+                    if (s1.Trim() == "Bold")
+                    {
+                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Bold;
+                    }
+                    else if (s1.Trim() == "Italic")
+                    {
+                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Italic;
+                    }
+                    else if (s1.Trim() == "Underline")
+                    {
+                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Underline;
+                    }
+                }
+            }
+        }
+
+        private void miNoneSyntax_Click(object sender, EventArgs e)
+        {
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.None;
+        }
+
+        private void miOption_Click(object sender, EventArgs e)
+        {
+            Form frmOption = new frmOption(this);
+            frmOption.ShowInTaskbar = false;
+            frmOption.Owner = this;
+            frmOption.ShowDialog();
+            return;
+        }
+
+        private void miOption2_Click(object sender, EventArgs e)
+        {
+            miOption_Click(null, null);
+        }
+
+        private void miEdit_Popup(object sender, EventArgs e)
+        {
+            bool bok = true;
+            gv.Enabled = js.TextSelected;
+            gw.Enabled = js.TextSelected;
+            // Paste is enabled only while the clipboard holds data that can be read as a string.
+            gx.Enabled = (Clipboard.GetDataObject().GetDataPresent(typeof(string)) == bok);
+            dp.Enabled = js.TextSelected;
+        }
+
+        private void ShowProgress(Object obj)
+        {
+            this.he.Visible = true;
+        }
+        private void HideProgress(Object obj)
+        {
+            this.he.Visible = false;
+        }
+        private void ShowProgressMeth(Object obj)
+        {
+            this.he.Visible = true;
+        }
+        private void HideProgressMeth(Object obj)
+        {
+            this.he.Visible = false;
+        }
+
+        private void miNewFile_Click(object sender, System.EventArgs e)
+        {
+            js.Clear(false);
+            js.ClearUndo();
+            // Setting this flag makes the next timer tick run OpenParameters again, so the saved
+            // settings are reapplied to the new document.
+            this.ee = true;
+            this.mk.Enabled = true;
+        }
+
+        /// <summary>
+        /// Runs OpenParameters once each time the flag is set.
+        /// </summary>
+        private void timer1_Tick(object sender, System.EventArgs e)
+        {
+            if (this.ee == true)
+            {
+                // The flag is cleared before the work starts. A later tick, or an exception thrown
+                // during loading, then cannot start a second run.
+                this.ee = false;
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    OpenParameters(null, null);
+                }
+                finally
+                {
+                    // Restored in finally so the wait cursor does not stay if loading throws.
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+        private void OpenParameters(object sender, EventArgs e)
+        {
+            string s = "";
+            string s1 = "";
+            string s2 = "";
+
+            // The encoding entry must match exactly. An empty or unrecognised value falls back to
+            // ShiftJIS. Status bar panel 2 always shows the encoding chosen.
+            s = ReadConfig("Encoding", "", "FirstEditor");
+            if (s != "")
+            {
+                if (s == "UNICODE")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.UNICODE;
+                    this.es.Panels[2].Text = "Unicode";
+                }
+                else if (s == "JIS")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.JIS;
+                    this.es.Panels[2].Text = "JIS";
+                }
+                else if (s == "EUC")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.EUC;
+                    this.es.Panels[2].Text = "EUC";
+                }
+                else if (s == "UNICODE_UTF7")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.UNICODE_UTF7;
+                    this.es.Panels[2].Text = "UTF-7";
+                }
+                else if (s == "UNICODE_UTF8")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.UNICODE_UTF8;
+                    this.es.Panels[2].Text = "UTF-8";
+                }
+                else if (s == "UNICODE_BIG_ENDIAN")
+                {
+                    js.Encoding = LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN;
+                    this.es.Panels[2].Text = "Unicode(B)";
+                }
+                else
+                {
+                    js.Encoding = LorlaTra.EncodingKind.ShiftJIS;
+                    this.es.Panels[2].Text = "ShiftJIS";
+                }
+            }
+            else
+            {
+                js.Encoding = LorlaTra.EncodingKind.ShiftJIS;
+                this.es.Panels[2].Text = "ShiftJIS";
+            }
+
+            // args[0] is the executable path, so args[1] is the file to open and args[2] an
+            // optional line to jump to.
+            string[] args = System.Environment.GetCommandLineArgs();
+            if (args.Length > 1)
+            {
+                try
+                {
+                    js.FileName = args[1];
+                    js.OpenFile(false, "");
+                    SetTitleBarText();
+                    // The recent-file count is capped at 20. Zero or a negative value skips
+                    // updating the recent-file list.
+                    s = ReadConfig("RecentFiles", "10", "FirstEditor");
+                    int x = int.Parse(s);
+                    if (x > 20)
+                    {
+                        x = 20;
+                    }
+                    if (x > 0)
+                    {
+                        ArrayList aList = new ArrayList();
+                        ArrayList list1;
+
+                        ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", out list1);
+                        // The file just opened goes first, followed by the stored entries in their
+                        // old order with duplicates skipped. For example, opening "a" with a
+                        // stored list [b, a, c] writes [a, b, c].
+                        aList.Add(js.FileName);
+                        for (int i = 0; i < list1.Count; i++)
+                        {
+                            if (!(aList.Contains(list1[i].ToString())))
+                            {
+                                aList.Add(list1[i].ToString());
+                            }
+                        }
+                        WtiteFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", aList);
+                    }
+                }
+                catch (Exception)
+                {
+                    // Any failure while opening or recording the file clears the file name and the
+                    // reload flag before the message is shown.
+                    js.FileName = "";
+                    this.ee = false;
+                    MessageBox.Show(this, "ファイルを開けません", "1Editor");
+                }
+            }
+            if (args.Length > 2)
+            {
+                // The line argument is parsed outside the try block above, so a non-numeric second
+                // argument throws from here.
+                js.JumpTo(int.Parse(args[2]), 0);
+            }
+
+            // Resets the caret position text to line 1, column 1, char 1, each value padded to 8
+            // characters.
+            this.es.Panels[0].Text = "行: " + "1".PadRight(8, ' ') + "列: " + "1".PadRight(8, ' ') + "文字: " + "1".PadRight(8, ' ');
+
+            s = ReadConfig("Use", "0", "CodeAssistant2");
+            if (s == "1")
+            {
+                js.WordList2 = true;
+                ArrayList alDllTable = new ArrayList();
+                string[] sa = null;
+                CheckedListBox cLstParse = new CheckedListBox();
+                // The Namespace file holds checklist indexes, one per line. This path is relative,
+                // so it resolves against the current directory, unlike the other save files, which
+                // are built from the executable's folder.
+                ReadFile(@".\save\Namespace", out alDllTable);
+                if (alDllTable != null)
+                {
+                    // The first call fills the checklist. After the stored indexes are checked,
+                    // the second call returns the names for the checked entries.
+                    frmOption.NamespaceDllTable(cLstParse);
+                    for (int i = 0; i < alDllTable.Count; i++)
+                    {
+                        cLstParse.SetItemChecked(int.Parse(alDllTable[i].ToString()), true);
+                    }
+                    sa = frmOption.NamespaceDllTable(cLstParse);
+                }
+                if (sa != null)
+                {
+                    System.Reflection.Assembly[] allSassembly = new System.Reflection.Assembly[sa.Length];
+                    for (int i = 0; i < sa.Length; i++)
+                    {
+                        // Each chosen assembly is loaded from the DOTNET_PATH setting plus the
+                        // fixed Framework subfolder.
+                        allSassembly[i] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\" + sa[i]);
+                    }
+                    js.Assemblys = allSassembly;
+                    js.LoadNamespaces();
+                }
+                else
+                {
+                    // With no stored selection, only System.dll and Mscorlib.dll are loaded for
+                    // completion.
+                    System.Reflection.Assembly[] allSassembly = new System.Reflection.Assembly[2];
+                    allSassembly[0] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\System.dll");
+                    allSassembly[1] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\Mscorlib.dll");
+                    js.Assemblys = allSassembly;
+                    js.LoadNamespaces();
+                }
+            }
+
+            s = ReadConfig("Use", "0", "CodeAssistant");
+            js.WordList = (s == "1");
+
+            // Colours are stored as ARGB integers. An empty entry uses the system or fixed default
+            // named in the else branch.
+            s = ReadConfig("ForeColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.ForeColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.ForeColor = SystemColors.ControlText;
+            }
+            s = ReadConfig("BackColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.BackColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.BackColor = SystemColors.Window;
+            }
+            //支持色
+            s = ReadConfig("SelectionColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.SelectionColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.SelectionColor = Color.Green;
+            }
+            //行番号エリア
+            s = ReadConfig("LeftBarBack", "", "LeftBarColor");
+            if (s != "")
+            {
+                js.LeftbarColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.LeftbarColor = SystemColors.ControlText;
+            }
+            s = ReadConfig("LeftBarFore", "", "LeftBarColor");
+            if (s != "")
+            {
+                js.LeftBarStrColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.LeftBarStrColor = SystemColors.ControlText;
+            }
+            s = ReadConfig("ModeColor", "", "Show");
+            if (s != "")
+            {
+                js.SyntaxStringColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.SyntaxStringColor = SystemColors.ControlText;
+            }
+            //ルーラーエリア
+            s = ReadConfig("RulerBack", "", "RulerColor");
+            if (s != "")
+            {
+                js.RulerColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.RulerColor = SystemColors.ControlText;
+            }
+            s = ReadConfig("RulerFore", "", "RulerColor");
+            if (s != "")
+            {
+                // One stored value sets all three ruler text colours.
+                js.RulerStrColor1 = Color.FromArgb(int.Parse(s));
+                js.RulerStrColor2 = Color.FromArgb(int.Parse(s));
+                js.RulerStrColor3 = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.RulerStrColor1 = SystemColors.ControlText;
+                js.RulerStrColor2 = SystemColors.ControlText;
+                js.RulerStrColor3 = SystemColors.ControlText;
+            }
+            //改行マーク
+            s = ReadConfig("NewLineColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.NewLineColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.NewLineColor = SystemColors.ControlText;
+            }
+            //タブマーク
+            s = ReadConfig("TabColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.TabColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.TabColor = SystemColors.ControlText;
+            }
+            //半角スペースマーク
+            s = ReadConfig("SpaceColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.SpaceColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.SpaceColor = SystemColors.ControlText;
+            }
+            //全角スペースマーク
+            s = ReadConfig("ZenkakuColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.ZenkakuColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.ZenkakuColor = SystemColors.ControlText;
+            }
+            //EOFマーク
+            s = ReadConfig("EofColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.EofColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.EofColor = SystemColors.ControlText;
+            }
+            //行ジャンプマーク
+            s = ReadConfig("HighlightColor", "", "FirstEditor");
+            if (s != "")
+            {
+                js.HighlightColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.HighlightColor = SystemColors.ControlText;
+            }
+            //  【】の色
+            s = ReadConfig("IN", "", "Bracket");
+            if (s != "")
+            {
+                js.BrakectInColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.BrakectInColor = SystemColors.ControlText;
+            }
+            s = ReadConfig("Out", "", "Bracket");
+            if (s != "")
+            {
+                js.BrakectOutColor = Color.FromArgb(int.Parse(s));
+            }
+            else
+            {
+                js.BrakectOutColor = SystemColors.ControlText;
+            }
+            //編集用フォント
+            s = ReadConfig("Size", "10", "Font");
+            // An entry that is present but empty also falls back to the default face name.
+            s1 = ReadConfig("Name", "ＭＳ 明朝", "Font");
+            if (s1 == "")
+            {
+                s1 = "ＭＳ 明朝";
+            }
+            // The size is parsed as an integer, so a fractional value such as "10.5" throws.
+            js.EditorFont = new Font(s1, (float)int.Parse(s));
+
+            //左端
+            s = ReadConfig("LeftBar", "0", "FirstEditor");
+            js.ShowLeftbar = (s == "1");
+            //ルーラ
+            s = ReadConfig("Ruler", "0", "FirstEditor");
+            js.ShowRuler = (s == "1");
+            //ステータスバー
+            s = ReadConfig("StatusBar", "0", "FirstEditor");
+            this.es.Visible = (s == "1");
+            // When the status bar is hidden, the editor is asked to draw its own size mark
+            // instead.
+            if (this.es.Visible == false)
+            {
+                js.SizeNWSEMark = true;
+            }
+            //画面の位置とサイズ
+            s = ReadConfig("SavePosition", "0", "Window");
+            if (s == "1")
+            {
+                this.SavePosition = true;
+                // Location and size are stored as "x,y" and "width,height". Each part must parse
+                // as an integer.
+                s = ReadConfig("Location", "0,0", "Window");
+                string[] s2a = s.Split(',');
+                this.Location = new Point(int.Parse(s2a[0]), int.Parse(s2a[1]));
+                s = ReadConfig("Size", "20,20", "Window");
+                s2a = s.Split(',');
+                this.Size = new Size(int.Parse(s2a[0]), int.Parse(s2a[1]));
+            }
+
+            //改行コード
+            s = ReadConfig("NewLine", "CRLF", "FirstEditor");
+            // The newline entry must be exactly "CR" or "LF"; anything else means CRLF. Status bar
+            // panel 3 mirrors the choice.
+            if (s == "CR")
+            {
+                js.NewLine = LorlaTra.NewLineKind.CR;
+                this.es.Panels[3].Text = "CR";
+            }
+            else if (s == "LF")
+            {
+                js.NewLine = LorlaTra.NewLineKind.LF;
+                this.es.Panels[3].Text = "LF";
+            }
+            else
+            {
+                js.NewLine = LorlaTra.NewLineKind.CRLF;
+                this.es.Panels[3].Text = "CRLF";
+            }
+
+            //行ジャンプ開始方法
+            s = ReadConfig("Highlight", "2", "FirstEditor");
+            // "0" and "1" choose a highlight style; any other value, including the default "2",
+            // gives NoTimer.
+            if (s == "0")
+            {
+                js.HighLight = LorlaTra.HighlightStyle.Timer1End;
+            }
+            else if (s == "1")
+            {
+                js.HighLight = LorlaTra.HighlightStyle.Always;
+            }
+            else
+            {
+                js.HighLight = LorlaTra.HighlightStyle.NoTimer;
+            }
+
+            //自動インデント
+            s = ReadConfig("AutoIndent", "0", "FirstEditor");
+            js.AutoIndent = (s == "1");
+
+            //改行コードの表示
+            s = ReadConfig("NewLine", "0", "Show");
+            js.NewLineMark = (s == "1");
+
+            //EOFマークの表示
+            s = ReadConfig("EOF", "0", "Show");
+            js.EOFMark = (s == "1");
+
+            //タブマークの表示
+            s = ReadConfig("Tab", "1", "Show");
+            js.TabMark = (s == "1");
+
+            //モード表示
+            s = ReadConfig("Mode", "0", "Show");
+            js.ShowSyntaxString = (s == "1");
+
+            s = ReadConfig("Hankaku", "0", "Show");
+            js.SpaceMark = (s == "1");
+
+            s = ReadConfig("Zenkaku", "0", "Show");
+            js.ZenkakuMark = (s == "1");
+
+            //タブサイズ
+            s = ReadConfig("TabSize", "4", "FirstEditor");
+            js.TabSpace = int.Parse(s);
+            //キャレットの形状
+            s = ReadConfig("BRIEF", "0", "FirstEditor");
+            if (s == "1")
+            {
+                js.EditorCaretShape = LorlaTra.CaretShape.Bar;
+            }
+            else
+            {
+                js.EditorCaretShape = LorlaTra.CaretShape.Standard;
+            }
+            //ソフトタブ固定
+            s = ReadConfig("SoftTab", "0", "FirstEditor");
+            js.SoftTab = (s == "1");
+
+            //ホームキーを先頭に移動
+            s = ReadConfig("HomeKeyFirst", "0", "FirstEditor");
+            js.HomeGoFirst = (s == "1");
+
+            //ソフトウェア
+            s = ReadConfig("SqlUSE", "0", "FirstEditor");
+            // Only "0", "1" and "2" select a specific SQL dialect. Every other value selects
+            // PostgreSQL.
+            if (s == "0")
+            {
+                js.SQL = LorlaTra.SqlIs.UseMsAccess;
+            }
+            else if (s == "1")
+            {
+                js.SQL = LorlaTra.SqlIs.UseOracle;
+            }
+            else if (s == "2")
+            {
+                js.SQL = LorlaTra.SqlIs.UseMsSqlServer;
+            }
+            else
+            {
+                js.SQL = LorlaTra.SqlIs.UsePostgreSQL;
+            }
+
+            //マウスホイールで移動する行数
+            s = ReadConfig("WheelLine", "4", "FirstEditor");
+            // The wheel step must be between 0 and 10; otherwise 4 is used. Because of this check,
+            // the byte.Parse below never sees a value out of range.
+            if (int.Parse(s) < 0 || int.Parse(s) > 10)
+            {
+                s = "4";
+            }
+            js.WheelLines = byte.Parse(s);
+
+            //PageUpPageDownの動作
+            s = ReadConfig("AutoOnePage", "0", "PageUpDownLine");
+            s1 = ReadConfig("AutoHalfPage", "0", "PageUpDownLine");
+            s2 = ReadConfig("Custom", "0", "PageUpDownLine");
+            // If all three entries are "0", the page is calculated automatically. Otherwise one
+            // page wins over half a page, and half a page wins over the custom count.
+            if (s == "0" && s1 == "0" && s2 == "0")
+            {
+                js.AutoCalcLines = true;
+                js.HalfPage = false;
+            }
+            else if (s == "1")
+            {
+                js.AutoCalcLines = true;
+                js.HalfPage = false;
+            }
+            else if (s1 == "1")
+            {
+                js.AutoCalcLines = true;
+                js.HalfPage = true;
+            }
+            else
+            {
+                js.AutoCalcLines = false;
+                // A custom line count must be between 4 and 100, which fits in a byte; outside
+                // that range it becomes 4.
+                if ((int.Parse(s2) >= 4 && int.Parse(s2) <= 100))
+                {
+                    js.PageUpDownLines = byte.Parse(s2);
+                }
+                else
+                {
+                    js.PageUpDownLines = 4;
+                }
+            }
+
+            //自動バックアップ
+            s = ReadConfig("Yes", "0", "AutoSave");
+            if (s == "1")
+            {
+                s = ReadConfig("Interval", "0", "AutoSave");
+                int x = int.Parse(s);
+                // The interval is in milliseconds and must lie between 60000 and 1800000, that is
+                // 1 to 30 minutes. Anything else becomes one minute.
+                if (x < 60000 || x > 1800000)
+                {
+                    x = 60000;
+                }
+                this.ks.Interval = x;
+                this.ks.Enabled = true;
+            }
+            else
+            {
+                this.ks.Enabled = false;
+            }
+
+            //マクロ言語
+            s = ReadConfig("MainEditorLang", "0", "Macro");
+            if (s == "0")
+            {
+                // The macro language setting becomes 0 for "0" and 1 for any other value.
+                this.el = 0;
+            }
+            else
+            {
+                this.el = 1;
+            }
+            //コード補助ワード取得時間
+            s = ReadConfig("Use", "0", "CodeAssistant");
+            if (s == "1")
+            {
+                s1 = ReadConfig("WaitingTime", "1.0", "CodeAssistant");
+                js.ShowWordListTime = int.Parse(s1);
+            }
+            //検索語履歴
+            ArrayList ary = new ArrayList();
+            // Only the first 20 saved search words are kept; later entries are dropped.
+            ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\FindWords", out ary);
+            if (ary.Count > 0)
+            {
+                if (ary.Count > 20)
+                {
+                    ary.RemoveRange(20, ary.Count - 20);
+                }
+                string[] saTmp;
+                saTmp = new string[ary.Count];
+                ary.CopyTo(saTmp);
+                js.FindWordList = saTmp;
+            }
+            //置換語履歴
+            ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\ReplaceWords", out ary);
+            if (ary.Count > 0)
+            {
+                if (ary.Count > 20)
+                {
+                    ary.RemoveRange(20, ary.Count - 20);
+                }
+                string[] saTmp;
+                saTmp = new string[ary.Count];
+                ary.CopyTo(saTmp);
+                js.ReplaceWordList = saTmp;
+            }
+
+            //その他
+            s = ReadConfig("UseShortFileName", "0", "FirstEditor");
+            // Any value other than "1" turns the short-file-name option off.
+            this.ei = (s == "1");
+
+            SetCaption();
+            SetFields(true);
+
+            // The code template is created after all editor settings are applied.
+            eh = new CodeTemplate(cf, js);
+
+            // Only the first .mexe file returned from the StartUp folder is run. GetFiles throws
+            // if that folder does not exist.
+            string[] sStartUpMacroParam = System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\Macros\StartUp", "*.mexe");
+            if (sStartUpMacroParam.Length > 0)
+            {
+                s = ReadConfig("Warning", "1", "Macro");
+                // The warning appears unless the Warning entry is something other than "1". The
+                // default button is No, and any answer other than Yes skips the macro.
+                if (s != "1" || MessageBox.Show(this, "マクロを実行します、よろしいですか？" + "\n\n" + "注意！" + "\n" + "マクロにウィルスが含まれている場合がありますので、   " + "\n" + "出どころ不明のマクロは実行しないでください", "1Editor",
+                   MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2
+                   ) != DialogResult.Yes)
+                {
+                    return;
+                }
+
+                string s3 = sStartUpMacroParam[0];
+                ArrayList sMacroParam = new ArrayList();
+                sMacroParam.Add(s3);
+                string[] sa = new string[sMacroParam.Count];
+                sMacroParam.CopyTo(sa);
+                try
+                {
+                    // A macro assembly must define a type named "Macro" with Init(form, string[])
+                    // and a parameterless Main(). Init always runs before Main.
+                    System.Reflection.Assembly oCalc = System.Reflection.Assembly.LoadFrom(s3);
+                    Object oCalcClass = oCalc.CreateInstance("Macro");
+                    Type typ = oCalc.GetType("Macro");
+                    System.Reflection.MethodInfo m = typ.GetMethod("Init");
+                    m.Invoke(oCalcClass, new object[] { this, sa });
+                    m = typ.GetMethod("Main");
+                    m.Invoke(oCalcClass, null);
+                }
+                catch (Exception)
+                {
+                    // Clears the reload flag and reports the macro path when loading or running
+                    // the macro fails.
+                    this.ee = false;
+                    MessageBox.Show(this, "マクロ：" + s3 + "\n" + "の実行時、エラーが発生しました", "1Editor");
+                }
+            }
+        }
+
+        private void sbMain_Resize(object sender, EventArgs e)
+        {
+            // Centres the progress bar over status panel 1, both across and up and down within the
+            // status bar.
+            this.he.Location = new Point(es.Panels[0].Width + (es.Panels[1].Width - this.he.Width) / 2, this.es.Top + (this.es.Height - (this.he.Height)) / 2);
+        }
+
+        private void js_OnWriteFile(object sender, LorlaTra.WriteFileEventArgs e)
+        {
+            this.he.Minimum = 0;
+            // Maximum is set before Value so that the new value is checked against the new range.
+            this.he.Maximum = e.LineCount;
+            this.he.Value = e.CurrentLineNumber;
+        }
+
+        private void js_OnReadFile(object sender, LorlaTra.ReadFileEventArgs e)
+        {
+            this.he.Minimum = 0;
+            // Same order as when writing: Maximum first, then Value.
+            this.he.Maximum = e.LineCount;
+            this.he.Value = e.CurrentLineNumber;
+        }
+
+        private void miSaveAs_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                this.kf.Filter = Define.cFiles;
+                // The filter index is taken from the current file type so the dialog opens on the
+                // matching filter.
+                this.kf.FilterIndex = ToolBarFileName();
+                if (this.kf.ShowDialog() == DialogResult.OK)
+                {
+                    js.FileName = this.kf.FileName;
+                    js.SaveFile(false);
+                    SetFields(true);
+                    // Recent files are updated the same way as at startup: newest first, no
+                    // duplicates, at most 20 allowed.
+                    string s = ReadConfig("RecentFiles", "10", "FirstEditor");
+                    int x = int.Parse(s);
+                    if (x > 20)
+                    {
+                        x = 20;
+                    }
+                    if (x > 0)
+                    {
+                        ArrayList aList = new ArrayList();
+                        ArrayList list1;
+                        ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", out list1);
+                        aList.Add(js.FileName);
+                        for (int i = 0; i < list1.Count; i++)
+                        {
+                            if (!(aList.Contains(list1[i].ToString())))
+                            {
+                                aList.Add(list1[i].ToString());
+                            }
+                        }
+                        WtiteFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", aList);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void miSpace_Click(object sender, System.EventArgs e)
+        {
+            if (js.SpaceMark == true)
+            {
+                js.SpaceMark = false;
+            }
+            else
+            {
+                js.SpaceMark = true;
+            }
+            this.hp.Checked = js.SpaceMark;
+        }
+
+        private void miFullScreen_Click(object sender, System.EventArgs e)
+        {
+            // A Sizable border marks windowed mode. Location and size are saved first so they can
+            // be restored when leaving full screen.
+            if (this.FormBorderStyle == FormBorderStyle.Sizable)
+            {
+                em = this.Location;
+                en = this.Size;
+                this.FormBorderStyle = FormBorderStyle.None;
+                // Removing the menu and border lets the maximised form cover the whole screen. The
+                // owned WinForm shows on top of it.
+                this.Menu = null;
+                this.WindowState = FormWindowState.Maximized;
+                WinForm frm = new WinForm(this);
+                frm.Owner = this;
+                frm.Show();
+                js.Invalidate();
+                this.Activate();
+            }
+            else
+            {
+                // Leaving full screen restores the border, the normal state, and the saved
+                // position and size.
+                this.FormBorderStyle = FormBorderStyle.Sizable;
+                this.WindowState = FormWindowState.Normal;
+                RestoreWindowLocation();
+                RestoreWindowSize();
+            }
+        }
+
+        private void miSetTemp_Click(object sender, System.EventArgs e)
+        {
+
+        }
+
+        private void miRedo_Click(object sender, System.EventArgs e)
+        {
+            js.Redo();
+        }
+
+        private void miCopy_Click(object sender, System.EventArgs e)
+        {
+            js.CopyAddToClipboard(true);
+        }
+
+        private void miCut_Click(object sender, System.EventArgs e)
+        {
+            js.CutAddToClipboard(true);
+        }
+
+        private void miAddMark_Click(object sender, System.EventArgs e)
+        {
+            js.AddBookmark(2);
+        }
+
+        private void miNew2_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                // Only modified text prompts for saving. Choosing No or cancelling the dialog
+                // still starts a new file.
+                if (js.Modified)
+                {
+                    if (MessageBox.Show("変更した内容を保存しますか？", "1Editor", MessageBoxButtons.YesNo,
+                      MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                    {
+                        this.kf.Filter = Define.cFiles;
+                        this.kf.FilterIndex = ToolBarFileName();
+                        if (this.kf.ShowDialog() == DialogResult.OK)
+                        {
+                            js.FileName = this.kf.FileName;
+                            js.SaveFile(false);
+                        }
+                    }
+                }
+                js.NewFile(false);
+                SetFields(true);
+                // A new file is writable, so the read-only toolbar button is released.
+                this.lu.Pushed = false;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void miHankaku_Click(object sender, System.EventArgs e)
+        {
+            frmLineJump frmJump = new frmLineJump(this);
+            frmJump.Owner = this;
+            frmJump.ShowDialog();
+            // A LineNumber of -1 means no line was chosen, so no jump happens.
+            if (frmJump.LineNumber != -1)
+            {
+                js.JumpTo(frmJump.LineNumber, 0);
+            }
+            frmJump.Dispose();
+        }
+
+        private void miFindFoward_Click(object sender, System.EventArgs e)
+        {
+            js.FindForWard();
+        }
+
+        private void miFindBackward_Click(object sender, System.EventArgs e)
+        {
+            js.FindBackWard();
+        }
+
+        private void miMark_Click(object sender, System.EventArgs e)
+        {
+            js.AddBookmark(js.CurrentLine);
+        }
+
+        private void miClearBookmarks_Click(object sender, System.EventArgs e)
+        {
+            js.ClearBookmark();
+        }
+
+        private void miBookmarks_Click(object sender, System.EventArgs e)
+        {
+            Form frmBookmark = new frmBookmark(this);
+            frmBookmark.Owner = this;
+            frmBookmark.StartPosition = FormStartPosition.CenterScreen;
+            frmBookmark.Show();
+        }
+
+        private void miIndent_Click(object sender, System.EventArgs e)
+        {
+            js.doIndent();
+        }
+
+        private void miUnIndent_Click(object sender, System.EventArgs e)
+        {
+            js.UnIndent();
+        }
+
+        private void miComment_Click(object sender, System.EventArgs e)
+        {
+            js.toComment();
+        }
+
+        private void miCancelComment_Click(object sender, System.EventArgs e)
+        {
+            js.UnComment();
+        }
+
+        private void miReadOnly_Click(object sender, System.EventArgs e)
+        {
+            // Toggles read-only mode. The icons and menu text then show the action that the next
+            // click will perform.
+            js.ReadOnly = (js.ReadOnly == true) ? false : true;
+            if (js.ReadOnly == true)
+            {//書き込み禁止
+                this.eo = this.io.Images[102];
+                this.ep = this.io.Images[104];
+                this.ij.Text = "書き込み可能にする(&O)";
+            }
+            else
+            {//書き込み可能
+                this.eo = this.io.Images[63];
+                this.ep = this.io.Images[65];
+                this.ij.Text = "書き込み禁止にする(&O)";
+            }
+            // Keeps the toolbar button pressed while the file is read-only.
+            lu.Pushed = js.ReadOnly;
+        }
+
+        private void miSoftTab_Click(object sender, System.EventArgs e)
+        {
+            Form frmSpaceTab = new frmSpaceTab(this);
+            frmSpaceTab.Owner = this;
+            frmSpaceTab.StartPosition = FormStartPosition.CenterScreen;
+            frmSpaceTab.ShowDialog();
+            frmSpaceTab.Dispose();
+        }
+
+    }
+}
