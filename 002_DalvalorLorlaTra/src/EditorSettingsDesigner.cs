@@ -3,7 +3,7 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-internal class EditorSettingsDesigner : System.Windows.Forms.Design.ControlDesigner
+internal class LorlaTraDesigner : System.Windows.Forms.Design.ControlDesigner
 {
 	DesignerVerbCollection verbs = null;
 	/// <summary>
