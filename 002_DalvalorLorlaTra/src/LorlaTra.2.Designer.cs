@@ -6,12 +6,6 @@ namespace Dalvalor.LorlaTra {
     using System.Windows.Forms;
 
     public sealed partial class LorlaTra : UserControl, ICloneable {
-        [DllImport("user32.dll", EntryPoint="CreateCaret")] static extern int CreateCaret(IntPtr windowHandle, IntPtr bitmapHandle, int width, int height);
-        [DllImport("user32.dll", EntryPoint="DestroyCaret")] static extern int DestroyCaret();
-        [DllImport("user32.dll", EntryPoint="SetCaretPos")] static extern int SetCaretPos(int x, int y);
-        [DllImport("user32.dll", EntryPoint="ShowCaret")] static extern int ShowCaret(IntPtr windowHandle);
-        [DllImport("user32.dll", EntryPoint="HideCaret")] static extern int HideCaret(IntPtr windowHandle);
-        [DllImport("User32.dll", EntryPoint="AnimateWindow")] static extern bool AnimateWindow(IntPtr windowHandle, uint time, uint flags);
         int GetTextWidth(string text, int lineNumber) {
             return this.BeforeCaretposChangeHandlerState.Invoke(text, lineNumber);
         }

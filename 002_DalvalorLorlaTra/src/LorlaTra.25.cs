@@ -10,24 +10,6 @@ namespace Dalvalor.LorlaTra
 {
 	public sealed partial class LorlaTra : UserControl, ICloneable
 	{
-		[DllImport("user32.dll")]
-		private static extern int CreateCaret(IntPtr hWnd, IntPtr hBitmap, int width, int height);
-
-		[DllImport("user32.dll")]
-		private static extern int DestroyCaret();
-
-		[DllImport("user32.dll")]
-		private static extern int SetCaretPos(int x, int y);
-
-		[DllImport("user32.dll")]
-		private static extern int ShowCaret(IntPtr hWnd);
-
-		[DllImport("user32.dll")]
-		private static extern int HideCaret(IntPtr hWnd);
-
-		[DllImport("User32.dll")]
-		private static extern bool AnimateWindow(IntPtr hWnd, uint time, uint flags);
-
 		private void HandleKeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Any key other than Backspace closes the suggestion panel and hands focus back to the

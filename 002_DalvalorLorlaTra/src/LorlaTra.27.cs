@@ -3,27 +3,6 @@ namespace Dalvalor.LorlaTra
     public sealed partial class LorlaTra : System.Windows.Forms.UserControl, System.ICloneable
     {
         /// <summary>
-        /// CreateCaret, DestroyCaret, SetCaretPos, ShowCaret and HideCaret are the Win32 caret
-        /// calls. The editor draws its own text, so it has to move the system caret itself to the
-        /// pixel offset these measuring methods return.
-        /// </summary>
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "CreateCaret")]
-        private static extern int CreateCaret(System.IntPtr hWnd, System.IntPtr hBitmap, int width, int height);
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "DestroyCaret")]
-        private static extern int DestroyCaret();
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetCaretPos")]
-        private static extern int SetCaretPos(int x, int y);
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ShowCaret")]
-        private static extern int ShowCaret(System.IntPtr hWnd);
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "HideCaret")]
-        private static extern int HideCaret(System.IntPtr hWnd);
-        /// <summary>
-        /// AnimateWindow animates showing or hiding a window handle. Time is in milliseconds, and
-        /// the flags choose the effect.
-        /// </summary>
-        [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "AnimateWindow")]
-        private static extern bool AnimateWindow(System.IntPtr hWnd, uint time, uint flags);
-        /// <summary>
         /// Measures the pixel width of a line fragment as C-style code, giving keywords, library
         /// names and preprocessor words their own fonts. It returns the result truncated to an int,
         /// and the caller places the caret at that offset. Line 0 uses the plain measure.

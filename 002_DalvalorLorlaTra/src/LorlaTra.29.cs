@@ -12,25 +12,6 @@ namespace Dalvalor.LorlaTra
 	#region 메인 에디터 클래스
 	public sealed partial class LorlaTra : UserControl, ICloneable
 	{
-		#region Win32 Interop
-		[DllImport("user32.dll")]
-		static extern int CreateCaret(IntPtr handle, IntPtr hBitmap, int w, int h);
-
-		[DllImport("user32.dll")]
-		static extern int DestroyCaret();
-
-		[DllImport("user32.dll")]
-		static extern int SetCaretPos(int x, int y);
-
-		[DllImport("user32.dll")]
-		static extern int ShowCaret(IntPtr handle);
-
-		[DllImport("user32.dll")]
-		static extern int HideCaret(IntPtr handle);
-
-		[DllImport("User32.dll")]
-		private static extern bool AnimateWindow(IntPtr handle, uint ms, uint flags);
-		#endregion
 
 		#region 줄 너비 측정
 		private int MeasureLineWidth(string strText, int CaretpointY)

@@ -34,7 +34,7 @@ namespace Dalvalor.LorlaTra
             }
             // An empty document has no last line to index, so nothing is selected and the caret is
             // left where it is.
-            if (document.Lines() == 0)
+            if (document.LineCount == 0)
             {
                 return;
             }
@@ -45,14 +45,14 @@ namespace Dalvalor.LorlaTra
             //■■全行数を全行選択(イベント実行)■■
             selectedLines.Clear();
             // Line numbers in selectedLines are 1-based, so a 3-line document yields 1, 2, 3.
-            for (int cnt = 1; cnt <= document.Lines(); cnt++)
+            for (int cnt = 1; cnt <= document.LineCount; cnt++)
             {
                 selectedLines.Add(cnt);
             }
             hasSelection = true;
 
             //画面に表示している最後の行  
-            caretLine = document.Lines();
+            caretLine = document.LineCount;
 
             //画面に表示できる行数,選択されている行が最後になるようにする
             if (verticalScrollBar.Enabled == false)
@@ -89,7 +89,7 @@ namespace Dalvalor.LorlaTra
             }
 
             //■■最終行の最後のカーソル位置■■
-            caretColumn = document.TextV()[document.Lines() - 1].ToString().Length;
+            caretColumn = document.TextV()[document.LineCount - 1].ToString().Length;
 
             //バックアップ
             lastColumn = caretColumn;
@@ -102,9 +102,9 @@ namespace Dalvalor.LorlaTra
             selectionStartLine = 1;
             selectionStartColumn = 0;
             selectionEndColumn = document.TextV()[0].ToString().Length;
-            selectionEndLine = document.Lines();
+            selectionEndLine = document.LineCount;
             selectionEndLineStartColumn = 0;
-            selectionEndEndX = document.TextV()[document.Lines() - 1].ToString().Length;
+            selectionEndEndX = document.TextV()[document.LineCount - 1].ToString().Length;
 
             //■■キャレット(文字の縦棒)の位置を初期化(単純に考えればキャレットの移動量が異常な値になるため)■■
             caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
@@ -753,7 +753,7 @@ namespace Dalvalor.LorlaTra
             string[] modifText = new string[txt.Length];
             if (SpaceToTab == true)
             {
-                for (int k = 0; k < document.Lines(); k++)
+                for (int k = 0; k < document.LineCount; k++)
                 {
                     // Replace works from left to right and does not look at columns. With tabWidth
                     // 4, six spaces become one tab followed by two spaces, and spaces in the
@@ -763,7 +763,7 @@ namespace Dalvalor.LorlaTra
             }
             else
             {
-                for (int k = 0; k < document.Lines(); k++)
+                for (int k = 0; k < document.LineCount; k++)
                 {
                     modifText[k] = txt[k].Replace("\t", sp);
                 }
@@ -783,7 +783,7 @@ namespace Dalvalor.LorlaTra
                 document.TextV().Add("");
             }
 
-            MainEditor.Width = document.Width();
+            MainEditor.Width = document.Width;
             this.LayoutEditor(null, null);
             // The caret is sent to line 1, column 0, since its old column may no longer exist once
             // the line widths change.
@@ -998,7 +998,7 @@ namespace Dalvalor.LorlaTra
                 return; // '読み取り専用なので何もしない
             }
             // The index here is 0-based, unlike the 1-based line numbers used inside the control.
-            if (index < 0 || index > document.Lines() - 1)
+            if (index < 0 || index > document.LineCount - 1)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -1054,11 +1054,11 @@ namespace Dalvalor.LorlaTra
             // An index equal to the line count means adding after the last line. That is done by
             // pressing Return at the end of the last line. For an empty document this would read
             // line index -1.
-            if (index < 0 || index > document.Lines())
+            if (index < 0 || index > document.LineCount)
             {
                 throw new ArgumentOutOfRangeException();
             }
-            if (index == document.Lines())
+            if (index == document.LineCount)
             {
                 JumpTo(index, document.TextV()[index - 1].ToString().Length);
                 this.HandleKeyDown2(null, new KeyEventArgs(Keys.Return));
@@ -1074,7 +1074,7 @@ namespace Dalvalor.LorlaTra
         //指定行(index)のテキストを取得します
         public string GetLine(int index)
         {
-            if (index < 0 || index > document.Lines() - 1)
+            if (index < 0 || index > document.LineCount - 1)
             {
                 throw new ArgumentOutOfRangeException();
             }

@@ -8,18 +8,6 @@ namespace Dalvalor.LorlaTra
 {
 	public sealed partial class LorlaTra: UserControl, ICloneable
 	{
-		[DllImport("user32.dll", EntryPoint="CreateCaret")]
-		private static extern int CreateCaret(IntPtr hWnd, IntPtr bitmap, int width, int height);
-		[DllImport("user32.dll", EntryPoint="DestroyCaret")]
-		private static extern int DestroyCaret();
-		[DllImport("user32.dll", EntryPoint="SetCaretPos")]
-		private static extern int SetCaretPos(int x, int y);
-		[DllImport("user32.dll", EntryPoint="ShowCaret")]
-		private static extern int ShowCaret(IntPtr hWnd);
-		[DllImport("user32.dll", EntryPoint="HideCaret")]
-		private static extern int HideCaret(IntPtr hWnd);
-		[DllImport("User32.dll", EntryPoint="AnimateWindow")]
-		private static extern bool AnimateWindow(IntPtr hWnd, uint time, uint flags);
 
 		private void SelectByMouse(Object sender, MouseEventArgs e)
 		{

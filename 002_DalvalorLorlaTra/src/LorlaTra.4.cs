@@ -8,7 +8,6 @@ using Dalvalor.EditorBase;
 
 namespace Dalvalor.LorlaTra
 {
-	[DesignerAttribute(typeof(LorlaTraDesigner))]
 	public sealed partial class LorlaTra : UserControl, ICloneable
 	{
 		/// <summary>

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
-using MyDlg;
 using Dalvalor.EditorBase;
 using Dalvalor.LorlaTra.BookMarks;
 
@@ -227,7 +226,6 @@ namespace Dalvalor.LorlaTra
 		private bool ShowSpaces;
 		private bool isModified;
 		private Color SelectionColor3;
-		private EditorUndoManager undoManager;
 		private ContextMenu EditorContextMenu;
 		private MenuItem CutMenuItem;
 		private MenuItem CopyMenuItem;

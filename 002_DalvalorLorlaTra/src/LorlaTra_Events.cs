@@ -463,52 +463,6 @@ namespace Dalvalor.LorlaTra
 
         #region Win32函数区域
 
-        /// <summary>
-        /// 创建插入位置线函数
-        /// </summary>
-        /// <param name="hwnd">控件句柄</param>
-        /// <param name="hBitmap">位图句柄</param>
-        /// <param name="nWidth">控件宽度</param>
-        /// <param name="nHeight">控件高度</param>
-        [DllImport("user32.dll")]
-        private static extern int CreateCaret(IntPtr hwnd, IntPtr hBitmap, int nWidth, int nHeight);
-
-        /// <summary>
-        /// 销毁插入位置线函数
-        /// </summary>
-        [DllImport("user32.dll")]
-        private static extern int DestroyCaret();
-
-        /// <summary>
-        /// 移动插入位置线，注意这个座标是相对于此插入位置线所在的窗口左上角的座标
-        /// </summary>
-        /// <param name="cx">一个整数，制定插入位置线的新的X座标</param>
-        /// <param name="cy">一个整数，制定插入位置线的新的Y座标</param>
-        [DllImport("user32.dll")]
-        private static extern int SetCaretPos(int cx, int cy);
-
-        /// <summary>
-        /// 在制定的控件内必须有一个插入位置线由hWnd指定,使此线闪烁并且可见
-        /// </summary>
-        /// <param name="hwnd">控件句柄</param>
-        [DllImport("user32.dll")]
-        private static extern int ShowCaret(IntPtr hWnd);
-
-        /// <summary>
-        /// 在制定的控件内必须有一个插入位置线由hWnd指定,使此线不可见
-        /// </summary>
-        /// <param name="hwnd">控件句柄</param>
-        [DllImport("user32.dll")]
-        private static extern int HideCaret(IntPtr hwnd);
-
-        /// <summary>
-        /// 生成窗口动画(fade out/in, slide and roll effects)
-        /// </summary>
-        /// <param name="hwnd">控件句柄</param>
-        /// <param name="time">整个动画演示的时间</param>
-        /// <param name="flags">动画种类</param>
-        [DllImport("User32.dll")]
-        private static extern bool AnimateWindow(IntPtr hwnd, uint time, uint flags);
 
         #endregion
     }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Dalvalor.EditorBase
+{
+	public class EditorBase : UserControl
+	{
+	}
+}
