@@ -11,7 +11,7 @@ namespace Dalvalor.LorlaTra
 		/// <summary>
 		/// KeyPressEventArgs
 		/// </summary>
-		public KeyPressEventArgs KeyPressArgs;
+		public KeyPressEventArgs kpea;
 		
 		/// <summary>
 		/// コントロール側でHandledをtrueにしてあった場合、このイベントの呼び出しは動作しない
@@ -26,7 +26,7 @@ namespace Dalvalor.LorlaTra
 		{
 			// The original key press data stays reachable so handlers can read the typed
 			// character.
-			KeyPressArgs = e;
+			kpea = e;
 			// Starts unhandled; the control may set it to true so this event's call has no effect.
 			Handled = false;
 		}

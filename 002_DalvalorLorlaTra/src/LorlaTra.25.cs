@@ -257,7 +257,7 @@ namespace Dalvalor.LorlaTra
 							// is not redrawn. With syntax highlighting the whole editor is
 							// invalidated, because one change can affect how other text is
 							// coloured.
-							bool plainText = this.Syntax == Syntaxtype.none;
+							bool plainText = this.Syntax == Syntaxtype.None;
 							if (plainText)
 							{
 								graphics.FillRectangle(new SolidBrush(this.MainEditor.BackColor), 0, this.document.LabelHeight * this.caretRow, this.MainEditor.Width, this.document.LabelHeight);

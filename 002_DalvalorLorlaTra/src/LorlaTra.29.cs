@@ -763,12 +763,31 @@ namespace Dalvalor.LorlaTra
 		#endregion
 		#region KeyDown()
 		/// <summary>
-		/// Delegates to HandleKeyUp, so key-down resets the same Shift and Control state as key
-		/// release.
+		/// The KeyUp handler: raises EditorKeyUp, then hands on to HandleKeyUp, with the
+		/// listener's replacement arguments when it set Handled (as HandleKeyDown does).
 		/// </summary>
 		private void HandleKeyDown3(object sender, KeyEventArgs e)
 		{
-			HandleKeyUp(sender, e);
+			EditorKeyEventArgs editorKeyEventArgs = new EditorKeyEventArgs(e);
+			if (EditorKeyUp2 != null)
+			{
+				EditorKeyUp2(sender, editorKeyEventArgs);
+			}
+			HandleKeyUp(sender, editorKeyEventArgs.Handled ? editorKeyEventArgs.kea : e);
+		}
+
+		/// <summary>
+		/// The KeyPress handler: raises EditorKeyPress, then hands on to HandleKeyPress, with the
+		/// listener's replacement arguments when it set Handled.
+		/// </summary>
+		private void OnKeyPress(object sender, KeyPressEventArgs e)
+		{
+			EditorKeyPressEventArgs editorKeyPressEventArgs = new EditorKeyPressEventArgs(e);
+			if (EditorKeyPress2 != null)
+			{
+				EditorKeyPress2(sender, editorKeyPressEventArgs);
+			}
+			HandleKeyPress(sender, editorKeyPressEventArgs.Handled ? editorKeyPressEventArgs.kpea : e);
 		}
 		#endregion
 		#region KeyUp()

@@ -420,7 +420,7 @@ namespace Dalvalor.LorlaTra
             {
                 return; // '読み取り専用なので何もしない
             }
-            if (syntaxType == Syntaxtype.NONE)
+            if (syntaxType == Syntaxtype.None)
             {
                 return; //構文形式が設定されていないので抜ける
             }
@@ -539,7 +539,7 @@ namespace Dalvalor.LorlaTra
             {
                 return; // '読み取り専用なので何もしない
             }
-            if (syntaxType == Syntaxtype.NONE)
+            if (syntaxType == Syntaxtype.None)
             {
                 return; //構文形式が設定されていないので抜ける
             }
@@ -1129,7 +1129,7 @@ namespace Dalvalor.LorlaTra
             {
                 switch (Encoding)
                 {
-                    case EncodingKind.SJIS:
+                    case EncodingKind.ShiftJIS:
                         findCode = Microsoft.VisualBasic.Strings.Asc(document.TextV()[caretLine - 1].ToString()[caretColumn].ToString());
                         break;
                     case EncodingKind.UNICODE:

@@ -250,10 +250,32 @@ namespace Dalvalor.LorlaTra
 		}
 
 		/// <summary>
-		/// Read-only. The caret shape cannot be changed through this property.
+		/// Vertical is a bar 2 pixels wide and one line high; Horizontal is a bar 2 pixels high
+		/// under the character, moved down by caretYOffset.
 		/// </summary>
 		public CaretShape EditorCaretShape {
 			get { return caretShape; }
+			set {
+				caretShape = value;
+				CreateEditorCaret();
+			}
+		}
+
+		/// <summary>
+		/// Sets caretYOffset for the shape and, while the editor has the focus (the caret belongs
+		/// to the focused window), re-creates the caret in that shape at the caret position.
+		/// </summary>
+		private void CreateEditorCaret() {
+			caretYOffset = caretShape == CaretShape.Horizontal ? document.LabelHeight - 2 : 0;
+			if (!MainEditor.Focused) { return; }
+			DestroyCaret();
+			if (caretShape == CaretShape.Horizontal) {
+				CreateCaret(MainEditor.Handle, IntPtr.Zero, document.HalfWidthCharWidth, 2);
+			} else {
+				CreateCaret(MainEditor.Handle, IntPtr.Zero, 2, document.LabelHeight);
+			}
+			SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
+			ShowCaret(MainEditor.Handle);
 		}
 
 		/// <summary>

@@ -1542,7 +1542,7 @@ namespace Dalvalor.LorlaTra
 
 					// Each encoding is mapped to its web name, which the document uses. Any value
 					// not listed here falls back to "euc-jp".
-					if(FileEncoding==EncodingKind.SHIFT_JIS)
+					if(FileEncoding==EncodingKind.ShiftJIS)
 					{
 						EncodeWeb="Shift_JIS";
 					}
@@ -1579,7 +1579,7 @@ namespace Dalvalor.LorlaTra
 		public bool ReloadFileWhenChanged
 		{
 			get{ return FileReloadState;}
-			set{ FileReloadState=false;}
+			set{ FileReloadState=value;}
 		}
 
 		[Browsable(false)]

@@ -18,7 +18,7 @@ namespace Dalvalor.LorlaTra {
 				// caret are left untouched.
 				if(st == value) { return; }
 				st = value;
-				tokenizer.setLanguage(st);
+				tokenizer.InitializeLanguage(st);
 				// The word list is cleared before and after the popup is hidden. Either way it
 				// starts empty before the branch below fills it.
 				words.Clear();
@@ -42,7 +42,7 @@ namespace Dalvalor.LorlaTra {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine2);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureMarkupWidth);
 					placeholderText = "Java";
-					words.AddRange(tokenizer.jwords());
+					words.AddRange(tokenizer.JavaKeywordArray());
 				} else if(st == Syntaxtype.Cobol) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine3);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStringLiteralWidth);
@@ -50,33 +50,33 @@ namespace Dalvalor.LorlaTra {
 					// The word arrays are merged with a Contains check, so a word found in two
 					// arrays appears once. Each check scans the list, so the merge grows
 					// quadratically with list size.
-					for(int i = 0; i < tokenizer.cbeforewords().Length; i++) {
-						if(!words.Contains(tokenizer.cbeforewords()[i])) {
-							words.Add(tokenizer.cbeforewords()[i]);
+					for(int i = 0; i < tokenizer.CobolSpecialNameArray().Length; i++) {
+						if(!words.Contains(tokenizer.CobolSpecialNameArray()[i])) {
+							words.Add(tokenizer.CobolSpecialNameArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.cafterwords().Length; i++) {
-						if(!words.Contains(tokenizer.cafterwords()[i])) {
-							words.Add(tokenizer.cafterwords()[i]);
+					for(int i = 0; i < tokenizer.CobolReservedArray().Length; i++) {
+						if(!words.Contains(tokenizer.CobolReservedArray()[i])) {
+							words.Add(tokenizer.CobolReservedArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.C) {
 					CaretposChangeHandlerState = new LineRenderer(DrawMarkedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBlocks);
 					placeholderText = "C";
-					for(int i = 0; i < tokenizer.cwords().Length; i++) {
-						if(!words.Contains(tokenizer.cwords()[i])) {
-							words.Add(tokenizer.cwords()[i]);
+					for(int i = 0; i < tokenizer.CKeywordArray().Length; i++) {
+						if(!words.Contains(tokenizer.CKeywordArray()[i])) {
+							words.Add(tokenizer.CKeywordArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.cstructure().Length; i++) {
-						if(!words.Contains(tokenizer.cstructure()[i])) {
-							words.Add(tokenizer.cstructure()[i]);
+					for(int i = 0; i < tokenizer.CPreprocessorArray().Length; i++) {
+						if(!words.Contains(tokenizer.CPreprocessorArray()[i])) {
+							words.Add(tokenizer.CPreprocessorArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.cmathod().Length; i++) {
-						if(!words.Contains(tokenizer.cmathod()[i])) {
-							words.Add(tokenizer.cmathod()[i]);
+					for(int i = 0; i < tokenizer.CLibraryArray().Length; i++) {
+						if(!words.Contains(tokenizer.CLibraryArray()[i])) {
+							words.Add(tokenizer.CLibraryArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.JavaScript) {
@@ -89,19 +89,19 @@ namespace Dalvalor.LorlaTra {
 					CaretposChangeHandlerState = new LineRenderer(DrawHighlightedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureSyntaxWidth);
 					placeholderText = "C++";
-					for(int i = 0; i < tokenizer.cxxwords().Length; i++) {
-						if(!words.Contains(tokenizer.cxxwords()[i])) {
-							words.Add(tokenizer.cxxwords()[i]);
+					for(int i = 0; i < tokenizer.CppKeywords().Length; i++) {
+						if(!words.Contains(tokenizer.CppKeywords()[i])) {
+							words.Add(tokenizer.CppKeywords()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.cxxmathod().Length; i++) {
-						if(!words.Contains(tokenizer.cxxmathod()[i])) {
-							words.Add(tokenizer.cxxmathod()[i]);
+					for(int i = 0; i < tokenizer.CppMsKeywordArray().Length; i++) {
+						if(!words.Contains(tokenizer.CppMsKeywordArray()[i])) {
+							words.Add(tokenizer.CppMsKeywordArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.cxxstructure().Length; i++) {
-						if(!words.Contains(tokenizer.cxxstructure()[i])) {
-							words.Add(tokenizer.cxxstructure()[i]);
+					for(int i = 0; i < tokenizer.CppPreprocessorArray().Length; i++) {
+						if(!words.Contains(tokenizer.CppPreprocessorArray()[i])) {
+							words.Add(tokenizer.CppPreprocessorArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.HTML) {
@@ -116,19 +116,19 @@ namespace Dalvalor.LorlaTra {
 					CaretposChangeHandlerState = new LineRenderer(DrawCodeLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStyledWidth);
 					placeholderText = "Visual Basic";
-					words.AddRange(tokenizer.VBALL());
+					words.AddRange(tokenizer.VbKeywordArray());
 				} else if(st == Syntaxtype.VBScript) {
-					CaretposChangeHandlerState = new LineRenderer(DrawScriptLine);
+					CaretposChangeHandlerState = new LineRenderer(DrawKakko);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth2);
 					placeholderText = "VBScript";
-					words.AddRange(tokenizer.VBSWORDS());
-					words.AddRange(tokenizer.VBSMATHOD());
+					words.AddRange(tokenizer.VbScriptKeywordArray());
+					words.AddRange(tokenizer.VbScriptFunctionArray());
 				} else if(st == Syntaxtype.Perl) {
 					CaretposChangeHandlerState = new LineRenderer(DrawMarkedText);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithItalics);
 					placeholderText = "Perl";
-					words.AddRange(tokenizer.PERLSTRUCTURE());
-					words.AddRange(tokenizer.PERLWORDS());
+					words.AddRange(tokenizer.PerlKeywordArray());
+					words.AddRange(tokenizer.PerlFunctionArray());
 				} else if(st == Syntaxtype.Python) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTokenizedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBoldMarks);
@@ -137,18 +137,18 @@ namespace Dalvalor.LorlaTra {
 					CaretposChangeHandlerState = new LineRenderer(DrawFormattedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithUnderlines);
 					placeholderText = "Ruby";
-					words.AddRange(tokenizer.RubyWordS());
-					words.AddRange(tokenizer.RubyMathodS());
+					words.AddRange(tokenizer.RubyKeywordArray());
+					words.AddRange(tokenizer.RubyBuiltinArray());
 				} else if(st == Syntaxtype.Bat) {
 					CaretposChangeHandlerState = new LineRenderer(DrawCommentLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth);
 					placeholderText = "BAT";
-					words.AddRange(tokenizer.BATAll());
+					words.AddRange(tokenizer.BatchCommandArray());
 				} else if(st == Syntaxtype.CSharp) {
 					CaretposChangeHandlerState = new LineRenderer(DrawSourceLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasurePreprocessorWidth);
 					placeholderText = "C#";
-					words.AddRange(tokenizer.CsharpWords());
+					words.AddRange(tokenizer.CSharpKeywordArray());
 				} else if(st == Syntaxtype.SQLServerSQL) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTokenLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureKeywordWidth);
@@ -158,28 +158,28 @@ namespace Dalvalor.LorlaTra {
 					SQLKind = SqlIs.SqlServer;
 					// The SQL Server lists are added without a duplicate check. A word found in
 					// more than one of these arrays shows up more than once.
-					for(int i = 0; i < tokenizer.MSSQLAggregateFunction().Length; i++) {
-						words.Add(tokenizer.MSSQLAggregateFunction()[i]);
+					for(int i = 0; i < tokenizer.SqlServerFunctionArray().Length; i++) {
+						words.Add(tokenizer.SqlServerFunctionArray()[i]);
 					}
-					for(int i = 0; i < tokenizer.MSSQLDataType().Length; i++) {
-						words.Add(tokenizer.MSSQLDataType()[i]);
+					for(int i = 0; i < tokenizer.SqlServerOperatorArray().Length; i++) {
+						words.Add(tokenizer.SqlServerOperatorArray()[i]);
 					}
-					for(int i = 0; i < tokenizer.MSSQLKeyword().Length; i++) {
-						words.Add(tokenizer.MSSQLKeyword()[i]);
+					for(int i = 0; i < tokenizer.SqlServerKeywordArray().Length; i++) {
+						words.Add(tokenizer.SqlServerKeywordArray()[i]);
 					}
 				} else if(st == Syntaxtype.DB2) {
 					CaretposChangeHandlerState = new LineRenderer(PaintLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthPlain);
 					placeholderText = "DB2";
 					SQLKind = SqlIs.DB2;
-					for(int i = 0; i < tokenizer.DB2dataType().Length; i++) {
-						if(!words.Contains(tokenizer.DB2dataType()[i])) {
-							words.Add(tokenizer.DB2dataType()[i]);
+					for(int i = 0; i < tokenizer.Db2ReservedArray().Length; i++) {
+						if(!words.Contains(tokenizer.Db2ReservedArray()[i])) {
+							words.Add(tokenizer.Db2ReservedArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.DB2KEYWORK().Length; i++) {
-						if(!words.Contains(tokenizer.DB2KEYWORK()[i])) {
-							words.Add(tokenizer.DB2KEYWORK()[i]);
+					for(int i = 0; i < tokenizer.Db2KeywordArray().Length; i++) {
+						if(!words.Contains(tokenizer.Db2KeywordArray()[i])) {
+							words.Add(tokenizer.Db2KeywordArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.PostgreSQL) {
@@ -187,14 +187,14 @@ namespace Dalvalor.LorlaTra {
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthAlt);
 					placeholderText = "PostgreSQL";
 					SQLKind = SqlIs.PostgreSQL;
-					for(int i = 0; i < tokenizer.PostgreSQLoperator().Length; i++) {
-						if(!words.Contains(tokenizer.PostgreSQLoperator()[i])) {
-							words.Add(tokenizer.PostgreSQLoperator()[i]);
+					for(int i = 0; i < tokenizer.PostgresKeywordArray().Length; i++) {
+						if(!words.Contains(tokenizer.PostgresKeywordArray()[i])) {
+							words.Add(tokenizer.PostgresKeywordArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.PostgreSQLdataType().Length; i++) {
-						if(!words.Contains(tokenizer.PostgreSQLdataType()[i])) {
-							words.Add(tokenizer.PostgreSQLdataType()[i]);
+					for(int i = 0; i < tokenizer.PostgresFunctionArray().Length; i++) {
+						if(!words.Contains(tokenizer.PostgresFunctionArray()[i])) {
+							words.Add(tokenizer.PostgresFunctionArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.OracleSQL) {
@@ -202,14 +202,14 @@ namespace Dalvalor.LorlaTra {
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidth);
 					placeholderText = "PL/SQL";
 					SQLKind = SqlIs.Oracle;
-					for(int i = 0; i < tokenizer.ORACLEdataType().Length; i++) {
-						if(!words.Contains(tokenizer.ORACLEdataType()[i])) {
-							words.Add(tokenizer.ORACLEdataType()[i]);
+					for(int i = 0; i < tokenizer.OracleKeywordArray().Length; i++) {
+						if(!words.Contains(tokenizer.OracleKeywordArray()[i])) {
+							words.Add(tokenizer.OracleKeywordArray()[i]);
 						}
 					}
-					for(int i = 0; i < tokenizer.ODCIdataType().Length; i++) {
-						if(!words.Contains(tokenizer.ODCIdataType()[i])) {
-							words.Add(tokenizer.ODCIdataType()[i]);
+					for(int i = 0; i < tokenizer.OracleFunctionArray().Length; i++) {
+						if(!words.Contains(tokenizer.OracleFunctionArray()[i])) {
+							words.Add(tokenizer.OracleFunctionArray()[i]);
 						}
 					}
 				} else if(st == Syntaxtype.JavaServerPages) {
@@ -226,8 +226,8 @@ namespace Dalvalor.LorlaTra {
 					placeholderText = "Delphi";
 					// Delphi words are added without a duplicate check. Entries repeated below,
 					// such as StrUpper, appear twice in the sorted list.
-					for(int i = 0; i < tokenizer.DELPHIkeywords().Length; i++) {
-						words.Add(tokenizer.DELPHIkeywords()[i]);
+					for(int i = 0; i < tokenizer.SplitDelphiKeywords().Length; i++) {
+						words.Add(tokenizer.SplitDelphiKeywords()[i]);
 					}
 					words.Add("Self");
 					words.Add("Class Var");

@@ -569,7 +569,7 @@ namespace Dalvalor.LorlaTra
 			this.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("$this.RightToLeft")));
 			this.Size = ((System.Drawing.Size)(resources.GetObject("$this.Size")));
 			this.Resize += new System.EventHandler(this.LayoutEditor);
-			this.Load += new System.EventHandler(this.LorlaTra_Load);
+			this.Load += new System.EventHandler(this.OnEditorLoad);
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.HandleDragEnter);
 			this.Enter += new System.EventHandler(this.FocusMainEditor);
 			this.FontChanged += new System.EventHandler(this.LorlaTra_FontChanged);

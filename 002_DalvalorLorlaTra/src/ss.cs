@@ -366,6 +366,12 @@ class EditorFileState : Form {
 			replace_words_ = value;
 		}
 	}
+	public void SetFindStr(string[] words) {
+		search_words_ = words;
+	}
+	public void SetReplaceStr(string[] words) {
+		replace_words_ = words;
+	}
 	#endregion
 
 	private void btnReplace_Click ( object sender, EventArgs e ) {
@@ -456,5 +462,5 @@ class EditorFileState : Form {
 }
 
 class DelphiTemplates {
-	internal static System.Collections.Hashtable CachedTables;
+	internal static System.Collections.Hashtable Templates;
 }
