@@ -38,7 +38,8 @@ namespace Dalvalor.LorlaTra
 		}
 
 		/// <summary>
-		/// Records an edit that is about to be made; the entries that were undone are dropped.
+		/// Records an edit that is about to be made (a block delete, kind 4, once it is made); the
+		/// entries that were undone are dropped.
 		/// </summary>
 		public void Record(string text, int kind, int line, int column, int row, int verticalScroll, int horizontalScroll, int lastColumn, int topLine)
 		{
@@ -58,6 +59,14 @@ namespace Dalvalor.LorlaTra
 			entry.LastColumn = lastColumn;
 			entry.TopLine = topLine;
 			entry.Before = new ArrayList(document.Lines);
+			if (kind == 4)
+			{
+				// A block delete is recorded after it is made, at the place it began: the lines
+				// before it get the deleted text back there.
+				string joined = entry.Before[line - 1].ToString();
+				entry.Before.RemoveAt(line - 1);
+				entry.Before.InsertRange(line - 1, (joined.Substring(0, column) + text.Replace("\r", "") + joined.Substring(column)).Split('\n'));
+			}
 			list.Add(entry);
 			position = list.Count;
 		}
@@ -65,9 +74,23 @@ namespace Dalvalor.LorlaTra
 		{
 			Record(text, kind, line, column, row, verticalScroll, horizontalScroll, lastColumn, topLine);
 		}
+		/// <summary>
+		/// Records a line command (indent, comment, numbering) after it has changed the line: the
+		/// lines before it are the current ones with the command taken back, kind 5 having put the
+		/// text in at the column and kind 2 having taken it out before the column (kind 4 as Record).
+		/// </summary>
 		public void PushStrCmd(string text, int kind, int line, int column, int row, int verticalScroll, int horizontalScroll, int lastColumn, int topLine)
 		{
 			Record(text, kind, line, column, row, verticalScroll, horizontalScroll, lastColumn, topLine);
+			ArrayList before = ((Entry)list[list.Count - 1]).Before;
+			if (kind == 5)
+			{
+				before[line - 1] = before[line - 1].ToString().Remove(column, text.Length);
+			}
+			else if (kind == 2)
+			{
+				before[line - 1] = before[line - 1].ToString().Insert(column - 1, text);
+			}
 		}
 
 		/// <summary>元に戻せる回数（記録の中の現在位置）</summary>

@@ -15,6 +15,10 @@ namespace Dalvalor.LorlaTra
 		/// <summary>
 		/// 文字列にアンダーラインを引く
 		/// </summary>
-		UnderLine
+		UnderLine,
+		/// <summary>
+		/// The options preview sets it; the drawers highlight nothing for it.
+		/// </summary>
+		LineSquare
 	}
 }

@@ -1247,6 +1247,7 @@ namespace Dalvalor.LorlaTra
 			if(RefreshEditorOnScroll == false)
 				placeholderText="";
 			isModified=false;
+			editHistory.SaveUndoRedo();
 			MainEditor.Invalidate();
 			GutterEditor.Invalidate();
 		}

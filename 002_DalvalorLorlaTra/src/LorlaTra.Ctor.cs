@@ -16,6 +16,8 @@ namespace Dalvalor.LorlaTra
 		public LorlaTra()
 		{
 			InitializeComponent();
+			// The designer hooks no wheel handler; the wheel goes to the surface that has focus.
+			MainEditor.MouseWheel += new System.Windows.Forms.MouseEventHandler(HandleMouseWheel);
 
 			tokenizer = new SyntaxDefinitions();
 			editorFont = new Font(Default.EditorFontName, Default.EditorFontSize);
