@@ -131,27 +131,27 @@ public class EditorMacro:IMacro
 				{
 					return EditorEncoding.EUC;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.Jis)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.JIS)
 				{
 					return EditorEncoding.JIS;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.SJis)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.ShiftJIS)
 				{
 					return EditorEncoding.ShiftJIS;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.Unicode)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UNICODE)
 				{
 					return EditorEncoding.Unicode;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UnicodeBE)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN)
 				{
 					return EditorEncoding.UnicodeB;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UTF7)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UNICODE_UTF7)
 				{
 					return EditorEncoding.UTF7;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UTF8)
+				else if(((frmFirstEditor)frm).EditorComp.Encoding==LorlaTra.EncodingKind.UNICODE_UTF8)
 				{
 					return EditorEncoding.UTF8;
 				}
@@ -191,11 +191,11 @@ public class EditorMacro:IMacro
 		{
 			get
 			{
-				if(((frmFirstEditor)frm).EditorComp.HighLight==LorlaTra.HighlightStyle.Line)
+				if(((frmFirstEditor)frm).EditorComp.HighLight==LorlaTra.HighlightStyle.UnderLine)
 				{
 					return EditorMacro.LineHighLight.UnderLine;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.HighLight==LorlaTra.HighlightStyle.Fill)
+				else if(((frmFirstEditor)frm).EditorComp.HighLight==LorlaTra.HighlightStyle.FillBack)
 				{
 					return EditorMacro.LineHighLight.FillBack;
 				}
@@ -214,11 +214,11 @@ public class EditorMacro:IMacro
 		{
 			get
 			{
-				if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.Text)
+				if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.None)
 				{
 					return EditorMacro.FileTypes.Text;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.Batch)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.Bat)
 				{
 					return EditorMacro.FileTypes.Bat;
 				}
@@ -226,15 +226,15 @@ public class EditorMacro:IMacro
 				{
 					return EditorMacro.FileTypes.C;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.COBOL)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.Cobol)
 				{
 					return EditorMacro.FileTypes.COBOL;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.CPP)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.CPlus)
 				{
 					return EditorMacro.FileTypes.CPP;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.CS)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.CSharp)
 				{
 					return EditorMacro.FileTypes.Csharp;
 				}
@@ -258,11 +258,11 @@ public class EditorMacro:IMacro
 				{
 					return EditorMacro.FileTypes.JavaScript;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.JSP)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.JavaServerPages)
 				{
 					return EditorMacro.FileTypes.JavaServerPages;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.Oracle)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.OracleSQL)
 				{
 					return EditorMacro.FileTypes.Oracle;
 				}
@@ -282,7 +282,7 @@ public class EditorMacro:IMacro
 				{
 					return EditorMacro.FileTypes.Ruby;
 				}
-				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.SQLServer)
+				else if(((frmFirstEditor)frm).EditorComp.Syntax==Dalvalor.LorlaTra.Syntaxtype.SQLServerSQL)
 				{
 					return EditorMacro.FileTypes.SQLServer;
 				}
@@ -669,11 +669,11 @@ public class EditorMacro:IMacro
 					m_car=value;
 					if(m_car==CaretShapes.BRIEF)
 					{
-                        ((frmFirstEditor)frm).EditorComp.EditorCaretShape = LorlaTra.CaretShape.Brief;
+                        ((frmFirstEditor)frm).EditorComp.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
 					}
 					else if(m_car==CaretShapes.Normal)
 					{
-						((frmFirstEditor)frm).EditorComp.EditorCaretShape=LorlaTra.CaretShape.Normal;
+						((frmFirstEditor)frm).EditorComp.EditorCaretShape=LorlaTra.CaretShape.Vertical;
 					}
 				}
 			}

@@ -2264,7 +2264,7 @@ namespace Dalvalor
 			this.lorlaTra1.DelphiSingleLineCommentColor = System.Drawing.Color.Violet;
 			this.lorlaTra1.DelphiSingleQuoteColor = System.Drawing.Color.Blue;
 			this.lorlaTra1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lorlaTra1.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.Line;
+			this.lorlaTra1.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.Vertical;
 			this.lorlaTra1.EditorFont = new System.Drawing.Font("ＭＳ 明朝", 9.75F);
 			this.lorlaTra1.Encoding = Dalvalor.LorlaTra.EncodingKind.ShiftJIS;
 			this.lorlaTra1.EofColor = System.Drawing.Color.Olive;
@@ -2273,7 +2273,7 @@ namespace Dalvalor
 			this.lorlaTra1.FindWordList = null;
 			this.lorlaTra1.Font = new System.Drawing.Font("ＭＳ 明朝", 9.75F);
 			this.lorlaTra1.HalfPage = false;
-			this.lorlaTra1.HighLight = Dalvalor.LorlaTra.HighlightStyle.Fill;
+			this.lorlaTra1.HighLight = Dalvalor.LorlaTra.HighlightStyle.FillBack;
 			this.lorlaTra1.HighlightColor = System.Drawing.Color.Wheat;
 			this.lorlaTra1.HomeGoFirst = false;
 			this.lorlaTra1.HTMLDoubleQuoteColor = System.Drawing.Color.Blue;
@@ -2367,7 +2367,7 @@ namespace Dalvalor
 			this.lorlaTra1.SoftTab = false;
 			this.lorlaTra1.SpaceColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.SpaceMark = false;
-			this.lorlaTra1.SQL = Dalvalor.LorlaTra.SqlIs.SQLServer;
+			this.lorlaTra1.SQL = Dalvalor.LorlaTra.SqlIs.SqlServer;
 			this.lorlaTra1.SQLServerFuncKeyWordColor = System.Drawing.Color.DeepPink;
 			this.lorlaTra1.SQLServerFuncWordStyle = System.Drawing.FontStyle.Regular;
 			this.lorlaTra1.SQLServerKeyWord1Color = System.Drawing.Color.Navy;

@@ -24,7 +24,7 @@ namespace Dalvalor {
 			string rs =ReadConfig("ToolBar","0","FirstEditor");
 			// The visible toolbar is rebuilt from scratch each time, so calling this again does
 			// not duplicate buttons.
-			frmFirstEditor.tbV.Buttons.Clear ();
+			toolBar1.Buttons.Clear ();
 			if (rs == "1") {
 				//Load the buttons of the Toolbar
 				System.Collections.ArrayList rst;
@@ -38,20 +38,20 @@ namespace Dalvalor {
 						if (rt != 999999) {
 							// The visible toolbar reuses the button objects of tb, located by Tag,
 							// rather than creating new buttons.
-							frmFirstEditor.tbV.Buttons.Add (frmFirstEditor.tb.Buttons[rt]);
+							toolBar1.Buttons.Add (toolBarDumy.Buttons[rt]);
 						}
 						else if (rst[i].ToString() == "-"){
 							ToolBarButton tbb = new ToolBarButton();
 							tbb.Style = ToolBarButtonStyle.Separator ;
-							frmFirstEditor.tbV.Buttons.Add(tbb);
+							toolBar1.Buttons.Add(tbb);
 						}
 
 					}
 				}
-				frmFirstEditor.tbV.Visible = true ;
+				toolBar1.Visible = true ;
 			}
 			else {
-				frmFirstEditor.tbV.Visible = false ;
+				toolBar1.Visible = false ;
 			}
 		}
 		/// <summary>
@@ -60,9 +60,9 @@ namespace Dalvalor {
 		/// </summary>
 		private int TagIndex(string Tagstr){
 			int rt = 999999;
-			for (int i = 0 ;i <  frmFirstEditor.tb.Buttons.Count;i++) {
+			for (int i = 0 ;i <  toolBarDumy.Buttons.Count;i++) {
 				// Every tb button must have a non-null Tag, or ToString throws here.
-				if (frmFirstEditor.tb.Buttons[i].Tag.ToString () == Tagstr) {
+				if (toolBarDumy.Buttons[i].Tag.ToString () == Tagstr) {
 					return i ;
 				}
 			}
@@ -80,68 +80,68 @@ namespace Dalvalor {
 				return ;
 			}
 			else if (rs == ".java" || rs == ".jsl"){
-				java.PerformClick ();
+				mnuSyntaxJava.PerformClick ();
 			}
 			else if (rs == ".cs"){
-				cs.PerformClick ();
+				mnuSyntaxCSharp.PerformClick ();
 			}
 			else if (rs == ".c"){
-				c.PerformClick ();
+				mnuSyntaxC.PerformClick ();
 			}
 			else if (rs == ".cpp" || rs == ".cxx" || rs == ".h"){
-				cpp.PerformClick ();
+				mnuSyntaxCpp.PerformClick ();
 			}
 			else if (rs == ".vb" || rs == ".frm" || rs == ".bas"){
-				vb.PerformClick ();
+				mnuSyntaxVB.PerformClick ();
 			}
 			else if (rs == ".pas" || rs == ".dpr"){
-				pas.PerformClick ();
+				mnuSyntaxDelphi.PerformClick ();
 			}
 			else if (rs == ".sql"){
 				// ".sql" has no syntax of its own here. The dialect comes from EditorComp.SQL, and
 				// a value outside these four leaves the syntax unchanged.
 				if (EditorComp.SQL == SqlIs.Oracle) {
-					oracle.PerformClick ();
+					mnuSyntaxOracle.PerformClick ();
 				}
-				else if (EditorComp.SQL == SqlIs.ANSI92) {
-					ansi92.PerformClick ();					
+				else if (EditorComp.SQL == SqlIs.SqlServer) {
+					mnuSyntaxSqlServer.PerformClick ();					
 				}
-				else if (EditorComp.SQL == SqlIs.Access) {
-					access.PerformClick ();					
+				else if (EditorComp.SQL == SqlIs.DB2) {
+					mnuSyntaxDb2.PerformClick ();					
 				}
-				else if (EditorComp.SQL == SqlIs.MySQL) {
-					mysql.PerformClick ();					
+				else if (EditorComp.SQL == SqlIs.PostgreSQL) {
+					mnuSyntaxPostgre.PerformClick ();					
 				}
 			}
 			else if (rs == ".html" || rs == ".htm") {
-				html.PerformClick ();
+				mnuSyntaxHtml.PerformClick ();
 			}
 			else if (rs == ".xml") {
-				xml.PerformClick ();
+				mnuSyntaxXml.PerformClick ();
 			}
 			else if (rs == ".vbs") {
-				vbs.PerformClick ();
+				mnuSyntaxVBScript.PerformClick ();
 			}
 			else if (rs == ".js") {
-				js.PerformClick ();
+				mnuSyntaxJavaScript.PerformClick ();
 			}
 			else if (rs == ".jsp") {
-				jsp.PerformClick ();
+				mnuSyntaxJsp.PerformClick ();
 			}
 			else if (rs == ".bat") {
-				bat.PerformClick ();
+				mnuSyntaxBat.PerformClick ();
 			}
 			else if (rs == ".pl") {
-				perl.PerformClick ();
+				mnuSyntaxPerl.PerformClick ();
 			}
 			else if (rs == ".py") {
-				python.PerformClick ();
+				mnuSyntaxPython.PerformClick ();
 			}
 			else if (rs == ".rb") {
-				ruby.PerformClick ();
+				mnuSyntaxRuby.PerformClick ();
 			}
 			else if (rs == ".cbl") {
-				cbl.PerformClick ();
+				mnuSyntaxCobol.PerformClick ();
 			}
 		}
 
@@ -200,7 +200,6 @@ namespace Dalvalor {
 #endregion
 
 #region ショートカットキーの実装など
-		public delegate void ShortCutEventHandler(object sender , ShortCutEventArgs e);
 		public event ShortCutEventHandler OnShortCut {
 			add  {shortCutEvent += value ;}
 			remove {shortCutEvent -= value ;}
@@ -208,7 +207,7 @@ namespace Dalvalor {
 #endregion
 
 		/// <summary>
-		/// Maps the current syntax to a 1-based FilterIndex in ResString.Text_FileDlgFilter. Its
+		/// Maps the current syntax to a 1-based FilterIndex in EditorConst.FileFilter. Its
 		/// order must match that filter string. All four SQL dialects share index 8, and any other
 		/// syntax falls back to 1.
 		/// </summary>
@@ -222,16 +221,16 @@ namespace Dalvalor {
 			else if (EditorComp.Syntax == Syntaxtype.C) {
 				return 4 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.CPPP) {
+			else if (EditorComp.Syntax == Syntaxtype.CPlus) {
 				return 5 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.VB) {
+			else if (EditorComp.Syntax == Syntaxtype.VisualBasic) {
 				return 6 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.Pascal) {
+			else if (EditorComp.Syntax == Syntaxtype.Delphi) {
 				return 7 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.MySQL || EditorComp.Syntax == Syntaxtype.ANSI92 || EditorComp.Syntax == Syntaxtype.Oracle || EditorComp.Syntax == Syntaxtype.Access) {
+			else if (EditorComp.Syntax == Syntaxtype.PostgreSQL || EditorComp.Syntax == Syntaxtype.SQLServerSQL || EditorComp.Syntax == Syntaxtype.OracleSQL || EditorComp.Syntax == Syntaxtype.DB2) {
 				return 8 ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.HTML) {
@@ -240,16 +239,16 @@ namespace Dalvalor {
 			else if (EditorComp.Syntax == Syntaxtype.XML) {
 				return 10 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.VBS) {
+			else if (EditorComp.Syntax == Syntaxtype.VBScript) {
 				return 11 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.JS) {
+			else if (EditorComp.Syntax == Syntaxtype.JavaScript) {
 				return 12 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.JSP) {
+			else if (EditorComp.Syntax == Syntaxtype.JavaServerPages) {
 				return 13 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.BAT) {
+			else if (EditorComp.Syntax == Syntaxtype.Bat) {
 				return 14 ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.Perl) {
@@ -261,7 +260,7 @@ namespace Dalvalor {
 			else if (EditorComp.Syntax == Syntaxtype.Ruby) {
 				return 17 ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.COBOL) {
+			else if (EditorComp.Syntax == Syntaxtype.Cobol) {
 				return 18 ;
 			}
 			else {
@@ -271,21 +270,21 @@ namespace Dalvalor {
 #region タイトルの表示など
 		internal void TitlePrefix(){
 			if (this.Menu == null) {
-				this.Menu = mnu ;
+				this.Menu = mainMenu1 ;
 			}
 		}
 		internal void SetText(bool SelText){
 			// An empty FileName means an unsaved new document, shown with the "untitled" caption.
-			// Otherwise shortTitle picks the full path or the bare file name, e.g. "C:\src\a.cs"
+			// Otherwise ei (short title) picks the full path or the bare file name, e.g. "C:\src\a.cs"
 			// becomes "a.cs".
 			if (FileName == "") {
-				this.Text = "無題" + ResString.Text_Title;
+				this.Text = "無題" + EditorConst.TitleText;
 			}
-			else if (!shortTitle) {
-				this.Text = FileName + ResString.Text_Title;
+			else if (!ei) {
+				this.Text = FileName + EditorConst.TitleText;
 			}
 			else {
-				this.Text = System.IO.Path.GetFileName(FileName) + ResString.Text_Title; 
+				this.Text = System.IO.Path.GetFileName(FileName) + EditorConst.TitleText; 
 			}
 			return ;			
 		}
@@ -293,12 +292,13 @@ namespace Dalvalor {
 
 #region 全画面そうさ
 		/// <summary>
-		/// Closes and disposes stb, then restores the location and size held in newpoint and
-		/// newsize.
+		/// Closes and disposes stb, gives the form back the menu that full screen took away, then
+		/// restores the location and size held in newpoint and newsize.
 		/// </summary>
 		internal void UnMaximize(){
 			stb.Close();
 			stb.Dispose();
+			TitlePrefix ();
 			Location = newpoint ;
 			this.Size = newsize ;
 		}
@@ -441,9 +441,9 @@ namespace Dalvalor {
 		public int LineCount {get{return EditorComp.LineCount;}}
 		public int[] BookmarkList{get{return EditorComp.BookmarkList;}}
 		public string FileName {get{return EditorComp.FileName;}}
-		public Dalvalor.LorlaTra.LorlaTra EditorComp{get{return EditorComp1;}}
+		public Dalvalor.LorlaTra.LorlaTra EditorComp{get{return lorlaTra1;}}
 #region "フォントパネルメニューの位置調節など"
-		private void UserForm_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
+		private void MenuItem_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
 			System.Windows.Forms.MenuItem myitem;
 			myitem = (System.Windows.Forms.MenuItem)sender;
 			string menuitem;
@@ -456,7 +456,7 @@ namespace Dalvalor {
 			e.ItemWidth = (int)e.Graphics.MeasureString(menuitem, System.Windows.Forms.SystemInformation.MenuFont, int.MaxValue, fmt).Width;
 		}
 
-		private void UserForm_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e){
+		private void MenuItem_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e){
 			System.Windows.Forms.MenuItem myitem;
 			myitem = (System.Windows.Forms.MenuItem)sender;
 			System.Drawing.Brush MenuBrush;
@@ -479,14 +479,44 @@ namespace Dalvalor {
 			vertoffset = (e.Bounds.Height - System.Windows.Forms.SystemInformation.MenuFont.Height) / 2;
 			e.Graphics.DrawString(myitem.Text, System.Windows.Forms.SystemInformation.MenuFont, MenuBrush, e.Bounds.Left + 8, e.Bounds.Top + vertoffset, fmt);
 		} 
+
+		/// <summary>
+		/// The items of the menu bar itself: measured and drawn like the other items, without
+		/// the left margin of the drop-down entries.
+		/// </summary>
+		private void TopMenu_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
+			System.Windows.Forms.MenuItem myitem = (System.Windows.Forms.MenuItem)sender;
+			System.Drawing.StringFormat fmt = new System.Drawing.StringFormat();
+			fmt.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+			e.ItemWidth = (int)e.Graphics.MeasureString(myitem.Text, System.Windows.Forms.SystemInformation.MenuFont, int.MaxValue, fmt).Width;
+		}
+
+		private void TopMenu_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e){
+			System.Windows.Forms.MenuItem myitem = (System.Windows.Forms.MenuItem)sender;
+			System.Drawing.Brush MenuBrush;
+			if ((e.State & System.Windows.Forms.DrawItemState.Selected) > 0 || (e.State & System.Windows.Forms.DrawItemState.HotLight) > 0) {
+				e.Graphics.FillRectangle(Brushes.SlateBlue, e.Bounds);
+				e.Graphics.DrawRectangle(Pens.Orange, e.Bounds.Left , e.Bounds.Top , e.Bounds.Width - 1 , e.Bounds.Height - 1);
+				MenuBrush = new SolidBrush(SystemColors.HighlightText);
+			}
+			else {
+				e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Control, e.Bounds);
+				MenuBrush = new SolidBrush(SystemColors.MenuText);
+			}
+			System.Drawing.StringFormat fmt = new System.Drawing.StringFormat();
+			fmt.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+			fmt.Alignment = System.Drawing.StringAlignment.Center;
+			fmt.LineAlignment = System.Drawing.StringAlignment.Center;
+			e.Graphics.DrawString(myitem.Text, System.Windows.Forms.SystemInformation.MenuFont, MenuBrush, e.Bounds, fmt);
+		}
 #endregion
 #region "セパレートメニューの位置調整など"
-		private void SEP_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
+		private void Separator_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e){
 			// Separators get a fixed 8 px height, and the line is drawn at half of it, starting 27
 			// px from the left edge.
 			e.ItemHeight = 8;
 		}
-		private void SEP_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e){
+		private void Separator_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e){
 			e.Graphics.DrawLine(new System.Drawing.Pen(SystemColors.GrayText , 1f) , e.Bounds.Left + 27 , e.Bounds.Top + e.Bounds.Height / 2 , e.Bounds.Width , e.Bounds.Top + e.Bounds.Height / 2) ;
 		}
 #endregion
@@ -494,8 +524,8 @@ namespace Dalvalor {
 #region 鑑賞パネルの表示更新
 
 
-		private void EditorComp_CaretPositionChange(object sender, Dalvalor.LorlaTra.CaretPositionChangeEventArgs e) {
-			System.Windows.Forms.StatusBarPanel sbp = sb.Panels[0];
+		private void lorlaTra1_CaretPositionChanged(object sender, Dalvalor.LorlaTra.CaretPositionChangeEventArgs e) {
+			System.Windows.Forms.StatusBarPanel sbp = statusBar1.Panels[0];
 			// Each number is padded to 8 characters so the status text keeps a steady layout as
 			// values grow. For example, row 12 gives "12" followed by six spaces.
 			string[] str = new string[6]{"行: " , e.Row.ToString ().PadRight (8,' ') , "列: " , e.Column.ToString().PadRight (8,' ') , "文字: " , e.WordCount.ToString().PadRight (8,' ')};
@@ -504,8 +534,19 @@ namespace Dalvalor {
 #endregion
 
 #region フォームの各イベント
-		private void frmFirstEditor_Closed(object sender, System.EventArgs e) {
-			this.Close ();
+		/// <summary>
+		/// Builds the toolbar, then leaves the settings and the command line to OpenParameters on
+		/// the first timer1 tick, once the window is up.
+		/// </summary>
+		private void frmFirstEditor_Load(object sender, System.EventArgs e) {
+			LoadToolBar ();
+			this.ee = true ;
+			timer1.Enabled = true ;
+		}
+
+		private void frmFirstEditor_Activated(object sender, System.EventArgs e) {
+			// Typing goes to the editor whenever the window comes back to the front.
+			EditorComp.Focus ();
 		}
 
 		/// <summary>
@@ -517,7 +558,7 @@ namespace Dalvalor {
 			if (EditorComp.Modified == true) {
 				result = MessageBox.Show (this , "変更した内容を保存しますか？" , "1Editor" , MessageBoxButtons.YesNoCancel  , MessageBoxIcon.Question  , MessageBoxDefaultButton.Button1 );
 				if (result == DialogResult.Yes) {
-					this.nsave_Click (null , null);
+					this.mnuSave_Click (null , null);
 				}
 				else if (result == DialogResult.Cancel) {
 					e.Cancel = true ;
@@ -527,17 +568,17 @@ namespace Dalvalor {
 #endregion
 
 #region ファイルメニューのイベントハンドラ
-		private void ninshow_Click(object sender, System.EventArgs e) {
+		private void mnuOpen_Click(object sender, System.EventArgs e) {
 			try {
 				// A failed save only shows a message; the open dialog is still shown afterwards.
 				try {
 					if (EditorComp.Modified == true) {
 						if (MessageBox.Show ("変更した内容を保存しますか？" , "1Editor" , MessageBoxButtons.YesNo , MessageBoxIcon.Question , MessageBoxDefaultButton.Button1 ) == DialogResult.Yes ) {
 							if (EditorComp.FileName == "") {
-								OpenSaveFileDialog.Filter = ResString.Text_FileDlgFilter ;
-								OpenSaveFileDialog.FilterIndex = EditorIndex () ;
-								if (OpenSaveFileDialog.ShowDialog () == DialogResult.OK){
-									EditorComp.FileName = OpenSaveFileDialog.FileName ;
+								saveFileDialog1.Filter = EditorConst.FileFilter ;
+								saveFileDialog1.FilterIndex = EditorIndex () ;
+								if (saveFileDialog1.ShowDialog () == DialogResult.OK){
+									EditorComp.FileName = saveFileDialog1.FileName ;
 									EditorComp.SaveFile (false);
 									EditorComp.NewFile (false );
 								}
@@ -551,19 +592,19 @@ namespace Dalvalor {
 				catch (System.Exception) {
 					MessageBox.Show ("保存できませんでした");
 				}
-				OpenFileDialog.Filter = ResString.Text_FileDlgFilter ;
-				OpenFileDialog.FilterIndex = EditorIndex ();
-				if (OpenFileDialog.ShowDialog ()  == DialogResult.OK){
-					EditorComp.FileName = OpenFileDialog.FileName ;
+				openFileDialog1.Filter = EditorConst.FileFilter ;
+				openFileDialog1.FilterIndex = EditorIndex ();
+				if (openFileDialog1.ShowDialog ()  == DialogResult.OK){
+					EditorComp.FileName = openFileDialog1.FileName ;
 					EditorComp.OpenFile (false , "");
 					// Syntax and title are set only after the file is loaded, because both read
 					// EditorComp.FileName.
 					this.ProofOfConcepts();
 					this.SetText (true);
-					_readOnly.Pushed = EditorComp.ReadOnly ;
-					bool tr = toolBar.Enabled;
-					toolBar.Enabled = false ;
-					toolBar.Enabled = tr ;
+					tbbReadOnly.Pushed = EditorComp.ReadOnly ;
+					bool tr = toolBar1.Enabled;
+					toolBar1.Enabled = false ;
+					toolBar1.Enabled = tr ;
 					// The recent-files setting is capped at 20. Zero or a negative value skips the
 					// list update, and a non-numeric value throws to the outer handler.
 					string rr = frmFirstEditor.ReadConfig ("RecentFiles" , "10" , "FirstEditor");
@@ -594,16 +635,16 @@ namespace Dalvalor {
 		}
 
 
-		private void nsave_Click(object sender, System.EventArgs e) {
+		private void mnuSave_Click(object sender, System.EventArgs e) {
 			try {
 				if (EditorComp.FileName == "") {
-					OpenSaveFileDialog.Filter = ResString.Text_FileDlgFilter ;
-					OpenSaveFileDialog.FilterIndex = EditorIndex ();
-					if (OpenSaveFileDialog.ShowDialog () == DialogResult.Cancel) {
+					saveFileDialog1.Filter = EditorConst.FileFilter ;
+					saveFileDialog1.FilterIndex = EditorIndex ();
+					if (saveFileDialog1.ShowDialog () == DialogResult.Cancel) {
 						return ;
 					}
 					else {
-						EditorComp.FileName = OpenSaveFileDialog.FileName ;
+						EditorComp.FileName = saveFileDialog1.FileName ;
 					}
 				}
 				EditorComp.SaveFile (false);
@@ -613,238 +654,276 @@ namespace Dalvalor {
 				MessageBox.Show ("ファイルを保存できませんでした");
 			}
 		}
+
+		private void mnuExit_Click(object sender, System.EventArgs e) {
+			// Closing asks about unsaved changes (frmFirstEditor_Closing).
+			this.Close ();
+		}
 #endregion
 
 #region 編集メニューのイベントハンドラ
-		private void nhen_Popup(object sender, System.EventArgs e) {
+		private void mnuEdit_Popup(object sender, System.EventArgs e) {
 			bool b = true;
-			nadda.Enabled = EditorComp.CanUndo;
-			nredo.Enabled = EditorComp.CanRedo ;
-			nsaisono.Enabled = EditorComp.TextSelected ;
-			nsakujyo.Enabled = EditorComp.TextSelected ;
-			nkopi.Enabled = EditorComp.TextSelected ;
-			nkiri.Enabled = EditorComp.TextSelected ;
+			mnuUndo.Enabled = EditorComp.CanUndo;
+			mnuRedo.Enabled = EditorComp.CanRedo ;
+			mnuAppendCut.Enabled = EditorComp.TextSelected ;
+			mnuAppendCopy.Enabled = EditorComp.TextSelected ;
+			mnuCopy.Enabled = EditorComp.TextSelected ;
+			mnuCut.Enabled = EditorComp.TextSelected ;
 			// Paste is enabled only when the clipboard holds text.
-			nha.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(System.String)) == b;
-			nallsel.Enabled = (EditorComp.Text != "");
+			mnuPaste.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(System.String)) == b;
+			mnuSelectAll.Enabled = (EditorComp.Text != "");
 		}
-		private void nnadda_Click(object sender, System.EventArgs e) {
+		private void mnuUndo_Click(object sender, System.EventArgs e) {
 			EditorComp.Undo ();
 		}
-		private void ncut_Click(object sender, System.EventArgs e) {
+		private void mnuCut_Click(object sender, System.EventArgs e) {
 			EditorComp.CutToClipboard ();
 		}
 
-		private void ncopy_Click(object sender, System.EventArgs e) {
+		private void mnuCopy_Click(object sender, System.EventArgs e) {
 			EditorComp.CopyToClipboard ();
 		}
 
-		private void npaste_Click(object sender, System.EventArgs e) {
+		private void mnuPaste_Click(object sender, System.EventArgs e) {
 			EditorComp.PasteFromClipboard ();
 		}
 
-		private void nallselect_Click(object sender, System.EventArgs e) {
+		private void mnuSelectAll_Click(object sender, System.EventArgs e) {
 			EditorComp.SelectAll (); 
 		}
 
-		private void nsearch_Click(object sender, System.EventArgs e) {
+		private void mnuFind_Click(object sender, System.EventArgs e) {
 			EditorComp.ShowSearchReplaceDlg ();
 		}
-		private void nhenkan_Click(object sender, System.EventArgs e) {
+		private void mnuReplace_Click(object sender, System.EventArgs e) {
 			EditorComp.ShowSearchReplaceDlg ();
+		}
+
+		private void mnuEdit_Click(object sender, System.EventArgs e) {
+			mnuEdit_Popup (sender , e);
 		}
 #endregion
 
 #region 表示メニューのイベントハンドラ
 
-		private void ntemp_Popup(object sender, System.EventArgs e) {
-			hyojiko.Checked = EditorComp.TabMark ;
-			kaigyoko.Checked = EditorComp.NewLineMark ;
-			fairarujimakurkko.Checked = EditorComp.EOFMark ;
-			danchonko.Checked = EditorComp.ZenkakuMark ;
-			kuhakuko.Checked = EditorComp.SpaceMark ;
-			mmori.Checked = EditorComp.ShowRuler ;
-			roowaku.Checked = EditorComp.ShowLeftbar ;
-			statusbarko.Checked = sb.Visible ;
-			ntoolko.Checked = frmFirstEditor.tbV.Visible ;
+		private void mnuView_Popup(object sender, System.EventArgs e) {
+			mnuTabMark.Checked = EditorComp.TabMark ;
+			mnuNewLineMark.Checked = EditorComp.NewLineMark ;
+			mnuEofMark.Checked = EditorComp.EOFMark ;
+			mnuZenkakuMark.Checked = EditorComp.ZenkakuMark ;
+			mnuSpaceMark.Checked = EditorComp.SpaceMark ;
+			mnuShowRuler.Checked = EditorComp.ShowRuler ;
+			mnuShowLeftbar.Checked = EditorComp.ShowLeftbar ;
+			mnuShowStatusBar.Checked = statusBar1.Visible ;
+			mnuShowToolBar.Checked = toolBar1.Visible ;
 		}
-		private void hyojiko_Click(object sender, System.EventArgs e) {
+		private void mnuTabMark_Click(object sender, System.EventArgs e) {
 			if (EditorComp.TabMark == true) {
 				EditorComp.TabMark = false ;
 			}
 			else {
 				EditorComp.TabMark = true ;
 			}
-			hyojiko.Checked = EditorComp.TabMark ;
+			mnuTabMark.Checked = EditorComp.TabMark ;
 		}
 
-		private void kaigyoko_Click(object sender, System.EventArgs e) {
+		private void mnuNewLineMark_Click(object sender, System.EventArgs e) {
 			if (EditorComp.NewLineMark == true) {
 				EditorComp.NewLineMark = false ;
 			}
 			else {
 				EditorComp.NewLineMark = true ;
 			}
-			kaigyoko.Checked = EditorComp.NewLineMark ; 
+			mnuNewLineMark.Checked = EditorComp.NewLineMark ; 
 		}
 
-		private void fairarujimakurkko_Click(object sender, System.EventArgs e) {
+		private void mnuEofMark_Click(object sender, System.EventArgs e) {
 			if (EditorComp.EOFMark == true) {
 				EditorComp.EOFMark = false ;
 			}
 			else {
 				EditorComp.EOFMark = true ;
 			}
-			fairarujimakurkko.Checked = EditorComp.EOFMark ;
+			mnuEofMark.Checked = EditorComp.EOFMark ;
 		}
 
-		private void danchonko_Click(object sender, System.EventArgs e) {
+		private void mnuZenkakuMark_Click(object sender, System.EventArgs e) {
 			if (EditorComp.ZenkakuMark == true) {
 				EditorComp.ZenkakuMark = false ;
 			}
 			else {
 				EditorComp.ZenkakuMark = true ;
 			}
-			danchonko.Checked = EditorComp.ZenkakuMark ;
+			mnuZenkakuMark.Checked = EditorComp.ZenkakuMark ;
 		}
 
 		/// <summary>
-		/// Mirrors HighLight into the three radio items. Bold and Half have their own items, and
-		/// every other value checks ankaku1.
+		/// Mirrors HighLight into the three radio items. FillBack and UnderLine have their own items,
+		/// and every other value checks mnuHighlightNone.
 		/// </summary>
-		private void ankAOKAKUtyou_Click(object sender, System.EventArgs e) {
-			if (EditorComp.HighLight == HighlightStyle.Bold) {
-				ankaku.Checked = true ;
-				ankaku.RadioCheck = true ;
-				anhaba.Checked = false  ;
-				anhaba.RadioCheck = false ;
-				ankaku1.Checked = false  ;
-				ankaku1.RadioCheck = false ;
+		private void mnuHighlight_Popup(object sender, System.EventArgs e) {
+			if (EditorComp.HighLight == HighlightStyle.FillBack) {
+				mnuHighlightFill.Checked = true ;
+				mnuHighlightFill.RadioCheck = true ;
+				mnuHighlightUnderline.Checked = false  ;
+				mnuHighlightUnderline.RadioCheck = false ;
+				mnuHighlightNone.Checked = false  ;
+				mnuHighlightNone.RadioCheck = false ;
 			}
-			else if (EditorComp.HighLight == HighlightStyle.Half) {
-				ankaku.Checked = false ;
-				ankaku.RadioCheck = false ;
-				anhaba.Checked = true  ;
-				anhaba.RadioCheck = true ;
-				ankaku1.Checked = false  ;
-				ankaku1.RadioCheck = false ;
+			else if (EditorComp.HighLight == HighlightStyle.UnderLine) {
+				mnuHighlightFill.Checked = false ;
+				mnuHighlightFill.RadioCheck = false ;
+				mnuHighlightUnderline.Checked = true  ;
+				mnuHighlightUnderline.RadioCheck = true ;
+				mnuHighlightNone.Checked = false  ;
+				mnuHighlightNone.RadioCheck = false ;
 			}
 			else {
-				ankaku.Checked = false ;
-				ankaku.RadioCheck = false ;
-				anhaba.Checked = false  ;
-				anhaba.RadioCheck = false ;
-				ankaku1.Checked = true  ;
-				ankaku1.RadioCheck = true ;
+				mnuHighlightFill.Checked = false ;
+				mnuHighlightFill.RadioCheck = false ;
+				mnuHighlightUnderline.Checked = false  ;
+				mnuHighlightUnderline.RadioCheck = false ;
+				mnuHighlightNone.Checked = true  ;
+				mnuHighlightNone.RadioCheck = true ;
 			}
 		}
 
-		private void anhaba_Click(object sender, System.EventArgs e) {
-			EditorComp.HighLight = HighlightStyle.Half ;
+		private void mnuHighlightUnderline_Click(object sender, System.EventArgs e) {
+			EditorComp.HighLight = HighlightStyle.UnderLine ;
 		}
 
-		private void ankaku_Click(object sender, System.EventArgs e) {
-			EditorComp.HighLight = HighlightStyle.Bold ;
+		private void mnuHighlightFill_Click(object sender, System.EventArgs e) {
+			EditorComp.HighLight = HighlightStyle.FillBack ;
 		}
 
-		private void ankaku1_Click(object sender, System.EventArgs e) {
-			EditorComp.HighLight = HighlightStyle.Color ;
+		private void mnuHighlightNone_Click(object sender, System.EventArgs e) {
+			EditorComp.HighLight = HighlightStyle.None ;
 		}
-		private void syntax_Popup(object sender, System.EventArgs e) {
+
+		/// <summary>
+		/// The toolbar's highlight drop-down shows the same radio marks as the Highlight menu.
+		/// </summary>
+		private void ctxToolHighlight_Popup(object sender, System.EventArgs e) {
+			mnuHighlight_Popup (sender , e);
+			ctxToolHighlightFill.Checked = mnuHighlightFill.Checked ;
+			ctxToolHighlightFill.RadioCheck = mnuHighlightFill.RadioCheck ;
+			ctxToolHighlightUnderline.Checked = mnuHighlightUnderline.Checked ;
+			ctxToolHighlightUnderline.RadioCheck = mnuHighlightUnderline.RadioCheck ;
+			ctxToolHighlightNone.Checked = mnuHighlightNone.Checked ;
+			ctxToolHighlightNone.RadioCheck = mnuHighlightNone.RadioCheck ;
+		}
+		private void mnuSyntax_Popup(object sender, System.EventArgs e) {
 			// Depends on the menu layout: the syntax submenu must stay at position 8 of top-level
 			// menu 3. Every item is cleared first so that exactly one ends up checked.
-			foreach (MenuItem tmp in ((System.Windows.Forms.Menu)((System.Windows.Forms.Menu)mnu.MenuItems[3]).MenuItems[8]).MenuItems) {
+			foreach (MenuItem tmp in ((System.Windows.Forms.Menu)((System.Windows.Forms.Menu)mainMenu1.MenuItems[3]).MenuItems[8]).MenuItems) {
 				tmp.Checked = false ;
 				tmp.RadioCheck = false ;
 			}
 			if (EditorComp.Syntax == Syntaxtype.Java) {
-				java.Checked = true ;
-				java.RadioCheck = true ;
+				mnuSyntaxJava.Checked = true ;
+				mnuSyntaxJava.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.MySQL) {
-				mysql.Checked = true ;
-				mysql.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.PostgreSQL) {
+				mnuSyntaxPostgre.Checked = true ;
+				mnuSyntaxPostgre.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.Pascal) {
-				pas.Checked = true ;
-				pas.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.Delphi) {
+				mnuSyntaxDelphi.Checked = true ;
+				mnuSyntaxDelphi.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.VB) {
-				vb.Checked = true ;
-				vb.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.VisualBasic) {
+				mnuSyntaxVB.Checked = true ;
+				mnuSyntaxVB.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.CSharp) {
-				cs.Checked = true ;
-				cs.RadioCheck = true ;
+				mnuSyntaxCSharp.Checked = true ;
+				mnuSyntaxCSharp.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.HTML) {
-				html.Checked = true ;
-				html.RadioCheck = true ;
+				mnuSyntaxHtml.Checked = true ;
+				mnuSyntaxHtml.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.CPPP) {
-				cpp.Checked = true ;
-				cpp.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.CPlus) {
+				mnuSyntaxCpp.Checked = true ;
+				mnuSyntaxCpp.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.JSP) {
-				jsp.Checked = true ;
-				jsp.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.JavaServerPages) {
+				mnuSyntaxJsp.Checked = true ;
+				mnuSyntaxJsp.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.XML) {
-				xml.Checked = true ;
-				xml.RadioCheck = true ;
+				mnuSyntaxXml.Checked = true ;
+				mnuSyntaxXml.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.COBOL) {
-				cbl.Checked = true ;
-				cbl.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.Cobol) {
+				mnuSyntaxCobol.Checked = true ;
+				mnuSyntaxCobol.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.C) {
-				c.Checked = true ;
-				c.RadioCheck = true ;
+				mnuSyntaxC.Checked = true ;
+				mnuSyntaxC.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.ANSI92) {
-				ansi92.Checked = true ;
-				ansi92.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.SQLServerSQL) {
+				mnuSyntaxSqlServer.Checked = true ;
+				mnuSyntaxSqlServer.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.Oracle) {
-				oracle.Checked = true ;
-				oracle.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.OracleSQL) {
+				mnuSyntaxOracle.Checked = true ;
+				mnuSyntaxOracle.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.Access) {
-				access.Checked = true ;
-				access.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.DB2) {
+				mnuSyntaxDb2.Checked = true ;
+				mnuSyntaxDb2.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.BAT) {
-				bat.Checked = true;
-				bat.RadioCheck = true;
+			else if (EditorComp.Syntax == Syntaxtype.Bat) {
+				mnuSyntaxBat.Checked = true;
+				mnuSyntaxBat.RadioCheck = true;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.VBS) {
-				vbs.Checked = true ;
-				vbs.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.VBScript) {
+				mnuSyntaxVBScript.Checked = true ;
+				mnuSyntaxVBScript.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.JS) {
-				js.Checked = true ;
-				js.RadioCheck = true ;
+			else if (EditorComp.Syntax == Syntaxtype.JavaScript) {
+				mnuSyntaxJavaScript.Checked = true ;
+				mnuSyntaxJavaScript.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.Perl) {
-				perl.Checked = true ;
-				perl.RadioCheck = true ;
+				mnuSyntaxPerl.Checked = true ;
+				mnuSyntaxPerl.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.Ruby) {
-				ruby.Checked = true ;
-				ruby.RadioCheck = true ;
+				mnuSyntaxRuby.Checked = true ;
+				mnuSyntaxRuby.RadioCheck = true ;
 			}
 			else if (EditorComp.Syntax == Syntaxtype.Python) {
-				python.Checked = true ;
-				python.RadioCheck = true ;
+				mnuSyntaxPython.Checked = true ;
+				mnuSyntaxPython.RadioCheck = true ;
 			}
-			else if (EditorComp.Syntax == Syntaxtype.SQL)
+			else if (EditorComp.Syntax == Syntaxtype.PostgreSQL)
 			{
-				sql.Checked = true ;
-				sql.RadioCheck = true;
+				mnuSyntaxPostgre.Checked = true ;
+				mnuSyntaxPostgre.RadioCheck = true;
 			}
 			else {
-				none.Checked = true ;
-				none.RadioCheck = true ;
+				mnuSyntaxNone.Checked = true ;
+				mnuSyntaxNone.RadioCheck = true ;
+			}
+		}
+
+		/// <summary>
+		/// The toolbar's syntax drop-down marks the same syntax as the Syntax menu; its items carry
+		/// the same texts as the menu's.
+		/// </summary>
+		private void ctxToolSyntax_Popup(object sender, System.EventArgs e) {
+			mnuSyntax_Popup (sender , e);
+			foreach (MenuItem ctx in ctxToolSyntax.MenuItems) {
+				foreach (MenuItem tmp in mnuSyntax.MenuItems) {
+					if (tmp.Text == ctx.Text) {
+						ctx.Checked = tmp.Checked ;
+						ctx.RadioCheck = tmp.RadioCheck ;
+					}
+				}
 			}
 		}
 
@@ -852,7 +931,7 @@ namespace Dalvalor {
 		/// Colours are stored as signed ARGB integers. The default "-1" is 0xFFFFFFFF, opaque
 		/// white. A non-numeric value makes int.Parse throw.
 		/// </summary>
-		private void nonex_Click(object sender, System.EventArgs e) {
+		private void mnuSyntaxJava_Click(object sender, System.EventArgs e) {
 			EditorComp.Syntax = Syntaxtype.Java ;
 			string nl = ReadConfig ("JColor" , "-1" , "Prepro");
 			EditorComp.JavaPreProWordColor = System.Drawing.Color.FromArgb (int.Parse (nl));

@@ -29,9 +29,9 @@ namespace Dalvalor
         /// from the TColor and TStyle sections. A colour entry that is present but not an integer
         /// makes int.Parse throw. The default "-1" is 0xFFFFFFFF, which gives opaque white.
         /// </summary>
-        private void OpenTypefrmSQLOption(object sender, EventArgs e)
+        private void mnuSyntaxSqlServer_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQLServer;
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQLServerSQL;
 
             //色
             string cColor = "";
@@ -123,12 +123,12 @@ namespace Dalvalor
             }
         }
 
-        private void miNoneSyntax_Click(object sender, EventArgs e)
+        private void mnuSyntaxNone_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.None;
         }
 
-        private void miOption_Click(object sender, EventArgs e)
+        private void mnuOptions_Click(object sender, EventArgs e)
         {
             Form frmOption = new frmOption(this);
             frmOption.ShowInTaskbar = false;
@@ -139,68 +139,37 @@ namespace Dalvalor
 
         private void miOption2_Click(object sender, EventArgs e)
         {
-            miOption_Click(null, null);
+            mnuOptions_Click(null, null);
         }
 
-        private void miEdit_Popup(object sender, EventArgs e)
+        private void ctxEditor_Popup(object sender, EventArgs e)
         {
             bool bok = true;
-            gv.Enabled = js.TextSelected;
-            gw.Enabled = js.TextSelected;
+            ctxCut.Enabled = js.TextSelected;
+            ctxCopy.Enabled = js.TextSelected;
             // Paste is enabled only while the clipboard holds data that can be read as a string.
-            gx.Enabled = (Clipboard.GetDataObject().GetDataPresent(typeof(string)) == bok);
-            dp.Enabled = js.TextSelected;
+            ctxPaste.Enabled = (Clipboard.GetDataObject().GetDataPresent(typeof(string)) == bok);
+            ctxQuoteCopy.Enabled = js.TextSelected;
         }
 
-        private void ShowProgress(Object obj)
+        private void lorlaTra1_BeforeReadFile(Object obj)
         {
             this.he.Visible = true;
         }
-        private void HideProgress(Object obj)
+        private void lorlaTra1_AfterReadFile(Object obj)
         {
             this.he.Visible = false;
         }
-        private void ShowProgressMeth(Object obj)
+        private void lorlaTra1_BeforeWriteFile(Object obj)
         {
             this.he.Visible = true;
         }
-        private void HideProgressMeth(Object obj)
+        private void lorlaTra1_AfterWriteFile(Object obj)
         {
             this.he.Visible = false;
         }
 
-        private void miNewFile_Click(object sender, System.EventArgs e)
-        {
-            js.Clear(false);
-            js.ClearUndo();
-            // Setting this flag makes the next timer tick run OpenParameters again, so the saved
-            // settings are reapplied to the new document.
-            this.ee = true;
-            this.mk.Enabled = true;
-        }
 
-        /// <summary>
-        /// Runs OpenParameters once each time the flag is set.
-        /// </summary>
-        private void timer1_Tick(object sender, System.EventArgs e)
-        {
-            if (this.ee == true)
-            {
-                // The flag is cleared before the work starts. A later tick, or an exception thrown
-                // during loading, then cannot start a second run.
-                this.ee = false;
-                try
-                {
-                    this.Cursor = Cursors.WaitCursor;
-                    OpenParameters(null, null);
-                }
-                finally
-                {
-                    // Restored in finally so the wait cursor does not stay if loading throws.
-                    this.Cursor = Cursors.Default;
-                }
-            }
-        }
         private void OpenParameters(object sender, EventArgs e)
         {
             string s = "";
@@ -263,7 +232,7 @@ namespace Dalvalor
                 {
                     js.FileName = args[1];
                     js.OpenFile(false, "");
-                    SetTitleBarText();
+                    SetText(true);
                     // The recent-file count is capped at 20. Zero or a negative value skips
                     // updating the recent-file list.
                     s = ReadConfig("RecentFiles", "10", "FirstEditor");
@@ -586,18 +555,18 @@ namespace Dalvalor
             //行ジャンプ開始方法
             s = ReadConfig("Highlight", "2", "FirstEditor");
             // "0" and "1" choose a highlight style; any other value, including the default "2",
-            // gives NoTimer.
+            // gives None.
             if (s == "0")
             {
-                js.HighLight = LorlaTra.HighlightStyle.Timer1End;
+                js.HighLight = LorlaTra.HighlightStyle.FillBack;
             }
             else if (s == "1")
             {
-                js.HighLight = LorlaTra.HighlightStyle.Always;
+                js.HighLight = LorlaTra.HighlightStyle.UnderLine;
             }
             else
             {
-                js.HighLight = LorlaTra.HighlightStyle.NoTimer;
+                js.HighLight = LorlaTra.HighlightStyle.None;
             }
 
             //自動インデント
@@ -633,11 +602,11 @@ namespace Dalvalor
             s = ReadConfig("BRIEF", "0", "FirstEditor");
             if (s == "1")
             {
-                js.EditorCaretShape = LorlaTra.CaretShape.Bar;
+                js.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
             }
             else
             {
-                js.EditorCaretShape = LorlaTra.CaretShape.Standard;
+                js.EditorCaretShape = LorlaTra.CaretShape.Vertical;
             }
             //ソフトタブ固定
             s = ReadConfig("SoftTab", "0", "FirstEditor");
@@ -653,19 +622,19 @@ namespace Dalvalor
             // PostgreSQL.
             if (s == "0")
             {
-                js.SQL = LorlaTra.SqlIs.UseMsAccess;
+                js.SQL = LorlaTra.SqlIs.Oracle;
             }
             else if (s == "1")
             {
-                js.SQL = LorlaTra.SqlIs.UseOracle;
+                js.SQL = LorlaTra.SqlIs.SqlServer;
             }
             else if (s == "2")
             {
-                js.SQL = LorlaTra.SqlIs.UseMsSqlServer;
+                js.SQL = LorlaTra.SqlIs.DB2;
             }
             else
             {
-                js.SQL = LorlaTra.SqlIs.UsePostgreSQL;
+                js.SQL = LorlaTra.SqlIs.PostgreSQL;
             }
 
             //マウスホイールで移動する行数
@@ -786,11 +755,15 @@ namespace Dalvalor
             // Any value other than "1" turns the short-file-name option off.
             this.ei = (s == "1");
 
-            SetCaption();
-            SetFields(true);
+            TitlePrefix();
+            SetText(true);
 
-            // The code template is created after all editor settings are applied.
-            eh = new CodeTemplate(cf, js);
+            // The code template is created after all editor settings are applied, unless the Insert
+            // menu has already built it (mnuInsert_Click).
+            if (eh == null)
+            {
+                eh = new CodeTemplate(mnuInsert, js);
+            }
 
             // Only the first .mexe file returned from the StartUp folder is run. GetFiles throws
             // if that folder does not exist.
@@ -834,14 +807,26 @@ namespace Dalvalor
             }
         }
 
-        private void sbMain_Resize(object sender, EventArgs e)
+        /// <summary>
+        /// The Insert menu holds the code templates, built by OpenParameters once the window is
+        /// up; clicked before that, it builds them itself.
+        /// </summary>
+        private void mnuInsert_Click(object sender, EventArgs e)
+        {
+            if (eh == null)
+            {
+                eh = new CodeTemplate(mnuInsert, js);
+            }
+        }
+
+        private void frmFirstEditor_Resize(object sender, EventArgs e)
         {
             // Centres the progress bar over status panel 1, both across and up and down within the
             // status bar.
             this.he.Location = new Point(es.Panels[0].Width + (es.Panels[1].Width - this.he.Width) / 2, this.es.Top + (this.es.Height - (this.he.Height)) / 2);
         }
 
-        private void js_OnWriteFile(object sender, LorlaTra.WriteFileEventArgs e)
+        private void lorlaTra1_WriteFile(object sender, LorlaTra.WriteFileEventArgs e)
         {
             this.he.Minimum = 0;
             // Maximum is set before Value so that the new value is checked against the new range.
@@ -849,7 +834,7 @@ namespace Dalvalor
             this.he.Value = e.CurrentLineNumber;
         }
 
-        private void js_OnReadFile(object sender, LorlaTra.ReadFileEventArgs e)
+        private void lorlaTra1_ReadFile(object sender, LorlaTra.ReadFileEventArgs e)
         {
             this.he.Minimum = 0;
             // Same order as when writing: Maximum first, then Value.
@@ -857,19 +842,19 @@ namespace Dalvalor
             this.he.Value = e.CurrentLineNumber;
         }
 
-        private void miSaveAs_Click(object sender, System.EventArgs e)
+        private void mnuSaveAs_Click(object sender, System.EventArgs e)
         {
             try
             {
-                this.kf.Filter = Define.cFiles;
+                this.kf.Filter = EditorConst.FileFilter;
                 // The filter index is taken from the current file type so the dialog opens on the
                 // matching filter.
-                this.kf.FilterIndex = ToolBarFileName();
+                this.kf.FilterIndex = EditorIndex();
                 if (this.kf.ShowDialog() == DialogResult.OK)
                 {
                     js.FileName = this.kf.FileName;
                     js.SaveFile(false);
-                    SetFields(true);
+                    SetText(true);
                     // Recent files are updated the same way as at startup: newest first, no
                     // duplicates, at most 20 allowed.
                     string s = ReadConfig("RecentFiles", "10", "FirstEditor");
@@ -900,7 +885,7 @@ namespace Dalvalor
             }
         }
 
-        private void miSpace_Click(object sender, System.EventArgs e)
+        private void mnuSpaceMark_Click(object sender, System.EventArgs e)
         {
             if (js.SpaceMark == true)
             {
@@ -910,25 +895,25 @@ namespace Dalvalor
             {
                 js.SpaceMark = true;
             }
-            this.hp.Checked = js.SpaceMark;
+            this.mnuSpaceMark.Checked = js.SpaceMark;
         }
 
-        private void miFullScreen_Click(object sender, System.EventArgs e)
+        private void mnuFullScreen_Click(object sender, System.EventArgs e)
         {
             // A Sizable border marks windowed mode. Location and size are saved first so they can
             // be restored when leaving full screen.
             if (this.FormBorderStyle == FormBorderStyle.Sizable)
             {
-                em = this.Location;
-                en = this.Size;
+                newpoint = this.Location;
+                newsize = this.Size;
                 this.FormBorderStyle = FormBorderStyle.None;
                 // Removing the menu and border lets the maximised form cover the whole screen. The
                 // owned WinForm shows on top of it.
                 this.Menu = null;
                 this.WindowState = FormWindowState.Maximized;
-                WinForm frm = new WinForm(this);
-                frm.Owner = this;
-                frm.Show();
+                stb = new WinForm(this);
+                stb.Owner = this;
+                stb.Show();
                 js.Invalidate();
                 this.Activate();
             }
@@ -938,8 +923,7 @@ namespace Dalvalor
                 // position and size.
                 this.FormBorderStyle = FormBorderStyle.Sizable;
                 this.WindowState = FormWindowState.Normal;
-                RestoreWindowLocation();
-                RestoreWindowSize();
+                UnMaximize();
             }
         }
 
@@ -948,17 +932,17 @@ namespace Dalvalor
 
         }
 
-        private void miRedo_Click(object sender, System.EventArgs e)
+        private void mnuRedo_Click(object sender, System.EventArgs e)
         {
             js.Redo();
         }
 
-        private void miCopy_Click(object sender, System.EventArgs e)
+        private void mnuAppendCopy_Click(object sender, System.EventArgs e)
         {
             js.CopyAddToClipboard(true);
         }
 
-        private void miCut_Click(object sender, System.EventArgs e)
+        private void mnuAppendCut_Click(object sender, System.EventArgs e)
         {
             js.CutAddToClipboard(true);
         }
@@ -968,7 +952,7 @@ namespace Dalvalor
             js.AddBookmark(2);
         }
 
-        private void miNew2_Click(object sender, System.EventArgs e)
+        private void mnuNewPlain_Click(object sender, System.EventArgs e)
         {
             try
             {
@@ -979,8 +963,8 @@ namespace Dalvalor
                     if (MessageBox.Show("変更した内容を保存しますか？", "1Editor", MessageBoxButtons.YesNo,
                       MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        this.kf.Filter = Define.cFiles;
-                        this.kf.FilterIndex = ToolBarFileName();
+                        this.kf.Filter = EditorConst.FileFilter;
+                        this.kf.FilterIndex = EditorIndex();
                         if (this.kf.ShowDialog() == DialogResult.OK)
                         {
                             js.FileName = this.kf.FileName;
@@ -989,16 +973,16 @@ namespace Dalvalor
                     }
                 }
                 js.NewFile(false);
-                SetFields(true);
+                SetText(true);
                 // A new file is writable, so the read-only toolbar button is released.
-                this.lu.Pushed = false;
+                this.tbbReadOnly.Pushed = false;
             }
             catch (Exception)
             {
             }
         }
 
-        private void miHankaku_Click(object sender, System.EventArgs e)
+        private void mnuGotoLine_Click(object sender, System.EventArgs e)
         {
             frmLineJump frmJump = new frmLineJump(this);
             frmJump.Owner = this;
@@ -1011,27 +995,27 @@ namespace Dalvalor
             frmJump.Dispose();
         }
 
-        private void miFindFoward_Click(object sender, System.EventArgs e)
+        private void mnuFindNext_Click(object sender, System.EventArgs e)
         {
             js.FindForWard();
         }
 
-        private void miFindBackward_Click(object sender, System.EventArgs e)
+        private void mnuFindPrev_Click(object sender, System.EventArgs e)
         {
             js.FindBackWard();
         }
 
-        private void miMark_Click(object sender, System.EventArgs e)
+        private void mnuBookmarkToggle_Click(object sender, System.EventArgs e)
         {
             js.AddBookmark(js.CurrentLine);
         }
 
-        private void miClearBookmarks_Click(object sender, System.EventArgs e)
+        private void mnuBookmarkClear_Click(object sender, System.EventArgs e)
         {
             js.ClearBookmark();
         }
 
-        private void miBookmarks_Click(object sender, System.EventArgs e)
+        private void mnuBookmarkList_Click(object sender, System.EventArgs e)
         {
             Form frmBookmark = new frmBookmark(this);
             frmBookmark.Owner = this;
@@ -1039,27 +1023,27 @@ namespace Dalvalor
             frmBookmark.Show();
         }
 
-        private void miIndent_Click(object sender, System.EventArgs e)
+        private void mnuIndentSelection_Click(object sender, System.EventArgs e)
         {
             js.doIndent();
         }
 
-        private void miUnIndent_Click(object sender, System.EventArgs e)
+        private void mnuUnindentSelection_Click(object sender, System.EventArgs e)
         {
             js.UnIndent();
         }
 
-        private void miComment_Click(object sender, System.EventArgs e)
+        private void mnuCommentSelection_Click(object sender, System.EventArgs e)
         {
             js.toComment();
         }
 
-        private void miCancelComment_Click(object sender, System.EventArgs e)
+        private void mnuUncommentSelection_Click(object sender, System.EventArgs e)
         {
             js.UnComment();
         }
 
-        private void miReadOnly_Click(object sender, System.EventArgs e)
+        private void mnuReadOnly_Click(object sender, System.EventArgs e)
         {
             // Toggles read-only mode. The icons and menu text then show the action that the next
             // click will perform.
@@ -1068,19 +1052,19 @@ namespace Dalvalor
             {//書き込み禁止
                 this.eo = this.io.Images[102];
                 this.ep = this.io.Images[104];
-                this.ij.Text = "書き込み可能にする(&O)";
+                this.mnuReadOnly.Text = "書き込み可能にする(&O)";
             }
             else
             {//書き込み可能
                 this.eo = this.io.Images[63];
                 this.ep = this.io.Images[65];
-                this.ij.Text = "書き込み禁止にする(&O)";
+                this.mnuReadOnly.Text = "書き込み禁止にする(&O)";
             }
             // Keeps the toolbar button pressed while the file is read-only.
-            lu.Pushed = js.ReadOnly;
+            tbbReadOnly.Pushed = js.ReadOnly;
         }
 
-        private void miSoftTab_Click(object sender, System.EventArgs e)
+        private void mnuTabSpace_Click(object sender, System.EventArgs e)
         {
             Form frmSpaceTab = new frmSpaceTab(this);
             frmSpaceTab.Owner = this;

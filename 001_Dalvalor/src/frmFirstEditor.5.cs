@@ -18,74 +18,66 @@ namespace Dalvalor{
   /// 1Editor のメインフォームクラス
   /// </summary>
   public partial class frmFirstEditor : System.Windows.Forms.Form{
-    [System.Runtime.InteropServices.DllImport("user32", CharSet=System.Runtime.InteropServices.CharSet.Auto)]
-    static extern int GetWindowText(IntPtr hwnd, System.Text.StringBuilder lpString, int cch);
-    [System.Runtime.InteropServices.DllImport("user32")]
-    static extern int EnumWindows(EnumCallback cb, int y);
-    [System.Runtime.InteropServices.DllImport("user32")]
-    static extern int IsWindowVisible(IntPtr hwnd);
-    [System.Runtime.InteropServices.DllImport("user32.dll")]
-    static extern bool SetWindowPos(IntPtr hWnd, Int32 hWndInsertAfter, Int32 x, Int32 y, Int32 cx, Int32 cy, UInt32 uFlags);
 
     /// <summary>
     /// Unchecks every encoding item, then checks the one matching the current encoding, so at most
     /// one item shows a radio mark. An encoding with no menu item leaves all of them unchecked.
     /// </summary>
-    void SetEncodingMenu(System.Object sender, System.EventArgs e){
-      ho.Checked=false; ho.RadioCheck=false;
-      hw.Checked=false; hw.RadioCheck=false;
-      hs.Checked=false; hs.RadioCheck=false;
-      ht.Checked=false; ht.RadioCheck=false;
-      cj.Checked=false; cj.RadioCheck=false;
-      ck.Checked=false; ck.RadioCheck=false;
-      cl.Checked=false; cl.RadioCheck=false;
-      if(this.js.Encoding==EncodingKind.SHIFTJIS){ho.Checked=true; ho.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.JIS){hw.Checked=true; hw.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.UNICODE){hs.Checked=true; hs.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.EUC){ht.Checked=true; ht.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.UTF7){cj.Checked=true; cj.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.UTF8){ck.Checked=true; ck.RadioCheck=true;}
-      if(this.js.Encoding==EncodingKind.UNICODEBIG){cl.Checked=true; cl.RadioCheck=true;}
+    void mnuCharCode_Popup(System.Object sender, System.EventArgs e){
+      mnuCodeShiftJis.Checked=false; mnuCodeShiftJis.RadioCheck=false;
+      mnuCodeJis.Checked=false; mnuCodeJis.RadioCheck=false;
+      mnuCodeUnicode.Checked=false; mnuCodeUnicode.RadioCheck=false;
+      mnuCodeEuc.Checked=false; mnuCodeEuc.RadioCheck=false;
+      mnuCodeUtf7.Checked=false; mnuCodeUtf7.RadioCheck=false;
+      mnuCodeUtf8.Checked=false; mnuCodeUtf8.RadioCheck=false;
+      mnuCodeBigEndian.Checked=false; mnuCodeBigEndian.RadioCheck=false;
+      if(this.js.Encoding==EncodingKind.ShiftJIS){mnuCodeShiftJis.Checked=true; mnuCodeShiftJis.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.JIS){mnuCodeJis.Checked=true; mnuCodeJis.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.UNICODE){mnuCodeUnicode.Checked=true; mnuCodeUnicode.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.EUC){mnuCodeEuc.Checked=true; mnuCodeEuc.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.UNICODE_UTF7){mnuCodeUtf7.Checked=true; mnuCodeUtf7.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.UNICODE_UTF8){mnuCodeUtf8.Checked=true; mnuCodeUtf8.RadioCheck=true;}
+      if(this.js.Encoding==EncodingKind.UNICODE_BIG_ENDIAN){mnuCodeBigEndian.Checked=true; mnuCodeBigEndian.RadioCheck=true;}
     }
     /// <summary>
     /// Each menu item sets its encoding and the label in status panel 2. A sender that is not one
     /// of these items changes nothing.
     /// </summary>
-    void Encoding(System.Object sender, System.EventArgs e){
+    void mnuCharCodeItem_Click(System.Object sender, System.EventArgs e){
       bool flag=false;
-      if(sender==ho){
-        if(this.js.Encoding!=EncodingKind.SHIFTJIS){flag=true;}
-        this.js.Encoding=EncodingKind.SHIFTJIS;
+      if(sender==mnuCodeShiftJis){
+        if(this.js.Encoding!=EncodingKind.ShiftJIS){flag=true;}
+        this.js.Encoding=EncodingKind.ShiftJIS;
         this.es.Panels[2].Text="ShiftJIS";
       }
-      else if(sender==hw){
+      else if(sender==mnuCodeJis){
         if(this.js.Encoding!=EncodingKind.JIS){flag=true;}
         this.js.Encoding=EncodingKind.JIS;
         this.es.Panels[2].Text="JIS";
       }
-      else if(sender==hs){
+      else if(sender==mnuCodeUnicode){
         if(this.js.Encoding!=EncodingKind.UNICODE){flag=true;}
         this.js.Encoding=EncodingKind.UNICODE;
         this.es.Panels[2].Text="Unicode";
       }
-      else if(sender==ht){
+      else if(sender==mnuCodeEuc){
         if(this.js.Encoding!=EncodingKind.EUC){flag=true;}
         this.js.Encoding=EncodingKind.EUC;
         this.es.Panels[2].Text="EUC";
       }
-      else if(sender==cj){
-        if(this.js.Encoding!=EncodingKind.UTF7){flag=true;}
-        this.js.Encoding=EncodingKind.UTF7;
+      else if(sender==mnuCodeUtf7){
+        if(this.js.Encoding!=EncodingKind.UNICODE_UTF7){flag=true;}
+        this.js.Encoding=EncodingKind.UNICODE_UTF7;
         this.es.Panels[2].Text="UTF-7";
       }
-      else if(sender==ck){
-        if(this.js.Encoding!=EncodingKind.UTF8){flag=true;}
-        this.js.Encoding=EncodingKind.UTF8;
+      else if(sender==mnuCodeUtf8){
+        if(this.js.Encoding!=EncodingKind.UNICODE_UTF8){flag=true;}
+        this.js.Encoding=EncodingKind.UNICODE_UTF8;
         this.es.Panels[2].Text="UTF-8";
       }
-      else if(sender==cl){
-        if(this.js.Encoding!=EncodingKind.UNICODEBIG){flag=true;}
-        this.js.Encoding=EncodingKind.UNICODEBIG;
+      else if(sender==mnuCodeBigEndian){
+        if(this.js.Encoding!=EncodingKind.UNICODE_BIG_ENDIAN){flag=true;}
+        this.js.Encoding=EncodingKind.UNICODE_BIG_ENDIAN;
         this.es.Panels[2].Text="Unicode(B)";
       }
       // Reload is offered only when the encoding actually changed and a file is open. Choosing the
@@ -100,7 +92,7 @@ namespace Dalvalor{
           SetStatusText();
           // Reopening can change the read-only state, so the toolbar button is resynced
           // afterwards.
-          this.lu.Pushed=this.js.ReadOnly;
+          this.tbbReadOnly.Pushed=this.js.ReadOnly;
         }
       }
     }
@@ -108,70 +100,78 @@ namespace Dalvalor{
     /// Syncs the line-ending radio marks with the editor's current setting. Any other NewLineKind
     /// leaves the marks as they were.
     /// </summary>
-    void SetlbNewLine(System.Object sender, System.EventArgs e){
+    void mnuNewLineCode_Popup(System.Object sender, System.EventArgs e){
       if(this.js.NewLine==NewLineKind.CRLF){
-        hr.Checked=true; hr.RadioCheck=true;
-        hu.Checked=false; hu.RadioCheck=false;
-        hv.Checked=false; hv.RadioCheck=false;
+        mnuNewLineCrLf.Checked=true; mnuNewLineCrLf.RadioCheck=true;
+        mnuNewLineCr.Checked=false; mnuNewLineCr.RadioCheck=false;
+        mnuNewLineLf.Checked=false; mnuNewLineLf.RadioCheck=false;
       }
       else if(this.js.NewLine==NewLineKind.CR){
-        hr.Checked=false; hr.RadioCheck=false;
-        hu.Checked=true; hu.RadioCheck=true;
-        hv.Checked=false; hv.RadioCheck=false;
+        mnuNewLineCrLf.Checked=false; mnuNewLineCrLf.RadioCheck=false;
+        mnuNewLineCr.Checked=true; mnuNewLineCr.RadioCheck=true;
+        mnuNewLineLf.Checked=false; mnuNewLineLf.RadioCheck=false;
       }
       else if(this.js.NewLine==NewLineKind.LF){
-        hr.Checked=false; hr.RadioCheck=false;
-        hu.Checked=false; hu.RadioCheck=false;
-        hv.Checked=true; hv.RadioCheck=true;
+        mnuNewLineCrLf.Checked=false; mnuNewLineCrLf.RadioCheck=false;
+        mnuNewLineCr.Checked=false; mnuNewLineCr.RadioCheck=false;
+        mnuNewLineLf.Checked=true; mnuNewLineLf.RadioCheck=true;
       }
     }
     /// <summary>
     /// Changes only the line-ending setting and status panel 3. The text is not reread.
     /// </summary>
-    void NewLine(System.Object sender, System.EventArgs e){
-      if(sender==hr){
+    void mnuNewLineCodeItem_Click(System.Object sender, System.EventArgs e){
+      if(sender==mnuNewLineCrLf){
         this.js.NewLine=NewLineKind.CRLF;
         this.es.Panels[3].Text="CRLF";
       }
-      else if(sender==hu){
+      else if(sender==mnuNewLineCr){
         this.js.NewLine=NewLineKind.CR;
         this.es.Panels[3].Text="CR";
       }
-      else if(sender==hv){
+      else if(sender==mnuNewLineLf){
         this.js.NewLine=NewLineKind.LF;
         this.es.Panels[3].Text="LF";
       }
     }
-    void StringSort(System.Object sender, System.EventArgs e){
-      // The boolean picks the sort direction. True comes from jh, false from ji.
-      if(sender==jh){
+    /// <summary>
+    /// After the file is read again: the caret position in panel 0 and the newline code that was
+    /// read in panel 3.
+    /// </summary>
+    void SetStatusText(){
+      this.es.Panels[0].Text="行: "+this.js.CurrentLine.ToString().PadRight(8,' ')+"列: "+this.js.CaretPosition.ToString().PadRight(8,' ');
+      this.es.Panels[3].Text=this.js.NewLine.ToString();
+    }
+    void mnuSortItem_Click(System.Object sender, System.EventArgs e){
+      // The boolean picks the sort direction. True comes from mnuSortAscending, false from mnuSortDescending.
+      if(sender==mnuSortAscending){
         this.js.SortSelectedText(true);
       }
-      else if(sender==ji){
+      else if(sender==mnuSortDescending){
         this.js.SortSelectedText(false);
       }
     }
-    void StringToggle(System.Object sender, System.EventArgs e){
-      if(sender==jd){
-        this.js.ConvertSelectedText(StringConvert.Upper);
+    void mnuConvertItem_Click(System.Object sender, System.EventArgs e){
+      if(sender==mnuConvertUpper){
+        this.js.ConvertSelectedText(StringConvert.UpperCase);
       }
-      else if(sender==je){
-        this.js.ConvertSelectedText(StringConvert.Lower);
+      else if(sender==mnuConvertLower){
+        this.js.ConvertSelectedText(StringConvert.LowerCase);
       }
-      else if(sender==hz){
-        this.js.ConvertSelectedText(StringConvert.Reverse);
+      else if(sender==mnuConvertHiragana){
+        this.js.ConvertSelectedText(StringConvert.Hiragana);
       }
-      else if(sender==jc){
-        this.js.ConvertSelectedText(StringConvert.Toggle);
+      else if(sender==mnuConvertKatakana){
+        this.js.ConvertSelectedText(StringConvert.Katakana);
       }
-      else if(sender==jf){
-        this.js.ConvertSelectedText(StringConvert.Hankaku);
+      else if(sender==mnuConvertHankaku){
+        this.js.ConvertSelectedText(StringConvert.Narrow);
       }
-      else if(sender==jg){
-        this.js.ConvertSelectedText(StringConvert.Zenkaku);
+      else if(sender==mnuConvertZenkaku){
+        this.js.ConvertSelectedText(StringConvert.Wide);
       }
     }
-    void PreLine(System.Object sender, System.EventArgs e){
+    void mnuBookmarkPrev_Click(System.Object sender, System.EventArgs e){
       int[] bm=this.js.BookmarkList;
       ArrayList al=new ArrayList();
       al.AddRange(bm);
@@ -188,7 +188,7 @@ namespace Dalvalor{
         }
       }
     }
-    void NextLine(System.Object sender, System.EventArgs e){
+    void mnuBookmarkNext_Click(System.Object sender, System.EventArgs e){
       int[] bm=this.js.BookmarkList;
       ArrayList al=new ArrayList();
       al.AddRange(bm);
@@ -209,8 +209,8 @@ namespace Dalvalor{
     /// default gives FromArgb(-1), which is opaque white. A value that is not an integer makes
     /// int.Parse throw.
     /// </summary>
-    void DelphiSyntax(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.DELPHI;
+    void mnuSyntaxDelphi_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.Delphi;
       string ret="";
       ret=ReadConfig("DLColor","-1","Comment");
       this.js.DelphiMultiLineCommentColor=Color.FromArgb(int.Parse(ret));
@@ -221,7 +221,7 @@ namespace Dalvalor{
       ret=ReadConfig("DLColor","-1","QuotedStr");
       this.js.DelphiSingleQuoteColor=Color.FromArgb(int.Parse(ret));
     }
-    void Renew(System.Object sender, System.EventArgs e){
+    void mnuNewEditor_Click(System.Object sender, System.EventArgs e){
       // Starts a second instance of this executable. The current window stays open.
       System.Diagnostics.Process.Start(Application.ExecutablePath);
     }
@@ -230,22 +230,22 @@ namespace Dalvalor{
       // changes immediately.
       WriteConfig("color","2","JAVA");
     }
-    void EventVertLine(System.Object sender, System.EventArgs e){
+    void mnuShowRuler_Click(System.Object sender, System.EventArgs e){
       this.js.ShowRuler=!this.js.ShowRuler;
     }
-    void EventLeftBar(System.Object sender, System.EventArgs e){
+    void mnuShowLeftbar_Click(System.Object sender, System.EventArgs e){
       this.js.ShowLeftbar=!this.js.ShowLeftbar;
     }
-    void EventStatus(System.Object sender, System.EventArgs e){
+    void mnuShowStatusBar_Click(System.Object sender, System.EventArgs e){
       this.es.Visible=!this.es.Visible;
       // The size grip mark in the editor is shown only while the status bar is hidden, so exactly
       // one of the two shows a grip.
       this.js.SizeNWSEMark=!this.es.Visible;
     }
-    void EventToolBar(System.Object sender, System.EventArgs e){
+    void mnuShowToolBar_Click(System.Object sender, System.EventArgs e){
       this.kw.Visible=!this.kw.Visible;
     }
-    void EventClose(System.Object sender, System.EventArgs e){
+    void frmFirstEditor_Closed(System.Object sender, System.EventArgs e){
       // The position is not saved while minimized, because the minimized bounds would restore the
       // window off screen or at icon size.
       if(SavePosition&&WindowState!=FormWindowState.Minimized){
@@ -269,20 +269,20 @@ namespace Dalvalor{
         WtiteFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\ReplaceWords",al);
       }
     }
-    void EventGrep(System.Object sender, System.EventArgs e){
+    void mnuGrep_Click(System.Object sender, System.EventArgs e){
       frmGrep frm=new frmGrep();
       frm.StartPosition=FormStartPosition.CenterScreen;
       frm.ShowDialog(this);
     }
-    void EventMacroRun(System.Object sender, System.EventArgs e){
+    void mnuMacroRun_Click(System.Object sender, System.EventArgs e){
       frmRunMacro frm=new frmRunMacro(this);
       frm.ShowDialog(this);
     }
-    void EventMacroAbout(System.Object sender, System.EventArgs e){
+    void mnuAbout_Click(System.Object sender, System.EventArgs e){
       frmAbout about=new frmAbout();
       about.ShowDialog(this);
     }
-    void EventMacroEditor(System.Object sender, System.EventArgs e){
+    void mnuMacroEditor_Click(System.Object sender, System.EventArgs e){
       // At most five macro editors may be open at once. MacroEditorCount is raised here; lowering
       // it on close must happen elsewhere, or the limit is reached permanently.
       if(this.MacroEditorCount>=5){
@@ -326,8 +326,8 @@ namespace Dalvalor{
       }
       this.js.WordList=worrd;
     }
-    void SetlbCSharp(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.CSHARP;
+    void mnuSyntaxCSharp_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.CSharp;
       string ret="";
       ret=ReadConfig("CSColor","-1","Prepro");
       this.js.CSharpPreProWordColor=Color.FromArgb(int.Parse(ret));
@@ -359,8 +359,8 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbVB(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.VBSCRIPT;
+    void mnuSyntaxVB_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.VisualBasic;
       string ret="";
       ret=ReadConfig("VBColor","-1","Comment");
       this.js.VBSingleLineCommentColor=Color.FromArgb(int.Parse(ret));
@@ -385,7 +385,7 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbHTML(System.Object sender, System.EventArgs e){
+    void mnuSyntaxHtml_Click(System.Object sender, System.EventArgs e){
       this.js.Syntax=Syntaxtype.HTML;
       string ret="";
       ret=ReadConfig("HColor","-1","Comment");
@@ -431,10 +431,8 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbRuby(System.Object sender, System.EventArgs e){
-    }
-    void SetlbCPP(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.CPP;
+    void mnuSyntaxCpp_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.CPlus;
       string ret="";
       ret=ReadConfig("CppColor","-1","Comment");
       this.js.CPPMultiLineCommentColor=Color.FromArgb(int.Parse(ret));
@@ -498,10 +496,7 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbRPG(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.RPG2;
-    }
-    void SetlbXML(System.Object sender, System.EventArgs e){
+    void mnuSyntaxXml_Click(System.Object sender, System.EventArgs e){
       this.js.Syntax=Syntaxtype.XML;
       string ret="";
       ret=ReadConfig("XColor","-1","Comment");
@@ -514,8 +509,8 @@ namespace Dalvalor{
       this.js.XMLDoubleQuoteColor=Color.FromArgb(int.Parse(ret));
       this.js.XMLSingleQuoteColor=Color.FromArgb(int.Parse(ret));
     }
-    void SetlbCOBOL(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.COBOL;
+    void mnuSyntaxCobol_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.Cobol;
       string ret="";
       ret=ReadConfig("CBLColor","-1","Comment");
       this.js.CobolSingleLineCommentColor=Color.FromArgb(int.Parse(ret));
@@ -541,7 +536,7 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbC(System.Object sender, System.EventArgs e){
+    void mnuSyntaxC_Click(System.Object sender, System.EventArgs e){
       this.js.Syntax=Syntaxtype.C;
       string ret="";
       ret=ReadConfig("CColor","-1","Comment");
@@ -605,11 +600,10 @@ namespace Dalvalor{
         }
       }
     }
-    void SetlbFORTRAN(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.FORTRAN90;
+    void mnuSyntaxOracle_Click(System.Object sender, System.EventArgs e){
+      this.js.Syntax=Syntaxtype.OracleSQL;
       string ret="";
-      // FORTRAN syntax reads the "PColor" and "PStyle" sections and sets the Oracle-named
-      // properties of the editor.
+      // Oracle syntax reads the "PColor" and "PStyle" sections.
       ret=ReadConfig("PColor","-1","Comment");
       this.js.OracleMultiCommentColor=Color.FromArgb(int.Parse(ret));
       this.js.OracleSingleCommentColor=Color.FromArgb(int.Parse(ret));
@@ -652,7 +646,7 @@ namespace Dalvalor{
         }
       }
     }
-    void DB2Syntax(System.Object sender, System.EventArgs e){
+    void mnuSyntaxDb2_Click(System.Object sender, System.EventArgs e){
       this.js.Syntax=Syntaxtype.DB2;
       string ret="";
       ret=ReadConfig("DColor","-1","Comment");

@@ -20,13 +20,13 @@ namespace Dalvalor
         /// </summary>
         public void SetShortCutEvent(ShortCutEventHandler a)
         {
-            this.ml -= new ShortCutEventHandler(a);
-            this.ml += new ShortCutEventHandler(a);
+            this.shortCutEvent -= new ShortCutEventHandler(a);
+            this.shortCutEvent += new ShortCutEventHandler(a);
         }
 
         public void ResetShortCutEvent(ShortCutEventHandler a)
         {
-            this.ml -= new ShortCutEventHandler(a);
+            this.shortCutEvent -= new ShortCutEventHandler(a);
         }
 
         /// <summary>
@@ -113,6 +113,7 @@ namespace Dalvalor
             }
             set
             {
+                this.ek = value;
                 switch (value)
                 {
                     case KeyStates.Normal:
@@ -130,18 +131,6 @@ namespace Dalvalor
             }
         }
 
-        [DllImport("user32", EntryPoint = "EnumWindows")]
-        private static extern int EnumWindows(dv callback, int lParam);
-        [DllImport("user32", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
-        private static extern int GetWindowText(IntPtr hWnd, StringBuilder text, int count);
-        [DllImport("user32", EntryPoint = "IsWindowVisible")]
-        private static extern int IsWindowVisible(IntPtr hWnd);
-        [DllImport("User32.dll", EntryPoint = "SetForegroundWindow")]
-        private static extern int SetForegroundWindow(IntPtr hWnd);
-        [DllImport("User32.Dll", EntryPoint = "ShowWindow")]
-        private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
-        [DllImport("user32.dll", EntryPoint = "SetWindowPos")]
-        private static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, uint flags);
         /// <summary>
         /// In vi mode J is turned into a Down key press, and every other key passes through with
         /// its own code. For example, Shift+J becomes Keys.Down | Keys.Shift.
@@ -198,9 +187,9 @@ namespace Dalvalor
         /// styles from the saved settings. A change made in the settings therefore takes effect the
         /// next time the syntax is chosen.
         /// </summary>
-        private void miSyntaxSql_Click(object sender, EventArgs e)
+        private void mnuSyntaxPostgre_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQL;
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.PostgreSQL;
             String Color = "";
 
             // The stored value is a signed ARGB integer. The default "-1" is 0xFFFFFFFF, which
@@ -212,7 +201,7 @@ namespace Dalvalor
             js.PostgreSingleCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PgColor", "-1", "Keyword1");
             js.PostgreKeyWord1Color = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            Color = ReadConfig("PColor", "-1", "Keyword2");
+            Color = ReadConfig("PgColor", "-1", "Keyword2");
             js.PostgreFuncKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PgColor", "-1", "QuotedStr");
             js.PostgreSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
@@ -273,7 +262,7 @@ namespace Dalvalor
         /// The batch syntax has a single keyword group, so only one colour pair and one style are
         /// read.
         /// </summary>
-        private void miSyntaxBat_Click(object sender, EventArgs e)
+        private void mnuSyntaxBat_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Bat;
             String Color = ReadConfig("BatColor", "-1", "Comment");
@@ -306,7 +295,7 @@ namespace Dalvalor
             }
         }
 
-        private void miSyntaxVBScript_Click(object sender, EventArgs e)
+        private void mnuSyntaxVBScript_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.VBScript;
             String Color = "";
@@ -367,7 +356,7 @@ namespace Dalvalor
             }
         }
 
-        private void miSyntaxJavaScript_Click(object sender, EventArgs e)
+        private void mnuSyntaxJavaScript_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaScript;
             String Color = "";
@@ -377,7 +366,7 @@ namespace Dalvalor
             // The comment colour applies to both JavaScript comment kinds, and the quoted-string
             // colour below applies to both quote kinds.
             js.JavaScriptMultiLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.JavaSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            js.JavaScriptSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("JSColor", "-1", "Keyword1");
             js.JavaScriptKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("JSColor", "-1", "Keyword2");
@@ -433,7 +422,7 @@ namespace Dalvalor
             }
         }
 
-        private void miSyntaxPerl_Click(object sender, EventArgs e)
+        private void mnuSyntaxPerl_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Perl;
             String Color;
@@ -472,7 +461,7 @@ namespace Dalvalor
                 }
             }
 
-            Style = ReadConfig("JSStyle", "Regular", "Keyword2");
+            Style = ReadConfig("PerStyle", "Regular", "Keyword2");
             js.PerlKeyWordStyle2 = FontStyle.Regular;
             if (Style != "Regular")
             {
@@ -497,7 +486,7 @@ namespace Dalvalor
 
         }
 
-        private void miSyntaxRuby_Click(object sender, EventArgs e)
+        private void mnuSyntaxRuby_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Ruby;
             String Color;
@@ -560,7 +549,7 @@ namespace Dalvalor
 
         }
 
-        private void miSyntaxPython_Click(object sender, EventArgs e)
+        private void mnuSyntaxPython_Click(object sender, EventArgs e)
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Python;
             String Color;
@@ -623,19 +612,25 @@ namespace Dalvalor
 
         }
 
+
         /// <summary>
-        /// Plain text needs no colours, so only the syntax is switched.
+        /// JSP and ASP keep no colour settings of their own, so only the syntax is switched.
         /// </summary>
-        private void miSyntaxText_Click(object sender, EventArgs e)
+        private void mnuSyntaxJsp_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Text;
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaServerPages;
+        }
+
+        private void mnuSyntaxAsp_Click(object sender, EventArgs e)
+        {
+            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.ActiveServerPages;
         }
 
         private void miReserved1_Click(object sender, EventArgs e)
         {
         }
 
-        private void miSourceFormat_Click(object sender, EventArgs e)
+        private void mnuFormatSource_Click(object sender, EventArgs e)
         {
             frmSourceFormat f1;
             f1 = new frmSourceFormat(this);
@@ -646,33 +641,33 @@ namespace Dalvalor
         /// Lines are numbered from 1 here. JumpTo(1, 0) goes to the start of the first line, and
         /// LineCount below goes to the start of the last line.
         /// </summary>
-        private void miJumpTop_Click(object sender, EventArgs e)
+        private void mnuGotoTop_Click(object sender, EventArgs e)
         {
             js.JumpTo(1, 0);
         }
 
-        private void miJumpBottom_Click(object sender, EventArgs e)
+        private void mnuGotoEnd_Click(object sender, EventArgs e)
         {
             js.JumpTo(js.LineCount, 0);
         }
 
-        private void miPutNumbers_Click(object sender, EventArgs e)
+        private void mnuNumbering_Click(object sender, EventArgs e)
         {
             js.PutNumbers();
         }
 
-        private void miViMode_Click(object sender, EventArgs e)
+        private void mnuModeVi_Click(object sender, EventArgs e)
         {
             this.KeyState = Dalvalor.KeyStates.VI;
         }
 
-        private void miMacroEditor_Click(object sender, EventArgs e)
+        private void mnuMacroRunSource_Click(object sender, EventArgs e)
         {
             IMacro AyImacro = null;
-            frmMacroEditor.a(js.Text, this, AyImacro, js.FileName, null, el);
+            frmMacroEditor.RunMacroSource(js.Text, this, AyImacro, js.FileName, null, el);
         }
 
-        private void miRegMacro_Click(object sender, EventArgs e)
+        private void mnuMacroRegister_Click(object sender, EventArgs e)
         {
             RegMacro f;
             f = new RegMacro();
@@ -687,7 +682,7 @@ namespace Dalvalor
         /// The submenu is rebuilt on every popup. Clearing it first stops entries from piling up on
         /// each opening.
         /// </summary>
-        private void miRecentFiles_Popup(object sender, EventArgs e)
+        private void mnuFile_Popup(object sender, EventArgs e)
         {
             fc.Enabled = true;
             fc.Text = "開き直す(&R)";
@@ -719,9 +714,9 @@ namespace Dalvalor
                     parent_child[i] = new MenuItem();
                     parent_child[i].Index = i;
                     parent_child[i].Text = gid[i].ToString();
-                    parent_child[i].MeasureItem += new MeasureItemEventHandler(this.b);
+                    parent_child[i].MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
                     parent_child[i].OwnerDraw = true;
-                    parent_child[i].DrawItem += new DrawItemEventHandler(this.b);
+                    parent_child[i].DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
                     parent_child[i].Click += new EventHandler(this.miRecentFile_Click);
                     this.fc.MenuItems.Add(parent_child[i]);
                 }
@@ -731,9 +726,9 @@ namespace Dalvalor
                 this.fc.MenuItems.Add(parent);
                 MenuItem parent_1 = new MenuItem();
                 parent_1.Text = "履歴クリア(&C)";
-                parent_1.MeasureItem += new MeasureItemEventHandler(this.b);
+                parent_1.MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
                 parent_1.OwnerDraw = true;
-                parent_1.DrawItem += new DrawItemEventHandler(this.b);
+                parent_1.DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
                 parent_1.Click += new EventHandler(this.miClearRecent_Click);
                 this.fc.MenuItems.Add(parent_1);
             }
@@ -788,9 +783,9 @@ namespace Dalvalor
             {
                 js.FileName = filename;
                 js.OpenFile(false, "");
-                this.d();
-                this.a(true);
-                this.lu.Pushed = js.ReadOnly;
+                this.ProofOfConcepts();
+                this.SetText(true);
+                this.tbbReadOnly.Pushed = js.ReadOnly;
                 bool enabled = this.ks.Enabled;
                 this.ks.Enabled = false;
                 this.ks.Enabled = enabled;
@@ -831,19 +826,19 @@ namespace Dalvalor
             }
         }
 
-        private void miProperty_Click(object sender, EventArgs e)
+        private void mnuProperties_Click(object sender, EventArgs e)
         {
             Property f = new Property();
             f.tbFile.Text = js.FileName;
             f.ShowDialog(this);
         }
-        private void miImport_Click(object sender, EventArgs e)
+        private void mnuImport_Click(object sender, EventArgs e)
         {
             frmImport f = new frmImport(this);
             f.ShowDialog(this);
         }
 
-        private void miDeleteLine_Click(object sender, EventArgs e)
+        private void mnuDeleteLine_Click(object sender, EventArgs e)
         {
             js.DeleteLine(js.CurrentLine - 1);
             js.DeleteLine(js.CurrentLine - 1); //ここ２回必要。
@@ -853,7 +848,7 @@ namespace Dalvalor
         /// CurrentLine is 1-based and GetLine takes a 0-based index, hence the -1. The line's text
         /// is copied first, a new line is inserted at CurrentLine, and the copy is pasted into it.
         /// </summary>
-        private void miDuplicateLine_Click(object sender, EventArgs e)
+        private void mnuDuplicateLine_Click(object sender, EventArgs e)
         {
             string s = js.GetLine(js.CurrentLine - 1);
             js.InsertLine(js.CurrentLine);

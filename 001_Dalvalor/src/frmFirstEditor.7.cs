@@ -15,7 +15,7 @@ namespace Dalvalor
 	/// </summary>
 	public partial class frmFirstEditor : System.Windows.Forms.Form
 	{
-		private void tsbAutoSaveNow_Click(object sender, System.EventArgs e)
+		private void timer2_Tick(object sender, System.EventArgs e)
 		{
 			//オートセーブ
 			string appath="";
@@ -186,19 +186,19 @@ namespace Dalvalor
 			}else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.JIS)
 			{
 				encoding="iso-2022-jp";
-			}else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.Unicode)
+			}else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE)
 			{
 				encoding="Unicode";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UTF7)
+			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF7)
 			{
 				encoding="utf-7";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UTF8)
+			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF8)
 			{
 				encoding="utf-8";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.ReverseUnicode)
+			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN)
 			{
 				encoding="unicodeFFFE";//ReverseUnicode
 			}
@@ -234,10 +234,10 @@ namespace Dalvalor
 			sw.Close();
 		}
 
-		private void axEditor1_OnEndFileDrop(object sender, Dalvalor.LorlaTra.AfterFileDropedEventArgs e)
+		private void lorlaTra1_AfterFileDroped(object sender, Dalvalor.LorlaTra.AfterFileDropedEventArgs e)
 		{
 			
-			this.OpenFileComplete(true);
+			this.SetText(true);
 			// Turning the toolbar off and back to its old state makes it refresh after the file
 			// loads.
 			bool oldChanged=toolBar1.Enabled;
@@ -277,10 +277,10 @@ namespace Dalvalor
 			WtiteFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\RecentFiles",alstNew);
 			}
 
-			this.editor_ContentChanged();
+			this.ProofOfConcepts();
 		}
 
-		private void axEditor1_OnBeginFileDrop(object sender, Dalvalor.LorlaTra.BeforeFileDropedEventArgs e)
+		private void lorlaTra1_BeforeFileDroped(object sender, Dalvalor.LorlaTra.BeforeFileDropedEventArgs e)
 		{
 			try
 			{
@@ -293,11 +293,11 @@ namespace Dalvalor
 						// cancels, the old content is not saved.
 						if(this.axEditor1.FileName=="")
 						{
-							dlg.Filter=CMN.filters;
-							dlg.FilterIndex=getFilterNumber();
-							if(dlg.ShowDialog()==DialogResult.OK)
+							saveFileDialog1.Filter=EditorConst.FileFilter;
+							saveFileDialog1.FilterIndex=EditorIndex();
+							if(saveFileDialog1.ShowDialog()==DialogResult.OK)
 							{
-								this.axEditor1.FileName=dlg.FileName;
+								this.axEditor1.FileName=saveFileDialog1.FileName;
 								this.axEditor1.SaveFile(false);
 								// NewFile runs after saving so the editor is cleared before the
 								// dropped file loads.
@@ -315,7 +315,7 @@ namespace Dalvalor
 			}
 		}
 
-		private void MenuItem1_Click(object sender, System.EventArgs e)
+		private void mnuConvertCharCode_Click(object sender, System.EventArgs e)
 		{
 			frmConvert fc=new frmConvert(this);
 			fc.ShowDialog(this);			
@@ -323,28 +323,25 @@ namespace Dalvalor
 		
 		//ツールメニュー
 		//ツールメニュー用関数
-		private void menuTool_Popup(object sender, System.EventArgs e)
+		private void mnuTools_Popup(object sender, System.EventArgs e)
 		{
 			DirectoryInfo di=new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\usertools");
 			FileInfo[] fis=di.GetFiles("*.menu");
 			
-			this.tsbTool.Enabled=true;
-			this.menuTool.MenuItems.Clear();
+			this.mnuUserTools.MenuItems.Clear();
 			
 			
-			// With no registered tools, a single disabled "未登録" item is shown and the toolbar
-			// button is turned off.
+			// With no registered tools, a single disabled "未登録" item is shown.
 			if(fis.Length==0)
 			{
 				MenuItem mi=new MenuItem();
 				mi.Text="未登録";
 				mi.Index=0;
 				mi.OwnerDraw=true;
-				mi.MeasureItem += new MeasureItemEventHandler(this.menu_MeasureItem);
-				mi.DrawItem += new DrawItemEventHandler(this.menu_DrawItem);
+				mi.MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
+				mi.DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
 				mi.Enabled=false;
-				this.menuTool.MenuItems.Add(mi);
-				this.tsbTool.Enabled=false;
+				this.mnuUserTools.MenuItems.Add(mi);
 				return;
 			}
 				
@@ -377,12 +374,12 @@ namespace Dalvalor
 					mis[i].Text=lsResult[0].ToString().Substring(10,lsResult[0].ToString().Length-10);
 					mis[i].Index=i;
 					mis[i].OwnerDraw=true;
-					mis[i].MeasureItem += new MeasureItemEventHandler(this.menu_MeasureItem);
-					mis[i].DrawItem += new DrawItemEventHandler(this.menu_DrawItem);
+					mis[i].MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
+					mis[i].DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
 					mis[i].Click += new EventHandler(this.menuTool_Click);
 					mis[i].Enabled=true;
 					
-					this.menuTool.MenuItems.Add(mis[i]);
+					this.mnuUserTools.MenuItems.Add(mis[i]);
 				}
 			}
 
@@ -404,7 +401,7 @@ namespace Dalvalor
 				// Each line in a tool file has a fixed-length label before its value, and
 				// Substring removes it. Line 1, for example, has an 8-character label before the
 				// program path.
-				p.StartInfo.FileName=ale[1].ToString().Substring(8,ale[1].ToString().Length-8);
+				p.StartInfo.FileName=ale[1].ToString().Substring(8,ale[1].ToString().Length-8).Trim('"');
 				
 				string a=ale[2].ToString().Substring(10,ale[2].ToString().Length-10);
 				// A single space stands for an empty field. Leading spaces are trimmed off real
@@ -507,7 +504,7 @@ namespace Dalvalor
 			
 		}
 
-		private void menuTEntry_Click(object sender, System.EventArgs e)
+		private void mnuUserToolAdd_Click(object sender, System.EventArgs e)
 		{
 			frmRegTool frt=new frmRegTool();
 			frt.newTool=true;
@@ -516,7 +513,7 @@ namespace Dalvalor
 			
 		}
 
-		private void menuTToolList_Click(object sender, System.EventArgs e)
+		private void mnuUserToolList_Click(object sender, System.EventArgs e)
 		{
 			frmToolList ftl=new frmToolList();
 			
@@ -526,322 +523,165 @@ namespace Dalvalor
 		
 		
 
+
 		#region toolBar button operation
-
-		private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
-		{
-			if(e.Button==this.tsbNew)
-			{
-				//新規作成
-				menuFNew_Click(this.menuFNew,null);
-			}else if(e.Button==this.tsbOpen)
-			{
-				//開く					
-				this.menuFOpen_Click(null,null);
-			}else if(e.Button==this.tsbReOpen)
-			{
-				menuFReOpen_Click(null,null);
-			}else if(e.Button==this.tsbSave)
-			{
-				//保存						
-				this.menuFSave_Click(null,null);
-			}else if(e.Button==this.tsbPirint)
-			{
-				//印刷
-				MessageBox.Show(this,"現バージョンでは印刷はできません、バージョンアップをお待ちください","1Editor");				
-			}else if(e.Button==this.tsbPreview)
-			{
-				//印刷プレビュー
-				MessageBox.Show(this,"現バージョンでは印刷はできません、バージョンアップをお待ちください","1Editor");
-			}
-			else if(e.Button==this.tsbLeftAlign)
-			{
-				//左寄せ
-				menuFLAlign_Click(null,null);
-			}else if(e.Button==this.tsbRightAlign)
-			{
-				//右寄せ
-				menuFRAlign_Click(null,null);
-			}else if(e.Button==this.tsbCenter)
-			{
-				//センター
-				menuFCAlign_Click(null,null);
-			}else if(e.Button==this.tsbJust)
-			{
-				//右・左寄せ
-				menuFJAlign_Click(null,null);
-			}else if(e.Button==this.tsbNote)
-			{
-				//単精度メモ
-				menuFNote_Click(null,null);
-			}else if(e.Button==this.tsbDoubleNote)
-			{
-				//重精度メモ
-				menuFDNote_Click(null,null);
-			}else if(e.Button==this.tsbDCTag)
-			{
-				//二倍タグ
-				menuFDCTag_Click(null,null);
-			}else if(e.Button==this.tsbReTag)
-			{
-				//参照タグ
-				menuFRTag_Click(null,null);
-			}else if(e.Button==this.tsbHtmlTag)
-			{
-				//HTMLタグ
-				menuFHTag_Click(null,null);
-			}else if(e.Button==this.tsbCSSTag)
-			{
-				//CSSタグ
-				menuFCSSTag_Click(null,null);
-			}else if(e.Button==this.tsbNowTime)
-			{
-				//現在の日時
-				menuFTime_Click(null,null);
-			}else if(e.Button==this.tsbBR)
-			{
-				//<br>
-				MenuFTagBr_Click(null,null);
-			}else if(e.Button==this.tsbPTag)
-			{
-				menuFPTag_Click(null,null);
-			}else if(e.Button==this.tsbNbspTag)
-			{
-				menuFNbspTag_Click(null,null);
-			}else if(e.Button==this.tsbHrTag)
-			{
-				menuFHrTag_Click(null,null);
-			}else if(e.Button==this.tsbHTMLPreview)
-			{
-				//ＨＴＭＬプレビュー
-				menuFPreview_Click(null,null);
-			}else if(e.Button==this.tsbReadOnly)
-			{
-				//読み取り専用
-				tsbReadOnly_Click(null,null);
-				// The button's pressed state is read back from the editor, so it stays in step
-				// even if the toggle did not take effect.
-				tsbReadOnly.Pushed=axEditor1.ReadOnly;
-			}	else if(e.Button==this.tsbBracket)
-			{
-				//括弧入力
-				menuHojuSheard_Click(null,null);
-			}else if(e.Button==this.tsbSearch)
-			{
-				menuESearch_Click(null,null);
-			}else if(e.Button==this.tsbReplace)
-			{
-				menuEReplace_Click(null,null);
-			}
-			else if(e.Button==this.tsbRegularExpression)
-			{
-				//正規表現
-				tsbRegularExpression_Click(null,null);
-			}
-
-
-		}
-
 		/// <summary>
-		/// Several popup handlers in this region call a click handler for a different item, passing
-		/// that item in as the sender.
+		/// Each toolbar button hands on to its menu item's handler. Print has no handler yet, and the
+		/// drop-down buttons with no command of their own open their drop-down menu.
 		/// </summary>
-		private void menuET_Popup(object sender, System.EventArgs e)
+		private void toolBar_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
-			menuFHojuBmp_Click(menuHojuBmp,e);
-		}
-
-		private void menuED_Popup(object sender, System.EventArgs e)
-		{
-			menuFInsert_Click(menuDNote,e);
-		}
-
-		private void menuHColor1_Click(object sender, System.EventArgs e)
-		{
-			menuHighLightHtml.Checked=false;
-			menuHighLightHtml.RadioCheck=false;
-			menuHighLightXml.Checked=false;
-			menuHighLightXml.RadioCheck=false;
-			menuHighLightText.Checked=false;
-			menuHighLightText.RadioCheck=false;
-			
-			// Only one of the three highlight items is ticked. Any style other than html or xml
-			// counts as text.
-			if(axEditor1.HighLight==Dalvalor.LorlaTra.HighlightStyle.html)
+			if(e.Button==this.tbbNew)
 			{
-				menuHighLightHtml.Checked=true;
-				menuHighLightHtml.RadioCheck=true;
+				mnuNewPlain_Click(sender,e);
+			}else if(e.Button==this.tbbOpen)
+			{
+				mnuOpen_Click(sender,e);
+			}else if(e.Button==this.tbbImport)
+			{
+				mnuImport_Click(sender,e);
+			}else if(e.Button==this.tbbSave)
+			{
+				mnuSave_Click(sender,e);
+			}else if(e.Button==this.tbbPrint||e.Button==this.tbbPrintPreview)
+			{
+				MessageBox.Show(this,"現バージョンでは印刷はできません、バージョンアップをお待ちください","1Editor");
+			}else if(e.Button==this.tbbUndo)
+			{
+				mnuUndo_Click(sender,e);
+			}else if(e.Button==this.tbbRedo)
+			{
+				mnuRedo_Click(sender,e);
+			}else if(e.Button==this.tbbCut)
+			{
+				mnuCut_Click(sender,e);
+			}else if(e.Button==this.tbbCopy)
+			{
+				mnuCopy_Click(sender,e);
+			}else if(e.Button==this.tbbPaste)
+			{
+				mnuPaste_Click(sender,e);
+			}else if(e.Button==this.tbbSelectAll)
+			{
+				mnuSelectAll_Click(sender,e);
+			}else if(e.Button==this.tbbDeleteLine)
+			{
+				mnuDeleteLine_Click(sender,e);
+			}else if(e.Button==this.tbbBookmark)
+			{
+				mnuBookmarkToggle_Click(sender,e);
+			}else if(e.Button==this.tbbBookmarkPrev)
+			{
+				mnuBookmarkPrev_Click(sender,e);
+			}else if(e.Button==this.tbbBookmarkNext)
+			{
+				mnuBookmarkNext_Click(sender,e);
+			}else if(e.Button==this.tbbBookmarkClear)
+			{
+				mnuBookmarkClear_Click(sender,e);
+			}else if(e.Button==this.tbbComment)
+			{
+				mnuCommentSelection_Click(sender,e);
+			}else if(e.Button==this.tbbUncomment)
+			{
+				mnuUncommentSelection_Click(sender,e);
+			}else if(e.Button==this.tbbUnindent)
+			{
+				mnuUnindentSelection_Click(sender,e);
+			}else if(e.Button==this.tbbIndent)
+			{
+				mnuIndentSelection_Click(sender,e);
+			}else if(e.Button==this.tbbFormatSource)
+			{
+				mnuFormatSource_Click(sender,e);
+			}else if(e.Button==this.tbbReadOnly)
+			{
+				mnuReadOnly_Click(sender,e);
+			}else if(e.Button==this.tbbFind)
+			{
+				mnuFind_Click(sender,e);
+			}else if(e.Button==this.tbbGrep)
+			{
+				mnuGrep_Click(sender,e);
+			}else if(e.Button==this.tbbMacro)
+			{
+				mnuMacroRun_Click(sender,e);
+			}else if(e.Button==this.tbbOptions)
+			{
+				mnuOptions_Click(sender,e);
+			}else if(e.Button.DropDownMenu!=null)
+			{
+				//変換、行の強調、ファイル認識
+				((ContextMenu)e.Button.DropDownMenu).Show((ToolBar)sender,new System.Drawing.Point(e.Button.Rectangle.Left,e.Button.Rectangle.Bottom));
 			}
-			else if(axEditor1.HighLight==Dalvalor.LorlaTra.HighlightStyle.xml)
-			{
-				menuHighLightXml.Checked=true;
-				menuHighLightXml.RadioCheck=true;
-			}
-			else
-			{
-				menuHighLightText.Checked=true;
-				menuHighLightText.RadioCheck=true;
-			}
-			
-
 		}
 
-		private void menuHColor2_Popup(object sender, System.EventArgs e)
+		//ツールバーのドロップダウンメニュー（メニューの同じ項目へ）
+		private void ctxToolNewEditor_Click(object sender, System.EventArgs e)
 		{
-			menuHColor3_Click(menuHColor2,e);
+			mnuNewEditor_Click(sender,e);
 		}
 
-		private void menuHColor3_Popup(object sender, System.EventArgs e)
+		private void ctxToolAppendCut_Click(object sender, System.EventArgs e)
 		{
-			menuHColor2_Click(menuHColor3,e);
+			mnuAppendCut_Click(sender,e);
 		}
 
-		private void menuHColor4_Popup(object sender, System.EventArgs e)
+		private void ctxToolAppendCopy_Click(object sender, System.EventArgs e)
 		{
-			menuHColor5_Click(menuHColor4,e);
+			mnuAppendCopy_Click(sender,e);
 		}
 
-		private void menuHColor5_Popup(object sender, System.EventArgs e)
+		// mnuConvertItem_Click tells the conversions apart by the menu item it is given.
+		private void ctxToolUpper_Click(object sender, System.EventArgs e)
 		{
-			menuHColor4_Click(menuHColor5,e);
+			mnuConvertItem_Click(mnuConvertUpper,e);
 		}
 
-		private void menuHColor6_Popup(object sender, System.EventArgs e)
+		private void ctxToolLower_Click(object sender, System.EventArgs e)
 		{
-			menuHColor7_Click(menuHColor6,e);
+			mnuConvertItem_Click(mnuConvertLower,e);
 		}
 
-		private void menuHColor7_Popup(object sender, System.EventArgs e)
+		private void ctxToolZenkaku_Click(object sender, System.EventArgs e)
 		{
-			menuFInsert_Click(menuHColor7,e);
+			mnuConvertItem_Click(mnuConvertZenkaku,e);
 		}
 
-		private void menuHColor8_Popup(object sender, System.EventArgs e)
+		private void ctxToolHankaku_Click(object sender, System.EventArgs e)
 		{
-			menuFInsert_Click(menuHColor8,e);
+			mnuConvertItem_Click(mnuConvertHankaku,e);
 		}
 
-		private void menuHColor9_Popup(object sender, System.EventArgs e)
+		private void ctxToolHiragana_Click(object sender, System.EventArgs e)
 		{
-			menuFInsert_Click(menuHColor9,e);
+			mnuConvertItem_Click(mnuConvertHiragana,e);
 		}
 
-
-		private void menuHColor11_Popup(object sender, System.EventArgs e)
+		private void ctxToolKatakana_Click(object sender, System.EventArgs e)
 		{
-			menuFInsert_Click(menuHColor12,e);
+			mnuConvertItem_Click(mnuConvertKatakana,e);
 		}
 
-		private void menuHColor12_Popup(object sender, System.EventArgs e)
+		private void ctxToolHighlightFill_Click(object sender, System.EventArgs e)
 		{
-			menuFInsert_Click(menuHColor11,e);
+			mnuHighlightFill_Click(sender,e);
 		}
 
-		private void menuH_Popup(object sender, System.EventArgs e)
+		private void ctxToolHighlightUnderline_Click(object sender, System.EventArgs e)
 		{
-			foreach(MenuItem mi in menuHighRight.MenuItems)
-			{
-				mi.Checked=false;
-				mi.RadioCheck=false;
-			}
-			
-			// The user syntax leaves every item unticked. Any syntax not listed here ticks
-			// menuHighRight5.
-			if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.asp)
-			{
-				menuHighRight8.Checked=true;
-				menuHighRight8.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.apa)
-			{
-				menuHighRight9.Checked=true;
-				menuHighRight9.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.as_)
-			{
-				menuHighRight14.Checked=true;
-				menuHighRight14.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.c)
-			{
-				menuHighRight15.Checked=true;
-				menuHighRight15.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.cpp)
-			{
-				menuHighRight2.Checked=true;
-				menuHighRight2.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.css)
-			{
-				menuHighRight16.Checked=true;
-				menuHighRight16.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chclassic)
-			{
-				menuHighRight11.Checked=true;
-				menuHighRight11.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chpro)
-			{
-				menuHighRight12.Checked=true;
-				menuHighRight12.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chvsa)
-			{
-				menuHighRight17.Checked=true;
-				menuHighRight17.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.htm)
-			{
-				menuHighRight1.Checked=true;
-				menuHighRight1.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.vbs)
-			{
-				menuHighRight18.Checked=true;
-				menuHighRight18.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.java)
-			{
-				menuHighRight19.Checked=true;
-				menuHighRight19.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.lotus)
-			{
-				menuHighRight20.Checked=true;
-				menuHighRight20.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.mycss)
-			{
-				menuHighRight21.Checked=true;
-				menuHighRight21.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.none)
-			{
-				menuHighRight3.Checked=true;
-				menuHighRight3.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.perl)
-			{
-				menuHighRight10.Checked=true;
-				menuHighRight10.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.php)
-			{
-				menuHighRight6.Checked=true;
-				menuHighRight6.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.shell)
-			{
-				menuHighRight13.Checked=true;
-				menuHighRight13.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.sql)
-			{
-				menuHighRight7.Checked=true;
-				menuHighRight7.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.xml)
-			{
-				menuHighRight4.Checked=true;
-				menuHighRight4.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.user)
-			{
-			}else
-			{
-				menuHighRight5.Checked=true;
-				menuHighRight5.RadioCheck=true;
-			}
-			
-		}
-		
-		private void menuHighRight20_Popup(object sender, System.EventArgs e)
-		{
-			menuHighRegister_Click(null,null);
+			mnuHighlightUnderline_Click(sender,e);
 		}
 
+		private void ctxToolHighlightNone_Click(object sender, System.EventArgs e)
+		{
+			mnuHighlightNone_Click(sender,e);
+		}
+
+		private void ctxToolMacroEditor_Click(object sender, System.EventArgs e)
+		{
+			mnuMacroEditor_Click(sender,e);
+		}
 		#endregion
 
 		#region ウィンドウメニュー
@@ -862,8 +702,8 @@ namespace Dalvalor
 				mi.Text=sb.ToString().Substring(0,sb.Length-11);
 
 				mi.OwnerDraw=true;
-				mi.MeasureItem += new MeasureItemEventHandler(this.menu_MeasureItem);
-				mi.DrawItem += new DrawItemEventHandler(this.menu_DrawItem);
+				mi.MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
+				mi.DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
 				mi.Click += new EventHandler(this.MenuIClick);
 				
 				// Ticks the item for this form's own window.
@@ -872,14 +712,14 @@ namespace Dalvalor
 					mi.Checked=true;
 				}
 
-				this.menuWin.MenuItems[7].MenuItems.Add(mi);
+				this.mainMenu1.MenuItems[7].MenuItems.Add(mi);
 				hWnoLength=hWnoLength+1;
 			}
 			// Returning nonzero makes EnumWindows go on to the next window.
 			return 1;
 		}
 
-		private void menuWin_Popup(object sender, System.EventArgs e)
+		private void mnuWindow_Popup(object sender, System.EventArgs e)
 		{
 			hWnoLength=0;
 			for(int i=0;i<iHwnd.Length;i++)
@@ -890,26 +730,26 @@ namespace Dalvalor
 			ArrayList lstdelete=new ArrayList();
 
 			
-			int s=this.menuWin.MenuItems[7].MenuItems.Count-1;
+			int s=this.mainMenu1.MenuItems[7].MenuItems.Count-1;
 			// Walks back from the end of the submenu and collects every item after the last "-"
 			// separator, so the submenu needs at least one separator or the index drops below
 			// zero.
-			while(this.menuWin.MenuItems[7].MenuItems[s].Text!="-")
+			while(this.mainMenu1.MenuItems[7].MenuItems[s].Text!="-")
 			{
 				// Indexes are collected from the highest down, so removing them in list order
 				// never shifts an index that is still waiting to be removed.
-				lstdelete.Add(this.menuWin.MenuItems[7].MenuItems[s].Index);
+				lstdelete.Add(this.mainMenu1.MenuItems[7].MenuItems[s].Index);
 				s--;
 			}
 			
 			for(int i=0;i<lstdelete.Count;i++)
 			{
-				this.menuWin.MenuItems[7].MenuItems.RemoveAt(int.Parse(lstdelete[i].ToString()));
+				this.mainMenu1.MenuItems[7].MenuItems.RemoveAt(int.Parse(lstdelete[i].ToString()));
 			}
 			
 			// The list is rebuilt on every popup, so items and handles from an earlier opening
 			// never stay in the menu.
-			EnumWindows(new GetWINEnumProc(MENUIEnum),0);			
+			EnumWindows(new EnumWindowsCallback(MENUIEnum),0);			
 		}
 
 		private void MenuIClick(object sender, EventArgs e)
@@ -923,57 +763,57 @@ namespace Dalvalor
 			// The clicked item's position in the submenu, less a fixed offset, selects the handle
 			// stored for it by MENUIEnum, so the items before the window list must stay in the
 			// same number and order as when that offset was set.
-			ActiveIndow(iHwnd[(sender as MenuItem).Index-13]); 
+			SetForegroundWindow(iHwnd[(sender as MenuItem).Index-13]); 
 		}
 		
-		private void WindowLineUp_Click(object sender, System.EventArgs e)
+		private void mnuMinimizeAll_Click(object sender, System.EventArgs e)
 		{
 			for(int i=0;i<hWnoLength;i++)
 			{
 				//最小化
-				StyleSet(iHwnd[i],6);
+				ShowWindow(iHwnd[i],6);
 			}
 		}
 
-		private void WindowTopSelf_Click(object sender, System.EventArgs e)
+		private void mnuMaximizeAll_Click(object sender, System.EventArgs e)
 		{
 			for(int i=0;i<hWnoLength;i++)
 			{
 				//最大化
-				StyleSet(iHwnd[i],3);
+				ShowWindow(iHwnd[i],3);
 			}
 		}
 
-		private void WindowGM_Click(object sender, System.EventArgs e)
+		private void mnuArrange_Click(object sender, System.EventArgs e)
 		{
 		}
 
-		private void MenuIConfirm_Click(object sender, System.EventArgs e)
+		private void mnuRestoreAll_Click(object sender, System.EventArgs e)
 		{
 			for(int i=0;i<hWnoLength;i++)
 			{
 				//元のサイズに戻す
-				StyleSet(iHwnd[i],9);
+				ShowWindow(iHwnd[i],9);
 			}
 		}
 
-		private void WindowTopRe_Click(object sender, System.EventArgs e)
+		private void mnuTopMost_Click(object sender, System.EventArgs e)
 		{
-			if(menuWinTopRe.Checked==false)
+			if(mnuTopMost.Checked==false)
 			{
 				//最前面に固定
 				SetWindowPos(Handle,-1,Left,Top,Width,Height,3);
-				menuWinTopRe.Checked=true;
+				mnuTopMost.Checked=true;
 			}
 			else
 			{
 				//最前面固定を解除
 				SetWindowPos(Handle,-2,Left,Top,Width,Height,3);
-				menuWinTopRe.Checked=false;
+				mnuTopMost.Checked=false;
 			}
 		}
 
-		private void MenuIChoose_Click(object sender, System.EventArgs e)
+		private void mnuQuoteCopy_Click(object sender, System.EventArgs e)
 		{
 			// Nothing is copied when there is no selection, so the clipboard keeps what it had.
 			if(axEditor1.SelectedText.Length==0)
@@ -1004,7 +844,7 @@ namespace Dalvalor
 		
 		#endregion
 
-		private void helpTutorial_Click(object sender, System.EventArgs e)
+		private void mnuHelpOnline_Click(object sender, System.EventArgs e)
 		{
 			//チュートリアル
 			process1.StartInfo.FileName="http://www.editor-support.example/help/";
@@ -1012,7 +852,7 @@ namespace Dalvalor
 			process1.Start();
 		}
 
-		private void helpMacros_Click(object sender, System.EventArgs e)
+		private void mnuMacroLibrary_Click(object sender, System.EventArgs e)
 		{
 			//マクロ
 			process1.StartInfo.FileName="http://www.editor-support.example/macros/";
@@ -1024,16 +864,16 @@ namespace Dalvalor
 		/// This returns false on any exception instead of throwing, including a bad recent-files
 		/// setting after the file has already opened.
 		/// </summary>
-		internal bool open(string path)
+		internal bool LoadFile(string path)
 		{
 			try
 			{
 				this.axEditor1.FileName=path;
 				this.axEditor1.OpenFile(false,"");
-				this.editor_ContentChanged();
-				this.OpenFileComplete(true);
+				this.ProofOfConcepts();
+				this.SetText(true);
 
-				tsbReadOnly.Pushed=axEditor1.ReadOnly;
+				tbbReadOnly.Pushed=axEditor1.ReadOnly;
 			
 				bool oldChanged=toolBar1.Enabled;
 				toolBar1.Enabled=false;

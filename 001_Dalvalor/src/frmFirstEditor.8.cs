@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 
-using LorlaTra;
-using LorlaTra.Decording;
-using LorlaTra.Util;
-using LorlaTra.Check;
-using LorlaTra.CodeTemplates;
+using Dalvalor.LorlaTra;
+using CodeTemplates;
 
 namespace Dalvalor
 {
@@ -20,7 +17,7 @@ namespace Dalvalor
 		/// <summary>
 		/// キーマクロを実行します.
 		/// </summary>
-		private void menuKeyMacro_Click(object sender, System.EventArgs e)
+		private void mnuKeyMacro_Click(object sender, System.EventArgs e)
 		{
 			// The macro assembly is always looked up beside the running executable, not the
 			// current directory, so it must ship as Keymacro.mexe next to the program.
@@ -55,22 +52,22 @@ namespace Dalvalor
 		/// <summary>
 		/// 遅延処理用タイマーのイベントです.
 		/// </summary>
-		private void timerDelay_Tick(object sender, System.EventArgs e)
+		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 			// The timer is disabled first so the deferred work runs once per arming.
-			mk.Enabled = false;
+			timer1.Enabled = false;
 			if (ee)
 			{
-				// The flag is cleared before D runs, so a request raised during D arms a new run.
+				// The flag is cleared before OpenParameters runs, so a request raised during it arms a new run.
 				ee = false;
 				try
 				{
 					this.Cursor = Cursors.WaitCursor;
-					D(null, null);
+					OpenParameters(null, null);
 				}
 				finally
 				{
-					// Restores the cursor even when D throws.
+					// Restores the cursor even when OpenParameters throws.
 					this.Cursor = Cursors.Default;
 				}
 			}

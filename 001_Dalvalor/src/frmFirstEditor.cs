@@ -15,19 +15,19 @@ namespace Dalvalor
 	{
 		#region ...
 		private bool blnByGuiInsert = false;
-		private IntPtr[] m_nWindowHandle;
-		private int m_numWindowCount;
+		private IntPtr[] iHwnd = new IntPtr[25];
+		private int hWnoLength;
 		/// <summary>
 		/// A private lock object that nothing outside this class can reach, so locking on it never
 		/// contends with code that locks on the form itself.
 		/// </summary>
 		private object m_oWindowLocker = new object();
 		internal bool IsErrVisible = false;
-		frmOutputErr frmOutErr = null;
+		frmOutputErr ofrm = null;
 
 		public int MacroEditorCount = 0;
 		public int MacroEditorMax = 100;
-		private KeyStates nStatusControl;
+		private KeyStates ek;
 		/// <summary>
 		/// Held as a byte, so values run from 0 to 255. Adding more than 256 themes would wrap
 		/// around.
@@ -36,350 +36,327 @@ namespace Dalvalor
 
 		// 界面设置
 		// 窗口设置
-		private Point p = new Point(0, 0);
+		private Point newpoint = new Point(0, 0);
 		/// <summary>
 		/// The parameterless Size starts at 0 by 0 until something assigns it.
 		/// </summary>
-		private Size s = new Size();
+		private Size newsize = new Size();
 		// 显示设置
-		private Image picBookMarked = Dalvalor.My.Resources.Resources.m_ico_BookMarked.ToBitmap();
-		private Image picInsertScript = Dalvalor.My.Resources.Resources.m_ico_InsertScript.ToBitmap();
+		private Image eo = Dalvalor.My.Resources.Resources.m_ico_BookMarked.ToBitmap();
+		private Image ep = Dalvalor.My.Resources.Resources.m_ico_InsertScript.ToBitmap();
 		// 功能设置
-		public WinForm frmFind;
+		public WinForm stb;
 		public bool SavePosition = false;
+		// OpenParameters を次の timer1 の Tick で実行する
+		private bool ee = false;
+		// マクロ言語（0: C#, 1: VB）
+		internal byte el = 0;
+		// タイトルにファイル名だけを表示する
+		internal bool ei = false;
+		// 挿入メニューのコードテンプレート
+		private CodeTemplates.CodeTemplate eh;
 		private System.ComponentModel.IContainer components;
-		internal System.Windows.Forms.StatusBar staMy;
-		private System.Windows.Forms.StatusBarPanel pnlInfo;
-		internal System.Windows.Forms.MainMenu mnuEditor;
-		private System.Windows.Forms.MenuItem mniTNew;
-		private System.Windows.Forms.MenuItem mniTOpen;
-		private System.Windows.Forms.MenuItem mniTSave;
-		private System.Windows.Forms.MenuItem mniExit;
-		private System.Windows.Forms.MenuItem mniTTrunk;
-		private System.Windows.Forms.MenuItem mniEdit;
-		private System.Windows.Forms.MenuItem mniEdit_Undo;
-		private System.Windows.Forms.MenuItem mniEdit_Redo;
-		private System.Windows.Forms.MenuItem mniEdit_Cut;
-		private System.Windows.Forms.MenuItem mniEdit_Copy;
-		private System.Windows.Forms.MenuItem mniEdit_Paste;
-		private System.Windows.Forms.MenuItem mniEdit_Delete;
-		private System.Windows.Forms.MenuItem mniFind;
-		private System.Windows.Forms.MenuItem mniFind_Find;
-		private System.Windows.Forms.MenuItem mniEdit_SelectedAll;
-		private System.Windows.Forms.MenuItem mniETime;
-		private System.Windows.Forms.MenuItem mniEWhite;
-		private System.Windows.Forms.MenuItem MenuItem3;
-		private System.Windows.Forms.MenuItem mniFind_FindPrev;
-		private System.Windows.Forms.MenuItem mniFind_Replace;
-		private System.Windows.Forms.MenuItem mniFind_GoTo;
-		private System.Windows.Forms.MenuItem MenuItem7;
-		private System.Windows.Forms.MenuItem mniFind_Mark;
-		private System.Windows.Forms.MenuItem mniFind_ClearMark;
-		private System.Windows.Forms.MenuItem mniFind_MarkLine;
-		private System.Windows.Forms.MenuItem mniFind_ClearMarkLine;
-		private System.Windows.Forms.MenuItem mniFind_NextMark;
-		private System.Windows.Forms.MenuItem mniFind_PrevMark;
-		private System.Windows.Forms.MenuItem MenuItem14;
-		private System.Windows.Forms.MenuItem mniFind_FindInDirectory;
-		private System.Windows.Forms.MenuItem mniFind_NextErr;
-		private System.Windows.Forms.MenuItem mniFind_PrevErr;
-		private System.Windows.Forms.MenuItem mniFormat;
-		private System.Windows.Forms.MenuItem mniFormat_WordWrap;
-		private System.Windows.Forms.MenuItem mniFormat_Font;
-		private System.Windows.Forms.MenuItem mniFormat_Paint;
-		private System.Windows.Forms.MenuItem MenuItem21;
-		private System.Windows.Forms.MenuItem mniFormat_Typeface;
-		private System.Windows.Forms.MenuItem mniFormat_Fold;
-		private System.Windows.Forms.MenuItem mniFormat_Unfold;
-		private System.Windows.Forms.MenuItem mniFormat_Fold1;
-		private System.Windows.Forms.MenuItem mniFormat_Unfold1;
-		private System.Windows.Forms.MenuItem mniFormat_FormatFunc;
-		private System.Windows.Forms.MenuItem mniView;
-		private System.Windows.Forms.MenuItem mniView_Errors;
-		private System.Windows.Forms.MenuItem mniTools;
-		private System.Windows.Forms.MenuItem mniTools_TaskList;
-		private System.Windows.Forms.MenuItem mniOption;
-		private System.Windows.Forms.ContextMenu mnuPopup;
-		private System.Windows.Forms.MenuItem mniPopup_ToolHistory;
-		private System.Windows.Forms.MenuItem mniPopup_ToolHistory_Clear;
-		private System.Windows.Forms.MenuItem mniPopup_DebugHistory;
-		private System.Windows.Forms.MenuItem mniPopup_DebugHistory_Debug;
-		private System.Windows.Forms.MenuItem mniPopup_DebugHistory_Step;
-		private System.Windows.Forms.MenuItem mniPopup_DebugHistory_Unit;
-		private System.Windows.Forms.MenuItem mniPopup_DebugHistory_Clear;
-		private System.Windows.Forms.MenuItem mniFormat_Indent;
-		private System.Windows.Forms.StatusBarPanel pnlTitle;
-		private System.Windows.Forms.ProgressBar pgbTitle;
-		private System.Windows.Forms.MenuItem mniFormat_TabIndent;
-		private System.Windows.Forms.MenuItem mniFormat_RetreatIndent;
-		private System.Windows.Forms.MenuItem MenuItem53;
-		private System.Windows.Forms.MenuItem mniCall;
-		private System.Windows.Forms.MenuItem mniCall_Compile;
-		private System.Windows.Forms.MenuItem MenuItem59;
-		private System.Windows.Forms.MenuItem MenuItem27;
-		private System.Windows.Forms.MenuItem MenuItem28;
-		private System.Windows.Forms.MenuItem mniTSaveAs;
-		private System.Windows.Forms.MenuItem mniFormat_UnfoldAsTree;
-		private System.Windows.Forms.MenuItem mniView_ToolHistory;
-		private System.Windows.Forms.MenuItem mniView_DebugHistory;
-		private System.Windows.Forms.MenuItem MenuItem55;
-		private System.Windows.Forms.MenuItem mniView_Information;
-		private System.Windows.Forms.MenuItem mniView_Find;
-		private System.Windows.Forms.MenuItem MenuItem57;
-		private System.Windows.Forms.MenuItem mniOption_ShowBackup;
-		private System.Windows.Forms.MenuItem mniOption_FormatMirror;
-		private System.Windows.Forms.MenuItem mniHelp;
-		private System.Windows.Forms.MenuItem mniHelp_Editor;
-		private System.Windows.Forms.MenuItem mniOption_Editor;
-		private System.Windows.Forms.MenuItem mniOption_Format;
-		private System.Windows.Forms.MenuItem mniOption_Compile;
-		private System.Windows.Forms.MenuItem mniOption_SyntaxCheck;
-		private System.Windows.Forms.MenuItem mniOption_ShortCut;
-		private System.Windows.Forms.MenuItem mniOption_UIPermit;
-		private System.Windows.Forms.MenuItem mniHelp_About;
-		private System.Windows.Forms.MenuItem MenuItem45;
-		private System.Windows.Forms.MenuItem mniView_TcList;
-		private System.Windows.Forms.MenuItem mniOption_Other;
-		private System.Windows.Forms.MenuItem MenuItem96;
-		private System.Windows.Forms.MenuItem MenuItem16;
-		private System.Windows.Forms.MenuItem MenuItem18;
-		internal System.Windows.Forms.ImageList imlBookMarked;
-		private System.Windows.Forms.MenuItem MenuItem20;
-		private System.Windows.Forms.MenuItem mniHelp_Help;
-		private System.Windows.Forms.MenuItem mniHelp_DemeterLanguage;
-		private System.Windows.Forms.MenuItem MenuItem17;
-		private System.Windows.Forms.MenuItem MenuItem22;
-		private System.Windows.Forms.MenuItem MenuItem23;
-		private System.Windows.Forms.MenuItem MenuItem24;
-		private System.Windows.Forms.MenuItem MenuItem25;
-		private System.Windows.Forms.MenuItem MenuItem26;
-		private System.Windows.Forms.MenuItem mniSkin;
-		private System.Windows.Forms.MenuItem MenuItem29;
-		private System.Windows.Forms.MenuItem MenuItem30;
-		private System.Windows.Forms.MenuItem MenuItem31;
-		private System.Windows.Forms.MenuItem MenuItem32;
-		private System.Windows.Forms.MenuItem MenuItem34;
-		private System.Windows.Forms.MenuItem MenuItem35;
-		private System.Windows.Forms.MenuItem MenuItem36;
-		private System.Windows.Forms.MenuItem MenuItem37;
-		private System.Windows.Forms.MenuItem MenuItem38;
-		private System.Windows.Forms.MenuItem MenuItem39;
-		private System.Windows.Forms.MenuItem MenuItem40;
-		private System.Windows.Forms.MenuItem MenuItem41;
-		private System.Windows.Forms.MenuItem MenuItem42;
-		private System.Windows.Forms.MenuItem MenuItem43;
-		private System.Windows.Forms.MenuItem MenuItem44;
-		private System.Windows.Forms.MenuItem MenuItem46;
-		private System.Windows.Forms.MenuItem MenuItem48;
-		private System.Windows.Forms.MenuItem mniSkinWindowLight;
-		private Dalvalor.LorlaTra.LorlaTra txtEditor;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightOne;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightTwo;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightThree;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightFour;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightFive;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightSix;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightSeven;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightEight;
-		private System.Windows.Forms.MenuItem mniSkinBluePurple;
-		private System.Windows.Forms.MenuItem mniSkinDarkRed;
-		private System.Windows.Forms.MenuItem mniSkinAutumn;
-		private System.Windows.Forms.OpenFileDialog dlgFile;
-		private System.Windows.Forms.SaveFileDialog dlgSaveAs;
-		private System.Windows.Forms.MenuItem mniSkinDarkBlue;
-		private System.Windows.Forms.MenuItem mniSkinGreenHouse;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark2;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark3;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark4;
-		private System.Windows.Forms.MenuItem mniSkinBlack;
-		private System.Windows.Forms.MenuItem mniSkinBrown;
-		private System.Windows.Forms.MenuItem mniSkinWeddingGreen;
-		private System.Windows.Forms.MenuItem mniSkinZhiYuanQingRou;
-		private System.Windows.Forms.MenuItem mniSkinZhiYuanFuTao;
-		private System.Windows.Forms.MenuItem mniSkinEmotion;
-		private System.Windows.Forms.MenuItem mniSkinTuHuaNan;
-		private System.Windows.Forms.MenuItem mniSkinMotherCountry;
-		private System.Windows.Forms.MenuItem mniSkinChinaFlag;
-		private System.Windows.Forms.MenuItem mniSkinOrchid;
-		private System.Windows.Forms.MenuItem mniSkinWinterDream;
-		private System.Windows.Forms.MenuItem mniSkinSkyCloud;
-		private System.Windows.Forms.MenuItem mniSkinSapientHouse;
-		private System.Windows.Forms.MenuItem mniSkinBlackHouse;
-		private System.Windows.Forms.MenuItem mniSkinCornflower;
-		private System.Windows.Forms.MenuItem mniSkinMikuColor;
-		private System.Windows.Forms.MenuItem mniSkinWindow;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepth;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthOne;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthTwo;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthThree;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthFour;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthFive;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthSix;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthSeven;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthEight;
-		private System.Windows.Forms.MenuItem mniSkinBluePurpleAndYellow;
-		private System.Windows.Forms.MenuItem mniSkinDarkRedAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinAutumnAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinDarkBlueAndOrange;
-		private System.Windows.Forms.MenuItem mniSkinGreenHouseAndViolet;
-		internal System.Windows.Forms.Timer tmrDeleteBackuup;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark2AndRed;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark3Rainbow;
-		private System.Windows.Forms.MenuItem mniSkinBlackDark4Blue;
-		private System.Windows.Forms.MenuItem mniSkinBlackAndRainbow;
-		private System.Windows.Forms.MenuItem mniSkinBrownAndBeees;
-		private System.Windows.Forms.MenuItem mniSkinWeddingGreenAndPink;
-		private System.Windows.Forms.MenuItem mniSkinZhiYuanQingRouAndPink;
-		private System.Windows.Forms.MenuItem mniSkinZhiYuanFuTaoAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinOpenDisk;
-		private System.Windows.Forms.StatusBarPanel pnlColLn;
-		private System.Windows.Forms.StatusBarPanel pnlIME;
-		private System.Windows.Forms.ToolBar tlbFormat;
-		internal System.Windows.Forms.ToolBar tlbToolBar;
-		private System.Windows.Forms.ToolBarButton tbbNone;
-		private System.Windows.Forms.ToolBarButton tbbNewFile;
-		private System.Windows.Forms.ToolBarButton tbbOpenFile;
-		private System.Windows.Forms.ToolBarButton tbbSaveFile;
-		private System.Windows.Forms.ToolBarButton tbbNone2;
-		private System.Windows.Forms.ToolBarButton tbbAddBookMark;
-		private System.Windows.Forms.ToolBarButton tbbPrevBookMark;
-		private System.Windows.Forms.ToolBarButton tbbNextBookMark;
-		private System.Windows.Forms.ToolBarButton tbbNone3;
-		private System.Windows.Forms.ToolBarButton tbbFont;
-		private System.Windows.Forms.ToolBarButton tbbColor;
-		private System.Windows.Forms.ToolBarButton tbbInsertScript;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath2;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath3;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath4;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath5;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath6;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath7;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath8;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath9;
-		private System.Windows.Forms.ToolBarButton tbbScriptPath10;
-		private System.Windows.Forms.ToolBarButton tbbMore;
-		private System.Windows.Forms.ToolBarButton tbbHelp;
-		private System.Windows.Forms.ToolBarButton tbbExtra1;
-		private System.Windows.Forms.ToolBarButton tbbExtra2;
-		private System.Windows.Forms.ToolBarButton tbbExtra3;
-		private System.Windows.Forms.ToolBarButton tbbExtra4;
-		private System.Windows.Forms.ToolBarButton tbbExtra5;
-		private System.Windows.Forms.ContextMenu mnuPopup_ErrList;
-		private System.Windows.Forms.MenuItem mniSkinEmotionAndBlue;
-		private System.Windows.Forms.ContextMenu mnuPopup_ToolHistory;
-		private System.Windows.Forms.ContextMenu mnuPopup_DebugHistory;
-		private System.Windows.Forms.ContextMenu mnuPopup_Word;
-		private System.Windows.Forms.ContextMenu mnuPopup_MarkLine;
-		private System.Windows.Forms.ContextMenu mnuPopup_FastFormat;
-		private System.Windows.Forms.ContextMenu mnuPopup_Skin;
-		private System.Windows.Forms.MenuItem mniSkinTuHuaNanAndViolet;
-		private System.Windows.Forms.MenuItem mniSkinMotherCountryAndRed;
-		private System.Windows.Forms.MenuItem mniSkinChinaFlagAndRed;
-		private System.Windows.Forms.MenuItem mniSkinOrchidAndViolet;
-		private System.Windows.Forms.MenuItem mniSkinWinterDreamAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinSkyCloudAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinSapientHouseAndGreen;
-		private System.Windows.Forms.MenuItem mniSkinBlackHouseAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinCornflowerAndBlue;
-		private System.Windows.Forms.MenuItem mniSkinSomeColor;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightOneAndBlueWind;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightTwoAndStrageLight;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightThreeAndMatrix;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightFourAndOriginalWood;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightFiveForViolet;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightSixForSanpai;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightSevenForBluebell;
-		private System.Windows.Forms.MenuItem mniSkinWindowLightEightForOrange;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthOneForBlueWind;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthTwoForStrageLight;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthThreeForMatrix;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthFourForOriginalWood;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthFiveForViolet;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthSixForSanpai;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthSevenForBluebell;
-		private System.Windows.Forms.MenuItem mniSkinWindowDepthEightForOrange;
-		private System.Windows.Forms.MenuItem mniPopup_Word;
-		private System.Windows.Forms.MenuItem mniPopup_Word_Clear;
-		private System.Windows.Forms.MenuItem mniEdit_FastFormat_UCAMmode;
-		private System.Windows.Forms.MenuItem mniPopup_Cut;
-		private System.Windows.Forms.MenuItem mniPopup_Copy;
-		private System.Windows.Forms.MenuItem mniPopup_Paste;
-		private System.Windows.Forms.MenuItem mniPopup_Delete;
-		private System.Windows.Forms.ToolBarButton tbbSoftInfo;
-		private System.Windows.Forms.MenuItem MenuItem49;
-		private System.Windows.Forms.MenuItem mniPopup_SelectedAll;
-		private System.Windows.Forms.MenuItem MenuItem51;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine;
-		private System.Windows.Forms.MenuItem mniPopup_ClearMarkLine;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter_Red;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter_Blue;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter_Purple;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter_Brown;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Lighter_Green;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker_Red;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker_Blue;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker_Purple;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker_Brown;
-		private System.Windows.Forms.MenuItem mniPopup_MarkLine_Thinker_Green;
-		private System.Diagnostics.Process prcConvert;
-		private System.Windows.Forms.MenuItem mniScript;
-		private System.Windows.Forms.MenuItem mniUpdate;
-		private System.Windows.Forms.Timer tmrRestart;
-		private System.Windows.Forms.MenuItem MenuItem99;
-		private ShortCutEventHandler m_evtShortCut;
+		internal System.Windows.Forms.StatusBar statusBar1;
+		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
+		internal System.Windows.Forms.MainMenu mainMenu1;
+		private System.Windows.Forms.MenuItem ctxCut;
+		private System.Windows.Forms.MenuItem ctxCopy;
+		private System.Windows.Forms.MenuItem ctxPaste;
+		private System.Windows.Forms.MenuItem ctxSeparator1;
+		private System.Windows.Forms.MenuItem ctxQuoteCopy;
+		private System.Windows.Forms.MenuItem mnuFile;
+		private System.Windows.Forms.MenuItem mnuFileNew;
+		private System.Windows.Forms.MenuItem mnuNewPlain;
+		private System.Windows.Forms.MenuItem mnuNewEditor;
+		private System.Windows.Forms.MenuItem mnuNewTest;
+		private System.Windows.Forms.MenuItem mnuNewJava;
+		private System.Windows.Forms.MenuItem mnuNewJavaApplication;
+		private System.Windows.Forms.MenuItem mnuNewJavaBean;
+		private System.Windows.Forms.MenuItem mnuNewC;
+		private System.Windows.Forms.MenuItem mnuNewCItem;
+		private System.Windows.Forms.MenuItem mnuNewCpp;
+		private System.Windows.Forms.MenuItem mnuNewCppItem;
+		private System.Windows.Forms.MenuItem mnuNewCSharp;
+		private System.Windows.Forms.MenuItem mnuNewCSharpItem;
+		private System.Windows.Forms.MenuItem mnuNewDelphi;
+		private System.Windows.Forms.MenuItem mnuNewDelphiItem;
+		private System.Windows.Forms.MenuItem mnuNewSqlServer;
+		private System.Windows.Forms.MenuItem mnuNewSqlServerItem;
+		private System.Windows.Forms.MenuItem mnuNewOracle;
+		private System.Windows.Forms.MenuItem mnuNewOracleItem;
+		private System.Windows.Forms.MenuItem mnuOpen;
+		private System.Windows.Forms.MenuItem mnuReopen;
+		private System.Windows.Forms.MenuItem mnuImport;
+		private System.Windows.Forms.MenuItem mnuFileSeparator1;
+		private System.Windows.Forms.MenuItem mnuSave;
+		private System.Windows.Forms.MenuItem mnuSaveAs;
+		private System.Windows.Forms.MenuItem mnuFileSeparator2;
+		private System.Windows.Forms.MenuItem mnuProperties;
+		private System.Windows.Forms.MenuItem mnuFileSeparator3;
+		private System.Windows.Forms.MenuItem mnuPrint;
+		private System.Windows.Forms.MenuItem mnuPrintPreview;
+		private System.Windows.Forms.MenuItem mnuFileSeparator4;
+		private System.Windows.Forms.MenuItem mnuExit;
+		private System.Windows.Forms.MenuItem mnuEdit;
+		private System.Windows.Forms.MenuItem mnuUndo;
+		private System.Windows.Forms.MenuItem mnuRedo;
+		private System.Windows.Forms.MenuItem mnuEditSeparator1;
+		private System.Windows.Forms.MenuItem mnuCut;
+		private System.Windows.Forms.MenuItem mnuAppendCut;
+		private System.Windows.Forms.MenuItem mnuCopy;
+		private System.Windows.Forms.MenuItem mnuAppendCopy;
+		private System.Windows.Forms.MenuItem mnuPaste;
+		private System.Windows.Forms.MenuItem mnuSelectAll;
+		private System.Windows.Forms.ContextMenu ctxEditor;
+		private System.Windows.Forms.MenuItem mnuDeleteLine;
+		private System.Windows.Forms.MenuItem mnuDuplicateLine;
+		private System.Windows.Forms.MenuItem mnuEditSeparator2;
+		private System.Windows.Forms.MenuItem mnuBookmark;
+		private System.Windows.Forms.MenuItem mnuBookmarkToggle;
+		private System.Windows.Forms.MenuItem mnuBookmarkPrev;
+		private System.Windows.Forms.MenuItem mnuBookmarkNext;
+		private System.Windows.Forms.MenuItem mnuBookmarkList;
+		private System.Windows.Forms.StatusBarPanel statusBarPanel2;
+		private System.Windows.Forms.ProgressBar progressBar1;
+		private System.Windows.Forms.MenuItem mnuBookmarkClear;
+		private System.Windows.Forms.MenuItem mnuEditSeparator3;
+		private System.Windows.Forms.MenuItem mnuComment;
+		private System.Windows.Forms.MenuItem mnuCommentSelection;
+		private System.Windows.Forms.MenuItem mnuUncommentSelection;
+		private System.Windows.Forms.MenuItem mnuIndent;
+		private System.Windows.Forms.MenuItem mnuIndentSelection;
+		private System.Windows.Forms.MenuItem mnuUnindentSelection;
+		private System.Windows.Forms.MenuItem mnuNumbering;
+		private System.Windows.Forms.MenuItem mnuEditSeparator4;
+		private System.Windows.Forms.MenuItem mnuCharCode;
+		private System.Windows.Forms.MenuItem mnuCodeShiftJis;
+		private System.Windows.Forms.MenuItem mnuCodeJis;
+		private System.Windows.Forms.MenuItem mnuCodeUnicode;
+		private System.Windows.Forms.MenuItem mnuCodeUtf7;
+		private System.Windows.Forms.MenuItem mnuCodeUtf8;
+		private System.Windows.Forms.MenuItem mnuCodeBigEndian;
+		private System.Windows.Forms.MenuItem mnuCodeEuc;
+		private System.Windows.Forms.MenuItem mnuConvertCharCode;
+		private System.Windows.Forms.MenuItem mnuInsertNewLine;
+		private System.Windows.Forms.MenuItem mnuInsertNewLineItem;
+		private System.Windows.Forms.MenuItem mnuNewLineCode;
+		private System.Windows.Forms.MenuItem mnuNewLineCrLf;
+		private System.Windows.Forms.MenuItem mnuNewLineCr;
+		private System.Windows.Forms.MenuItem mnuNewLineLf;
+		private System.Windows.Forms.MenuItem mnuEditSeparator5;
+		private System.Windows.Forms.MenuItem mnuConvert;
+		private System.Windows.Forms.MenuItem mnuConvertUpper;
+		private System.Windows.Forms.MenuItem mnuConvertLower;
+		private System.Windows.Forms.MenuItem mnuConvertZenkaku;
+		private System.Windows.Forms.MenuItem mnuConvertHankaku;
+		private System.Windows.Forms.MenuItem mnuConvertHiragana;
+		private System.Windows.Forms.MenuItem mnuConvertKatakana;
+		internal System.Windows.Forms.ImageList imageList1;
+		private System.Windows.Forms.MenuItem mnuSort;
+		private System.Windows.Forms.MenuItem mnuSortAscending;
+		private System.Windows.Forms.MenuItem mnuSortDescending;
+		private System.Windows.Forms.MenuItem mnuEditSeparator6;
+		private System.Windows.Forms.MenuItem mnuFormatSource;
+		private System.Windows.Forms.MenuItem mnuTabSpace;
+		private System.Windows.Forms.MenuItem mnuEditSeparator7;
+		private System.Windows.Forms.MenuItem mnuReadOnly;
+		private System.Windows.Forms.MenuItem mnuSearch;
+		private System.Windows.Forms.MenuItem mnuFind;
+		private System.Windows.Forms.MenuItem mnuFindNext;
+		private System.Windows.Forms.MenuItem mnuFindPrev;
+		private System.Windows.Forms.MenuItem mnuReplace;
+		private System.Windows.Forms.MenuItem mnuGrep;
+		private System.Windows.Forms.MenuItem mnuSearchSeparator1;
+		private System.Windows.Forms.MenuItem mnuGotoLine;
+		private System.Windows.Forms.MenuItem mnuGotoDefinition;
+		private System.Windows.Forms.MenuItem mnuGotoTop;
+		private System.Windows.Forms.MenuItem mnuGotoEnd;
+		private System.Windows.Forms.MenuItem mnuView;
+		private System.Windows.Forms.MenuItem mnuHighlight;
+		private System.Windows.Forms.MenuItem mnuHighlightFill;
+		private System.Windows.Forms.MenuItem mnuHighlightUnderline;
+		private System.Windows.Forms.MenuItem mnuHighlightNone;
+		private System.Windows.Forms.MenuItem mnuViewSeparator1;
+		private System.Windows.Forms.MenuItem mnuTabMark;
+		private System.Windows.Forms.MenuItem mnuNewLineMark;
+		private System.Windows.Forms.MenuItem mnuEofMark;
+		private Dalvalor.LorlaTra.LorlaTra lorlaTra1;
+		private System.Windows.Forms.MenuItem mnuZenkakuMark;
+		private System.Windows.Forms.MenuItem mnuSpaceMark;
+		private System.Windows.Forms.MenuItem mnuViewSeparator2;
+		private System.Windows.Forms.MenuItem mnuSyntax;
+		private System.Windows.Forms.MenuItem mnuSyntaxJava;
+		private System.Windows.Forms.MenuItem mnuSyntaxSqlServer;
+		private System.Windows.Forms.MenuItem mnuSyntaxOracle;
+		private System.Windows.Forms.MenuItem mnuSyntaxDb2;
+		private System.Windows.Forms.MenuItem mnuSyntaxPostgre;
+		private System.Windows.Forms.MenuItem mnuSyntaxCSharp;
+		private System.Windows.Forms.MenuItem mnuSyntaxCpp;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+		private System.Windows.Forms.MenuItem mnuSyntaxC;
+		private System.Windows.Forms.MenuItem mnuSyntaxX86;
+		private System.Windows.Forms.MenuItem mnuSyntaxMsil;
+		private System.Windows.Forms.MenuItem mnuSyntaxDelphi;
+		private System.Windows.Forms.MenuItem mnuSyntaxVB;
+		private System.Windows.Forms.MenuItem mnuSyntaxCobol;
+		private System.Windows.Forms.MenuItem mnuSyntaxJavaScript;
+		private System.Windows.Forms.MenuItem mnuSyntaxPerl;
+		private System.Windows.Forms.MenuItem mnuSyntaxRuby;
+		private System.Windows.Forms.MenuItem mnuSyntaxPython;
+		private System.Windows.Forms.MenuItem mnuSyntaxHtml;
+		private System.Windows.Forms.MenuItem mnuSyntaxXml;
+		private System.Windows.Forms.MenuItem mnuSyntaxVBScript;
+		private System.Windows.Forms.MenuItem mnuSyntaxBat;
+		private System.Windows.Forms.MenuItem mnuSyntaxAsp;
+		private System.Windows.Forms.MenuItem mnuSyntaxJsp;
+		private System.Windows.Forms.MenuItem mnuSyntaxNone;
+		private System.Windows.Forms.MenuItem mnuViewSeparator3;
+		private System.Windows.Forms.MenuItem mnuShowToolBar;
+		private System.Windows.Forms.MenuItem mnuShowRuler;
+		private System.Windows.Forms.MenuItem mnuShowLeftbar;
+		private System.Windows.Forms.MenuItem mnuShowStatusBar;
+		private System.Windows.Forms.MenuItem mnuViewSeparator4;
+		private System.Windows.Forms.MenuItem mnuFullScreen;
+		private System.Windows.Forms.MenuItem mnuMacro;
+		private System.Windows.Forms.MenuItem mnuMacroRun;
+		private System.Windows.Forms.MenuItem mnuMacroRunSource;
+		private System.Windows.Forms.MenuItem mnuMacroRegister;
+		private System.Windows.Forms.MenuItem mnuMacroEditor;
+		private System.Windows.Forms.MenuItem mnuKeyMacro;
+		private System.Windows.Forms.MenuItem mnuInsert;
+		private System.Windows.Forms.MenuItem mnuTools;
+		private System.Windows.Forms.MenuItem mnuKeyboardMode;
+		private System.Windows.Forms.MenuItem mnuModeNormal;
+		private System.Windows.Forms.MenuItem mnuModeVi;
+		private System.Windows.Forms.MenuItem mnuModeEmacs;
+		private System.Windows.Forms.MenuItem mnuToolJava;
+		internal System.Windows.Forms.Timer timer2;
+		private System.Windows.Forms.MenuItem mnuToolJdk;
+		private System.Windows.Forms.MenuItem mnuToolHidden1;
+		private System.Windows.Forms.MenuItem mnuToolHidden2;
+		private System.Windows.Forms.MenuItem mnuToolHidden3;
+		private System.Windows.Forms.MenuItem mnuToolHidden4;
+		private System.Windows.Forms.MenuItem mnuToolHidden5;
+		private System.Windows.Forms.MenuItem mnuToolHidden6;
+		private System.Windows.Forms.MenuItem mnuUserTools;
+		private System.Windows.Forms.MenuItem mnuUserToolAdd;
+		private System.Windows.Forms.StatusBarPanel statusBarPanel3;
+		private System.Windows.Forms.StatusBarPanel statusBarPanel4;
+		private System.Windows.Forms.ToolBar toolBarDumy;
+		internal System.Windows.Forms.ToolBar toolBar1;
+		private System.Windows.Forms.ToolBarButton tbbNew;
+		private System.Windows.Forms.ToolBarButton tbbOpen;
+		private System.Windows.Forms.ToolBarButton tbbImport;
+		private System.Windows.Forms.ToolBarButton tbbSave;
+		private System.Windows.Forms.ToolBarButton tbbPrint;
+		private System.Windows.Forms.ToolBarButton tbbPrintPreview;
+		private System.Windows.Forms.ToolBarButton tbbUndo;
+		private System.Windows.Forms.ToolBarButton tbbRedo;
+		private System.Windows.Forms.ToolBarButton tbbCut;
+		private System.Windows.Forms.ToolBarButton tbbCopy;
+		private System.Windows.Forms.ToolBarButton tbbPaste;
+		private System.Windows.Forms.ToolBarButton tbbSelectAll;
+		private System.Windows.Forms.ToolBarButton tbbDeleteLine;
+		private System.Windows.Forms.ToolBarButton tbbBookmark;
+		private System.Windows.Forms.ToolBarButton tbbBookmarkPrev;
+		private System.Windows.Forms.ToolBarButton tbbBookmarkNext;
+		private System.Windows.Forms.ToolBarButton tbbBookmarkClear;
+		private System.Windows.Forms.ToolBarButton tbbComment;
+		private System.Windows.Forms.ToolBarButton tbbUncomment;
+		private System.Windows.Forms.ToolBarButton tbbUnindent;
+		private System.Windows.Forms.ToolBarButton tbbIndent;
+		private System.Windows.Forms.ToolBarButton tbbConvert;
+		private System.Windows.Forms.ToolBarButton tbbFormatSource;
+		private System.Windows.Forms.ToolBarButton tbbReadOnly;
+		private System.Windows.Forms.ToolBarButton tbbFind;
+		private System.Windows.Forms.ToolBarButton tbbGrep;
+		private System.Windows.Forms.ToolBarButton tbbHighlight;
+		private System.Windows.Forms.ToolBarButton tbbSyntax;
+		private System.Windows.Forms.ToolBarButton tbbMacro;
+		private System.Windows.Forms.ContextMenu ctxToolNew;
+		private System.Windows.Forms.MenuItem mnuUserToolList;
+		private System.Windows.Forms.ContextMenu ctxToolCut;
+		private System.Windows.Forms.ContextMenu ctxToolCopy;
+		private System.Windows.Forms.ContextMenu ctxToolConvert;
+		private System.Windows.Forms.ContextMenu ctxToolHighlight;
+		private System.Windows.Forms.ContextMenu ctxToolSyntax;
+		private System.Windows.Forms.ContextMenu ctxToolMacro;
+		private System.Windows.Forms.MenuItem mnuOptions;
+		private System.Windows.Forms.MenuItem mnuWindow;
+		private System.Windows.Forms.MenuItem mnuPrevEditor;
+		private System.Windows.Forms.MenuItem mnuNextEditor;
+		private System.Windows.Forms.MenuItem mnuWindowSeparator1;
+		private System.Windows.Forms.MenuItem mnuCascade;
+		private System.Windows.Forms.MenuItem mnuTileHorizontal;
+		private System.Windows.Forms.MenuItem mnuTileVertical;
+		private System.Windows.Forms.MenuItem mnuWindowSeparator2;
+		private System.Windows.Forms.MenuItem mnuTopMost;
+		private System.Windows.Forms.MenuItem mnuWindowSeparator3;
+		private System.Windows.Forms.MenuItem mnuMaximizeAll;
+		private System.Windows.Forms.MenuItem mnuMinimizeAll;
+		private System.Windows.Forms.MenuItem mnuRestoreAll;
+		private System.Windows.Forms.MenuItem mnuWindowSeparator4;
+		private System.Windows.Forms.MenuItem mnuHelp;
+		private System.Windows.Forms.MenuItem mnuHelpOnline;
+		private System.Windows.Forms.MenuItem mnuMacroLibrary;
+		private System.Windows.Forms.MenuItem mnuAbout;
+		private System.Windows.Forms.MenuItem ctxToolNewEditor;
+		private System.Windows.Forms.MenuItem ctxToolAppendCut;
+		private System.Windows.Forms.MenuItem ctxToolAppendCopy;
+		private System.Windows.Forms.MenuItem ctxToolUpper;
+		private System.Windows.Forms.MenuItem ctxToolLower;
+		private System.Windows.Forms.MenuItem ctxToolZenkaku;
+		private System.Windows.Forms.MenuItem ctxToolHankaku;
+		private System.Windows.Forms.MenuItem ctxToolHiragana;
+		private System.Windows.Forms.MenuItem ctxToolKatakana;
+		private System.Windows.Forms.MenuItem ctxToolHighlightFill;
+		private System.Windows.Forms.MenuItem ctxToolHighlightUnderline;
+		private System.Windows.Forms.MenuItem ctxToolHighlightNone;
+		private System.Windows.Forms.MenuItem ctxSyntaxJava;
+		private System.Windows.Forms.MenuItem ctxSyntaxSqlServer;
+		private System.Windows.Forms.ToolBarButton tbbOptions;
+		private System.Windows.Forms.MenuItem ctxSyntaxOracle;
+		private System.Windows.Forms.MenuItem ctxSyntaxDb2;
+		private System.Windows.Forms.MenuItem ctxSyntaxPostgre;
+		private System.Windows.Forms.MenuItem ctxSyntaxCSharp;
+		private System.Windows.Forms.MenuItem ctxSyntaxCpp;
+		private System.Windows.Forms.MenuItem ctxSyntaxC;
+		private System.Windows.Forms.MenuItem ctxSyntaxDelphi;
+		private System.Windows.Forms.MenuItem ctxSyntaxVB;
+		private System.Windows.Forms.MenuItem ctxSyntaxCobol;
+		private System.Windows.Forms.MenuItem ctxSyntaxJavaScript;
+		private System.Windows.Forms.MenuItem ctxSyntaxPerl;
+		private System.Windows.Forms.MenuItem ctxSyntaxRuby;
+		private System.Windows.Forms.MenuItem ctxSyntaxPython;
+		private System.Windows.Forms.MenuItem ctxSyntaxHtml;
+		private System.Windows.Forms.MenuItem ctxSyntaxXml;
+		private System.Windows.Forms.MenuItem ctxSyntaxVBScript;
+		private System.Windows.Forms.MenuItem ctxSyntaxBat;
+		private System.Diagnostics.Process process1;
+		private System.Windows.Forms.MenuItem ctxSyntaxJsp;
+		private System.Windows.Forms.MenuItem ctxSyntaxNone;
+		private System.Windows.Forms.Timer timer1;
+		private System.Windows.Forms.MenuItem ctxToolMacroEditor;
+		private ShortCutEventHandler shortCutEvent;
 		#endregion
-		#region [DllImport]
-
-		/// <summary>
-		/// The callback delegate passed here must stay reachable until EnumWindows returns;
-		/// otherwise the garbage collector can free it while native code is still calling it. The
-		/// callback returns nonzero to continue and zero to stop. lParam is handed to every
-		/// callback call unchanged.
-		/// </summary>
-		[DllImport("user32", EntryPoint = "EnumWindows")]
-		private static extern int EnumWindows_(EnumWindowCallBack callback, int lParam);
-
-		/// <summary>
-		/// CharSet.Auto binds to the Unicode entry point on NT-based Windows. The StringBuilder
-		/// needs a capacity of at least maxCount. The return value is the number of characters
-		/// copied, excluding the terminator, and is 0 both for an empty title and on failure.
-		/// </summary>
-		[DllImport("user32", EntryPoint = "GetWindowText", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-		private static extern int GetWindowText_(IntPtr hWnd, System.Text.StringBuilder text, int maxCount);
-
-		/// <summary>
-		/// Nonzero only reflects the visible style of the window and its parents; a window that is
-		/// fully covered by others still counts as visible.
-		/// </summary>
-		[DllImport("user32", EntryPoint = "IsWindowVisible")]
-		private static extern int IsWindowVisible_(IntPtr hWnd);
-
-		/// <summary>
-		/// Windows may refuse to bring another window forward, for example when this process is not
-		/// in the foreground, and then returns 0. Callers should not treat a successful call as
-		/// guaranteed.
-		/// </summary>
-		[DllImport("User32.dll", EntryPoint = "SetForegroundWindow")]
-		private static extern int SetForegroundWindow_(IntPtr hWnd);
-
-		/// <summary>
-		/// nCmdShow takes the SW_ constants. The return value tells whether the window was visible
-		/// before the call, not whether the call succeeded.
-		/// </summary>
-		[DllImport("User32.Dll", EntryPoint = "ShowWindow")]
-		private static extern int ShowWindow_(IntPtr hWnd, int nCmdShow);
-
-		/// <summary>
-		/// hWndInsertAfter is declared as int so the special placement values, such as -1 for
-		/// topmost, can be passed directly. uFlags takes the SWP_ flags, and those flags decide
-		/// whether X, Y, cx and cy are used at all.
-		/// </summary>
-		[DllImport("user32.dll", EntryPoint = "SetWindowPos")]
-		private static extern bool SetWindowPos_(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
+		#region Constructor
+		public frmFirstEditor()
+		{
+			InitializeComponent();
+		}
+		#endregion
+		#region The names the other files give the same controls
+		private Dalvalor.LorlaTra.LorlaTra js { get { return lorlaTra1; } }
+		private Dalvalor.LorlaTra.LorlaTra axEditor1 { get { return lorlaTra1; } }
+		private System.Windows.Forms.StatusBar es { get { return statusBar1; } }
+		private System.Windows.Forms.ProgressBar he { get { return progressBar1; } }
+		private System.Windows.Forms.ToolBar kw { get { return toolBar1; } }
+		private System.Windows.Forms.ImageList io { get { return imageList1; } }
+		private System.Windows.Forms.SaveFileDialog kf { get { return saveFileDialog1; } }
+		private System.Windows.Forms.Timer ks { get { return timer2; } }
+		private System.Windows.Forms.MenuItem fc { get { return mnuReopen; } }
+		internal System.Windows.Forms.MainMenu EditorMenu { get { return mainMenu1; } }
 		#endregion
 		#region Destructor
 		/// <summary>

@@ -78,7 +78,7 @@ namespace Dalvalor
 
 				arrayGrep = new ArrayList();
 				listDirectory = new ArrayList();
-				textFile.dfgERTdf = "/dFcd486._2345_BB_," + "L" + " ";
+				textFile.LicenseKey = "/dFcd486._2345_BB_," + "L" + " ";
 
 				sr = null;
 
@@ -374,7 +374,7 @@ namespace Dalvalor
 				this.textFile.DelphiSingleLineCommentColor = System.Drawing.Color.SeaGreen;
 				this.textFile.DelphiSingleQuoteColor = System.Drawing.Color.Blue;
 				this.textFile.Dock = System.Windows.Forms.DockStyle.Fill;
-				this.textFile.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.Line;
+				this.textFile.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.Vertical;
 				this.textFile.EditorFont = new System.Drawing.Font("ＭＳ ゴシック", 10F);
 				this.textFile.Encoding = Dalvalor.LorlaTra.EncodingKind.ShiftJIS;
 				this.textFile.EofColor = System.Drawing.Color.Olive;
@@ -383,7 +383,7 @@ namespace Dalvalor
 				this.textFile.FindWordList = null;
 				this.textFile.Font = new System.Drawing.Font("ＭＳ ゴシック", 10F);
 				this.textFile.HalfPage = false;
-				this.textFile.HighLight = Dalvalor.LorlaTra.HighlightStyle.System;
+				this.textFile.HighLight = Dalvalor.LorlaTra.HighlightStyle.FillBack;
 				this.textFile.HighlightColor = System.Drawing.Color.Silver;
 				this.textFile.HomeGoFirst = true;
 				this.textFile.HTMLDoubleQuoteColor = System.Drawing.Color.Blue;
@@ -487,7 +487,7 @@ namespace Dalvalor
 				this.textFile.SQLServerMultiCommentColor = System.Drawing.Color.SeaGreen;
 				this.textFile.SQLServerSingleCommentColor = System.Drawing.Color.SeaGreen;
 				this.textFile.SQLServerSingleQuoteColor = System.Drawing.Color.Brown;
-				this.textFile.Syntax = Dalvalor.LorlaTra.Syntaxtype.CALVITIA;
+				this.textFile.Syntax = Dalvalor.LorlaTra.Syntaxtype.None;
 				this.textFile.SyntaxStringColor = System.Drawing.Color.Olive;
 				this.textFile.TabColor = System.Drawing.Color.Olive;
 				this.textFile.TabIndex = 12;

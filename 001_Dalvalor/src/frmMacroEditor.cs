@@ -275,7 +275,7 @@ namespace Dalvalor
 			sntaxtext +="/dFcd486._";
 			sntaxtext +="2345_BB_,";
 			sntaxtext +="L ";
-			lorlaTra1.dfgERTdf=sntaxtext;
+			lorlaTra1.LicenseKey=sntaxtext;
 
 			#region スケルトンソース
 
@@ -597,16 +597,16 @@ namespace Dalvalor
 			this.lorlaTra1.DelphiSingleLineCommentColor = System.Drawing.Color.SeaGreen;
 			this.lorlaTra1.DelphiSingleQuoteColor = System.Drawing.Color.Blue;
 			this.lorlaTra1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lorlaTra1.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.虫;
+			this.lorlaTra1.EditorCaretShape = Dalvalor.LorlaTra.CaretShape.Vertical;
 			this.lorlaTra1.EditorFont = new System.Drawing.Font("ＭＳ ゴシック", 10F);
-			this.lorlaTra1.Encoding = Dalvalor.LorlaTra.EncodingKind.Unicode;
+			this.lorlaTra1.Encoding = Dalvalor.LorlaTra.EncodingKind.UNICODE;
 			this.lorlaTra1.EofColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.EOFMark = false;
 			this.lorlaTra1.FileName = "";
 			this.lorlaTra1.FindWordList = null;
 			this.lorlaTra1.Font = new System.Drawing.Font("ＭＳ ゴシック", 10F);
 			this.lorlaTra1.HalfPage = false;
-			this.lorlaTra1.HighLight = Dalvalor.LorlaTra.HighlightStyle.Raw;
+			this.lorlaTra1.HighLight = Dalvalor.LorlaTra.HighlightStyle.None;
 			this.lorlaTra1.HighlightColor = System.Drawing.Color.Silver;
 			this.lorlaTra1.HomeGoFirst = true;
 			this.lorlaTra1.HTMLDoubleQuoteColor = System.Drawing.Color.Blue;
@@ -700,7 +700,7 @@ namespace Dalvalor
 			this.lorlaTra1.SoftTab = false;
 			this.lorlaTra1.SpaceColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.SpaceMark = false;
-			this.lorlaTra1.SQL = Dalvalor.LorlaTra.SqlIs.Other;
+			this.lorlaTra1.SQL = Dalvalor.LorlaTra.SqlIs.MySql;
 			this.lorlaTra1.SQLServerFuncKeyWordColor = System.Drawing.Color.DeepPink;
 			this.lorlaTra1.SQLServerFuncWordStyle = System.Drawing.FontStyle.Regular;
 			this.lorlaTra1.SQLServerKeyWord1Color = System.Drawing.Color.Navy;
@@ -2297,13 +2297,13 @@ namespace Dalvalor
 					item.SubItems.Add(err.ErrorText);
 				}
 				this.statusBarPanel1.Text="コンパイルエラー";
-				// On compile errors the method returns before ExecuteMacro, so a failed compile
+				// On compile errors the method returns before MacroRun, so a failed compile
 				// never runs anything.
 				return;
 			}
 			// The arguments come from the run-time argument combo box. Its blank first entry
 			// passes an empty string.
-			editor.ExecuteMacro(macro, lorlaTra1.FileName, combArgs.Text);
+			editor.MacroRun(macro, lorlaTra1.FileName, combArgs.Text);
 		}
 
 		/// <summary>
@@ -2337,7 +2337,7 @@ namespace Dalvalor
 				return;
 			}
 			// Run-time arguments are always empty on this path.
-			editor.ExecuteMacro(macro, fileName, "");
+			editor.MacroRun(macro, fileName, "");
 		}
 
 		/// <summary>
@@ -2745,7 +2745,7 @@ namespace Dalvalor
 			confkey=frmFirstEditor.ReadConfig("HihtLight","0","Macro");
 			if (confkey=="1")
 			{
-				lorlaTra1.HighLight=HighlightStyle.FillHighlight;
+				lorlaTra1.HighLight=HighlightStyle.FillBack;
 			}
 
 

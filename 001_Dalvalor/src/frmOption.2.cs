@@ -914,7 +914,7 @@ namespace Dalvalor {
 			this.lblZenkakuColor.Name = "lblZenkakuColor";
 			this.lblZenkakuColor.Size = new System.Drawing.Size(81, 15);
 			this.lblZenkakuColor.TabIndex = 0;
-			this.lblZenkakuColor.Text = "半角スペース色";
+			this.lblZenkakuColor.Text = "全角スペース色";
 			// 
 			// btnSpaceColor
 			// 
@@ -933,7 +933,7 @@ namespace Dalvalor {
 			this.lblSpaceColor.Name = "lblSpaceColor";
 			this.lblSpaceColor.Size = new System.Drawing.Size(81, 15);
 			this.lblSpaceColor.TabIndex = 0;
-			this.lblSpaceColor.Text = "全角スペース色";
+			this.lblSpaceColor.Text = "半角スペース色";
 			// 
 			// label30
 			// 
@@ -1747,9 +1747,9 @@ namespace Dalvalor {
 			this.lorlaTra1.DelphiSingleLineCommentColor = System.Drawing.Color.SeaGreen;
 			this.lorlaTra1.DelphiSingleQuoteColor = System.Drawing.Color.Blue;
 			this.lorlaTra1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lorlaTra1.EditorCaretShape = LorlaTra.CaretShape.EntryMode;
+			this.lorlaTra1.EditorCaretShape = LorlaTra.CaretShape.Vertical;
 			this.lorlaTra1.EditorFont = new System.Drawing.Font("ＭＳ ゴシック", 10F);
-			this.lorlaTra1.Encoding = LorlaTra.EncodingKind.m_Sjis;
+			this.lorlaTra1.Encoding = LorlaTra.EncodingKind.ShiftJIS;
 			this.lorlaTra1.EofColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.EOFMark = false;
 			this.lorlaTra1.FileName = "";
@@ -1793,7 +1793,7 @@ namespace Dalvalor {
 													 "LorlaTra"};
 			this.lorlaTra1.Location = new System.Drawing.Point(0, 16);
 			this.lorlaTra1.Name = "lorlaTra1";
-			this.lorlaTra1.NewLine = LorlaTra.NewLineKind.m_CRLF;
+			this.lorlaTra1.NewLine = LorlaTra.NewLineKind.CRLF;
 			this.lorlaTra1.NewLineColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.NewLineMark = false;
 			this.lorlaTra1.OracleFuncKeyWordColor = System.Drawing.Color.DeepPink;
@@ -1850,7 +1850,7 @@ namespace Dalvalor {
 			this.lorlaTra1.SoftTab = false;
 			this.lorlaTra1.SpaceColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.SpaceMark = false;
-			this.lorlaTra1.SQL = LorlaTra.SqlIs.PLSQL;
+			this.lorlaTra1.SQL = LorlaTra.SqlIs.Oracle;
 			this.lorlaTra1.SQLServerFuncKeyWordColor = System.Drawing.Color.DeepPink;
 			this.lorlaTra1.SQLServerFuncWordStyle = System.Drawing.FontStyle.Regular;
 			this.lorlaTra1.SQLServerKeyWord1Color = System.Drawing.Color.Navy;
@@ -1860,7 +1860,7 @@ namespace Dalvalor {
 			this.lorlaTra1.SQLServerMultiCommentColor = System.Drawing.Color.SeaGreen;
 			this.lorlaTra1.SQLServerSingleCommentColor = System.Drawing.Color.SeaGreen;
 			this.lorlaTra1.SQLServerSingleQuoteColor = System.Drawing.Color.Brown;
-			this.lorlaTra1.Syntax = LorlaTra.Syntaxtype.TEXT;
+			this.lorlaTra1.Syntax = LorlaTra.Syntaxtype.None;
 			this.lorlaTra1.SyntaxStringColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.TabColor = System.Drawing.Color.Olive;
 			this.lorlaTra1.TabIndex = 0;

@@ -13,17 +13,17 @@ namespace Dalvalor
         /// then closes. Nothing is validated first, so if a step throws, the settings before it are
         /// already written and applied and the dialog stays open.
         /// </summary>
-        private void SaveButton_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // Boolean settings throughout are stored as "1" or "0".
             string useAssistant = "";
-            if (this.xd.Checked)
+            if (this.checkBoxKeywordComplete.Checked)
             {
                 useAssistant = "1";
                 // Stored and applied in thousandths, e.g. 1.5 becomes 1500. The int cast truncates
                 // any remainder.
-                Dalvalor.frmFirstEditor.WriteConfig("WaitingTime", ((double)this.aau.Value * 1000).ToString(), "CodeAssistant");
-                this.wn.EditorComp.ShowWordListTime = (int)((double)this.aau.Value * 1000);
+                Dalvalor.frmFirstEditor.WriteConfig("WaitingTime", ((double)this.txtAutoSS1.Value * 1000).ToString(), "CodeAssistant");
+                this.wn.EditorComp.ShowWordListTime = (int)((double)this.txtAutoSS1.Value * 1000);
                 this.wn.EditorComp.WordList = true;
             }
             else
@@ -36,57 +36,57 @@ namespace Dalvalor
             Dalvalor.frmFirstEditor.WriteConfig("Use", useAssistant, "CodeAssistant");
             // Colours come from each swatch's BackColor and are stored as signed ARGB integers,
             // e.g. opaque white is "-1".
-            Dalvalor.frmFirstEditor.WriteConfig("ForeColor", this.xf.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.ForeColor = this.xf.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("SelectionColor", this.yc.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.SelectionColor = this.yc.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("BackColor", this.xh.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.BackColor = this.xh.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("LeftBarBack", this.abg.BackColor.ToArgb().ToString(), "LeftBarColor");
-            this.wn.EditorComp.LeftbarColor = this.abg.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("LeftBarFore", this.abh.BackColor.ToArgb().ToString(), "LeftBarColor");
-            this.wn.EditorComp.LeftBarStrColor = this.abh.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("RulerBack", this.abl.BackColor.ToArgb().ToString(), "RulerColor");
-            this.wn.EditorComp.RulerColor = this.abl.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("RulerFore", this.abn.BackColor.ToArgb().ToString(), "RulerColor");
+            Dalvalor.frmFirstEditor.WriteConfig("ForeColor", this.btnColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.ForeColor = this.btnColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("SelectionColor", this.btnSelectionColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.SelectionColor = this.btnSelectionColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("BackColor", this.btnBackColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.BackColor = this.btnBackColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("LeftBarBack", this.btnLeftbarBack.BackColor.ToArgb().ToString(), "LeftBarColor");
+            this.wn.EditorComp.LeftbarColor = this.btnLeftbarBack.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("LeftBarFore", this.btnLeftbarFore.BackColor.ToArgb().ToString(), "LeftBarColor");
+            this.wn.EditorComp.LeftBarStrColor = this.btnLeftbarFore.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("RulerBack", this.btnRulerBack.BackColor.ToArgb().ToString(), "RulerColor");
+            this.wn.EditorComp.RulerColor = this.btnRulerBack.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("RulerFore", this.btnRulerFore.BackColor.ToArgb().ToString(), "RulerColor");
             // All three ruler text colours take the single RulerFore colour, and only that one key
             // is stored.
-            this.wn.EditorComp.RulerStrColor1 = this.abn.BackColor;
-            this.wn.EditorComp.RulerStrColor2 = this.abn.BackColor;
-            this.wn.EditorComp.RulerStrColor3 = this.abn.BackColor;
+            this.wn.EditorComp.RulerStrColor1 = this.btnRulerFore.BackColor;
+            this.wn.EditorComp.RulerStrColor2 = this.btnRulerFore.BackColor;
+            this.wn.EditorComp.RulerStrColor3 = this.btnRulerFore.BackColor;
             // "ModeColor" in "Show" is the colour used for the syntax string.
-            Dalvalor.frmFirstEditor.WriteConfig("ModeColor", this.abp.BackColor.ToArgb().ToString(), "Show");
-            this.wn.EditorComp.SyntaxStringColor = this.abp.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("NewLineColor", this.abw.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.NewLineColor = this.abw.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("HighlightColor", this.abu.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.HighlightColor = this.abu.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("EofColor", this.aca.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.EofColor = this.aca.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("TabColor", this.aby.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.TabColor = this.aby.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("SpaceColor", this.ace.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.SpaceColor = this.ace.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("ZenkakuColor", this.acc.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.ZenkakuColor = this.acc.BackColor;
-            // Bracket colours use the keys "IN" and "OUT" in the "Bracket" section.
-            Dalvalor.frmFirstEditor.WriteConfig("IN", this.acn.BackColor.ToArgb().ToString(), "Bracket");
-            this.wn.EditorComp.BrakectInColor = this.acn.BackColor;
-            Dalvalor.frmFirstEditor.WriteConfig("OUT", this.aco.BackColor.ToArgb().ToString(), "Bracket");
-            this.wn.EditorComp.BrakectOutColor = this.aco.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("ModeColor", this.btnModeStrColor.BackColor.ToArgb().ToString(), "Show");
+            this.wn.EditorComp.SyntaxStringColor = this.btnModeStrColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("NewLineColor", this.btnNewLineColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.NewLineColor = this.btnNewLineColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("HighlightColor", this.btnLineHighlightColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.HighlightColor = this.btnLineHighlightColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("EofColor", this.btnEofColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.EofColor = this.btnEofColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("TabColor", this.btnTabColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.TabColor = this.btnTabColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("SpaceColor", this.btnSpaceColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.SpaceColor = this.btnSpaceColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("ZenkakuColor", this.btnZenkakuColor.BackColor.ToArgb().ToString(), "FirstEditor");
+            this.wn.EditorComp.ZenkakuColor = this.btnZenkakuColor.BackColor;
+            // Bracket colours use the keys "IN" and "Out" in the "Bracket" section.
+            Dalvalor.frmFirstEditor.WriteConfig("IN", this.btnBracketInColor.BackColor.ToArgb().ToString(), "Bracket");
+            this.wn.EditorComp.BrakectInColor = this.btnBracketInColor.BackColor;
+            Dalvalor.frmFirstEditor.WriteConfig("Out", this.btnBracketOutColor.BackColor.ToArgb().ToString(), "Bracket");
+            this.wn.EditorComp.BrakectOutColor = this.btnBracketOutColor.BackColor;
 
             // Only stored. The open editor is not changed here.
-            Dalvalor.frmFirstEditor.WriteConfig("RecentFiles", this.ye.Value.ToString(), "FirstEditor");
+            Dalvalor.frmFirstEditor.WriteConfig("RecentFiles", this.textResentFiles.Value.ToString(), "FirstEditor");
 
-            Dalvalor.frmFirstEditor.WriteConfig("TabSize", this.yq.Value.ToString(), "FirstEditor");
-            this.wn.EditorComp.TabSpace = (int)this.yq.Value;
-            Dalvalor.frmFirstEditor.WriteConfig("Size", this.xk.Text, "Font");
-            Dalvalor.frmFirstEditor.WriteConfig("Name", this.xn.Text, "Font");
+            Dalvalor.frmFirstEditor.WriteConfig("TabSize", this.textTab.Value.ToString(), "FirstEditor");
+            this.wn.EditorComp.TabSpace = (int)this.textTab.Value;
+            Dalvalor.frmFirstEditor.WriteConfig("Size", this.combFontSize.Text, "Font");
+            Dalvalor.frmFirstEditor.WriteConfig("Name", this.combFont.Text, "Font");
             // int.Parse throws FormatException for a size such as "10.5" or an empty box. "Size"
             // and "Name" were already written just above, so the stored font can differ from the
             // applied one.
-            this.wn.EditorComp.EditorFont = new System.Drawing.Font(this.xn.Text, (float)int.Parse(this.xk.Text));
-            if (this.xq.Checked)
+            this.wn.EditorComp.EditorFont = new System.Drawing.Font(this.combFont.Text, (float)int.Parse(this.combFontSize.Text));
+            if (this.checkBoxStatusbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("StatusBar", "1", "FirstEditor");
             }
@@ -94,10 +94,10 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("StatusBar", "0", "FirstEditor");
             }
-            this.wn.es.Visible = this.xq.Checked;
+            this.wn.statusBar1.Visible = this.checkBoxStatusbar.Checked;
             // The size-grip mark is shown only while the status bar is hidden.
-            this.wn.EditorComp.SizeNWSEMark = !this.xq.Checked;
-            if (this.xp.Checked)
+            this.wn.EditorComp.SizeNWSEMark = !this.checkBoxStatusbar.Checked;
+            if (this.checkBoxLeftbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "1", "FirstEditor");
             }
@@ -105,8 +105,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "0", "FirstEditor");
             }
-            this.wn.EditorComp.ShowLeftbar = this.xp.Checked;
-            if (this.xr.Checked)
+            this.wn.EditorComp.ShowLeftbar = this.checkBoxLeftbar.Checked;
+            if (this.checkBoxToolbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("ToolBar", "1", "FirstEditor");
             }
@@ -114,8 +114,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("ToolBar", "0", "FirstEditor");
             }
-            this.wn.kw.Visible = this.xr.Checked;
-            if (this.xo.Checked)
+            this.wn.toolBar1.Visible = this.checkBoxToolbar.Checked;
+            if (this.checkBoxRuler.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Ruler", "1", "FirstEditor");
             }
@@ -123,9 +123,9 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Ruler", "0", "FirstEditor");
             }
-            this.wn.EditorComp.ShowRuler = this.xo.Checked;
+            this.wn.EditorComp.ShowRuler = this.checkBoxRuler.Checked;
             // This key lives in the "Window" section, not "FirstEditor".
-            if (this.yf.Checked)
+            if (this.checkBoxPositionSize.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SavePosition", "1", "Window");
                 this.wn.SavePosition = true;
@@ -138,81 +138,81 @@ namespace Dalvalor
             // The combo text is stored as is. Any text other than the six names, including empty,
             // is applied as ShiftJIS. Panel 2 gets a display label, so "UNICODE_UTF8" is stored
             // but "UTF-8" is shown.
-            Dalvalor.frmFirstEditor.WriteConfig("Encoding", this.xt.Text, "FirstEditor");
+            Dalvalor.frmFirstEditor.WriteConfig("Encoding", this.combEncode.Text, "FirstEditor");
             LorlaTra.EncodingKind encoding;
-            if (this.xt.Text == "UNICODE")
+            if (this.combEncode.Text == "UNICODE")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE;
-                this.wn.es.Panels[2].Text = "Unicode";
+                this.wn.statusBar1.Panels[2].Text = "Unicode";
             }
-            else if (this.xt.Text == "JIS")
+            else if (this.combEncode.Text == "JIS")
             {
                 encoding = LorlaTra.EncodingKind.JIS;
-                this.wn.es.Panels[2].Text = "JIS";
+                this.wn.statusBar1.Panels[2].Text = "JIS";
             }
-            else if (this.xt.Text == "EUC")
+            else if (this.combEncode.Text == "EUC")
             {
                 encoding = LorlaTra.EncodingKind.EUC;
-                this.wn.es.Panels[2].Text = "EUC";
+                this.wn.statusBar1.Panels[2].Text = "EUC";
             }
-            else if (this.xt.Text == "UNICODE_UTF7")
+            else if (this.combEncode.Text == "UNICODE_UTF7")
             {
-                encoding = LorlaTra.EncodingKind.UTF7;
-                this.wn.es.Panels[2].Text = "UTF-7";
+                encoding = LorlaTra.EncodingKind.UNICODE_UTF7;
+                this.wn.statusBar1.Panels[2].Text = "UTF-7";
             }
-            else if (this.xt.Text == "UNICODE_UTF8")
+            else if (this.combEncode.Text == "UNICODE_UTF8")
             {
-                encoding = LorlaTra.EncodingKind.UTF8;
-                this.wn.es.Panels[2].Text = "UTF-8";
+                encoding = LorlaTra.EncodingKind.UNICODE_UTF8;
+                this.wn.statusBar1.Panels[2].Text = "UTF-8";
             }
-            else if (this.xt.Text == "UNICODE_BIG_ENDIAN")
+            else if (this.combEncode.Text == "UNICODE_BIG_ENDIAN")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN;
-                this.wn.es.Panels[2].Text = "Unicode(B)";
+                this.wn.statusBar1.Panels[2].Text = "Unicode(B)";
             }
             else
             {
                 encoding = LorlaTra.EncodingKind.ShiftJIS;
-                this.wn.es.Panels[2].Text = "ShiftJIS";
+                this.wn.statusBar1.Panels[2].Text = "ShiftJIS";
             }
             this.wn.EditorComp.Encoding = encoding;
             // This "NewLine" key in "FirstEditor" holds the line-ending text. The "NewLine" key in
             // "Show" further down is the separate mark flag. Anything but "CR" or "LF" is applied
             // as CRLF.
-            Dalvalor.frmFirstEditor.WriteConfig("NewLine", this.xv.Text, "FirstEditor");
+            Dalvalor.frmFirstEditor.WriteConfig("NewLine", this.combNewLine.Text, "FirstEditor");
             LorlaTra.NewLineKind newLine;
-            if (this.xv.Text == "CR")
+            if (this.combNewLine.Text == "CR")
             {
                 newLine = LorlaTra.NewLineKind.CR;
-                this.wn.es.Panels[3].Text = "CR";
+                this.wn.statusBar1.Panels[3].Text = "CR";
             }
-            else if (this.xv.Text == "LF")
+            else if (this.combNewLine.Text == "LF")
             {
                 newLine = LorlaTra.NewLineKind.LF;
-                this.wn.es.Panels[3].Text = "LF";
+                this.wn.statusBar1.Panels[3].Text = "LF";
             }
             else
             {
                 newLine = LorlaTra.NewLineKind.CRLF;
-                this.wn.es.Panels[3].Text = "CRLF";
+                this.wn.statusBar1.Panels[3].Text = "CRLF";
             }
             this.wn.EditorComp.NewLine = newLine;
             // The raw index is stored, so no selection is written as "-1". Only 0 and 1 pick a
             // colour. Every other index is applied as Normal.
-            Dalvalor.frmFirstEditor.WriteConfig("Highlight", this.yg.SelectedIndex.ToString(), "FirstEditor");
-            if (this.yg.SelectedIndex == 0)
+            Dalvalor.frmFirstEditor.WriteConfig("Highlight", this.combLineStyle.SelectedIndex.ToString(), "FirstEditor");
+            if (this.combLineStyle.SelectedIndex == 0)
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.Yellow;
+                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.FillBack;
             }
-            else if (this.yg.SelectedIndex == 1)
+            else if (this.combLineStyle.SelectedIndex == 1)
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.Black;
+                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.UnderLine;
             }
             else
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.Normal;
+                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.None;
             }
-            if (this.yi.Checked)
+            if (this.checkBoxAutoIndent.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoIndent", "1", "FirstEditor");
             }
@@ -220,8 +220,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoIndent", "0", "FirstEditor");
             }
-            this.wn.EditorComp.AutoIndent = this.yi.Checked;
-            if (this.yj.Checked)
+            this.wn.EditorComp.AutoIndent = this.checkBoxAutoIndent.Checked;
+            if (this.checkBoxNewLine.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("NewLine", "1", "Show");
             }
@@ -229,8 +229,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("NewLine", "0", "Show");
             }
-            this.wn.EditorComp.NewLineMark = this.yj.Checked;
-            if (this.yl.Checked)
+            this.wn.EditorComp.NewLineMark = this.checkBoxNewLine.Checked;
+            if (this.checkBoxEof.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("EOF", "1", "Show");
             }
@@ -238,8 +238,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("EOF", "0", "Show");
             }
-            this.wn.EditorComp.EOFMark = this.yl.Checked;
-            if (this.yk.Checked)
+            this.wn.EditorComp.EOFMark = this.checkBoxEof.Checked;
+            if (this.checkBoxTab.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Tab", "1", "Show");
             }
@@ -247,8 +247,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Tab", "0", "Show");
             }
-            this.wn.EditorComp.TabMark = this.yk.Checked;
-            if (this.ym.Checked)
+            this.wn.EditorComp.TabMark = this.checkBoxTab.Checked;
+            if (this.checkBoxShowMode.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Mode", "1", "Show");
             }
@@ -256,8 +256,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Mode", "0", "Show");
             }
-            this.wn.EditorComp.ShowSyntaxString = this.ym.Checked;
-            if (this.yo.Checked)
+            this.wn.EditorComp.ShowSyntaxString = this.checkBoxShowMode.Checked;
+            if (this.checkBoxHankaku.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Hankaku", "1", "Show");
             }
@@ -265,8 +265,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Hankaku", "0", "Show");
             }
-            this.wn.EditorComp.SpaceMark = this.yo.Checked;
-            if (this.yn.Checked)
+            this.wn.EditorComp.SpaceMark = this.checkBoxHankaku.Checked;
+            if (this.checkBoxZenkaku.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Zenkaku", "1", "Show");
             }
@@ -274,29 +274,29 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Zenkaku", "0", "Show");
             }
-            this.wn.EditorComp.ZenkakuMark = this.yn.Checked;
-            // The "BRIEF" key stores the caret choice: checked gives the Wordstar shape, unchecked
-            // gives Regular.
-            if (this.yy.Checked)
+            this.wn.EditorComp.ZenkakuMark = this.checkBoxZenkaku.Checked;
+            // The "BRIEF" key stores the caret choice: checked gives the Horizontal shape,
+            // unchecked gives Vertical.
+            if (this.checkBoxBRIEF.Checked)
             {
-                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Wordstar;
+                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
                 Dalvalor.frmFirstEditor.WriteConfig("BRIEF", "1", "FirstEditor");
             }
             else
             {
-                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Regular;
+                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Vertical;
                 Dalvalor.frmFirstEditor.WriteConfig("BRIEF", "0", "FirstEditor");
             }
-            Dalvalor.frmFirstEditor.WriteConfig("BinPath", this.zf.Text, "Macro");
+            Dalvalor.frmFirstEditor.WriteConfig("BinPath", this.txtMacroBinPath.Text, "Macro");
             // One list is reused for both files. Clear keeps the assembly list from leaking into
             // RunTimeArgs. Both files go into a "save" folder beside the executable.
             System.Collections.ArrayList items = new System.Collections.ArrayList();
-            items.AddRange(this.zc.Items);
+            items.AddRange(this.listMacroUsrASMB.Items);
             Dalvalor.frmFirstEditor.WtiteFile(Path.GetDirectoryName(Application.ExecutablePath) + "\\save\\UserASMB", items);
             items.Clear();
-            items.AddRange(this.zq.Items);
+            items.AddRange(this.listParam.Items);
             Dalvalor.frmFirstEditor.WtiteFile(Path.GetDirectoryName(Application.ExecutablePath) + "\\save\\RunTimeArgs", items);
-            if (this.zr.Checked)
+            if (this.checkBoxMacWarn.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Warning", "1", "Macro");
             }
@@ -304,7 +304,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Warning", "0", "Macro");
             }
-            if (this.zs.Checked)
+            if (this.checkBoxSoftTab.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SoftTab", "1", "FirstEditor");
             }
@@ -312,8 +312,8 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SoftTab", "0", "FirstEditor");
             }
-            this.wn.EditorComp.SoftTab = this.zs.Checked;
-            if (this.zt.Checked)
+            this.wn.EditorComp.SoftTab = this.checkBoxSoftTab.Checked;
+            if (this.checkBoxHOMEKEYFIRST.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("HomeKeyFirst", "1", "FirstEditor");
             }
@@ -321,46 +321,46 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("HomeKeyFirst", "0", "FirstEditor");
             }
-            this.wn.EditorComp.HomeGoFirst = this.zt.Checked;
-            if (this.zu.SelectedIndex == -1)
+            this.wn.EditorComp.HomeGoFirst = this.checkBoxHOMEKEYFIRST.Checked;
+            if (this.comboBoxSQLIS.SelectedIndex == -1)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SqlUSE", "0", "FirstEditor");
             }
             else
             {
-                Dalvalor.frmFirstEditor.WriteConfig("SqlUSE", this.zu.SelectedIndex.ToString(), "FirstEditor");
+                Dalvalor.frmFirstEditor.WriteConfig("SqlUSE", this.comboBoxSQLIS.SelectedIndex.ToString(), "FirstEditor");
             }
-            // Indices 0 to 2 pick a dialect. Any other index, including -1 for no selection, turns
-            // SQL highlighting off.
-            if (this.zu.SelectedIndex == 0)
+            // Indices 0 to 2 pick a dialect. Any other index, 3 (PostgreSQL) or -1 for no
+            // selection, picks PostgreSQL, as the main form does when it reads SqlUSE.
+            if (this.comboBoxSQLIS.SelectedIndex == 0)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.ORACLE;
+                this.wn.EditorComp.SQL = LorlaTra.SqlIs.Oracle;
             }
-            else if (this.zu.SelectedIndex == 1)
+            else if (this.comboBoxSQLIS.SelectedIndex == 1)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.TSQL;
+                this.wn.EditorComp.SQL = LorlaTra.SqlIs.SqlServer;
             }
-            else if (this.zu.SelectedIndex == 2)
+            else if (this.comboBoxSQLIS.SelectedIndex == 2)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.JET;
+                this.wn.EditorComp.SQL = LorlaTra.SqlIs.DB2;
             }
             else
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.NONE;
+                this.wn.EditorComp.SQL = LorlaTra.SqlIs.PostgreSQL;
             }
-            Dalvalor.frmFirstEditor.WriteConfig("WheelLine", this.zv.Value.ToString(), "FirstEditor");
-            this.wn.EditorComp.WheelLines = (byte)this.zv.Value;
+            Dalvalor.frmFirstEditor.WriteConfig("WheelLine", this.txtWheelLine.Value.ToString(), "FirstEditor");
+            this.wn.EditorComp.WheelLines = (byte)this.txtWheelLine.Value;
             // Exactly one paging mode is stored. "Custom" is written only in the custom branch, so
             // an earlier custom count survives switching to auto. HalfPage is left as it was in
             // that branch.
-            if (this.zx.Checked)
+            if (this.radioFullPage.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "1", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "0", "PageUpDownLine");
                 this.wn.EditorComp.AutoCalcLines = true;
                 this.wn.EditorComp.HalfPage = false;
             }
-            else if (this.zy.Checked)
+            else if (this.radioHalfPage.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "0", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "1", "PageUpDownLine");
@@ -371,19 +371,19 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "0", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "0", "PageUpDownLine");
-                Dalvalor.frmFirstEditor.WriteConfig("Custom", this.zw.Value.ToString(), "PageUpDownLine");
+                Dalvalor.frmFirstEditor.WriteConfig("Custom", this.txtPageUpDownLine.Value.ToString(), "PageUpDownLine");
                 this.wn.EditorComp.AutoCalcLines = false;
-                this.wn.EditorComp.PageUpDownLines = (byte)this.zw.Value;
+                this.wn.EditorComp.PageUpDownLines = (byte)this.txtPageUpDownLine.Value;
             }
             // When autosave is off, only "Yes" is written. SameFolder, MKDir, Custom and Interval
             // keep their earlier values.
-            if (this.aaj.Checked)
+            if (this.cbAutoSave.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Yes", "1", "AutoSave");
-                if (this.aan.Checked)
+                if (this.radioSaveSameDIR.Checked)
                 {
                     Dalvalor.frmFirstEditor.WriteConfig("SameFolder", "1", "AutoSave");
-                    if (this.aal.Checked)
+                    if (this.checkBoxAutoMKDir.Checked)
                     {
                         Dalvalor.frmFirstEditor.WriteConfig("MKDir", "1", "AutoSave");
                     }
@@ -398,26 +398,26 @@ namespace Dalvalor
                 else
                 {
                     Dalvalor.frmFirstEditor.WriteConfig("SameFolder", "0", "AutoSave");
-                    Dalvalor.frmFirstEditor.WriteConfig("Custom", this.aam.Text, "AutoSave");
+                    Dalvalor.frmFirstEditor.WriteConfig("Custom", this.txtAutoSaveDir.Text, "AutoSave");
                 }
                 // Stored in milliseconds, e.g. 5 becomes 300000.
-                Dalvalor.frmFirstEditor.WriteConfig("Interval", (this.aak.Value * 60 * 1000).ToString(), "AutoSave");
+                Dalvalor.frmFirstEditor.WriteConfig("Interval", (this.ARGBInterval.Value * 60 * 1000).ToString(), "AutoSave");
                 // Disabling before the interval changes and re-enabling after restarts the
                 // countdown from the new interval.
-                this.wn.ks.Enabled = false;
-                this.wn.ks.Interval = (int)this.aak.Value * 60 * 1000 ;
-                this.wn.ks.Enabled = true;
+                this.wn.timer2.Enabled = false;
+                this.wn.timer2.Interval = (int)this.ARGBInterval.Value * 60 * 1000 ;
+                this.wn.timer2.Enabled = true;
             }
             else
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Yes", "0", "AutoSave");
-                this.wn.ks.Enabled = false;
+                this.wn.timer2.Enabled = false;
             }
-            Dalvalor.frmFirstEditor.WriteConfig("MainEditorLang", this.aas.SelectedIndex.ToString(), "Macro");
-            this.wn.el = (byte)this.aas.SelectedIndex;
+            Dalvalor.frmFirstEditor.WriteConfig("MainEditorLang", this.combMacroLang.SelectedIndex.ToString(), "Macro");
+            this.wn.el = (byte)this.combMacroLang.SelectedIndex;
             // These macro flags share key names with the "FirstEditor" ones but go to the "Macro"
             // section. They are only stored, not applied to the open editor.
-            if (this.aaw.Checked)
+            if (this.checkBoxMEditorLeftbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "1", "Macro");
             }
@@ -425,7 +425,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "0", "Macro");
             }
-            if (this.aax.Checked)
+            if (this.checkBoxMEditorAutoIndent.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoIndent", "1", "Macro");
             }
@@ -433,7 +433,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoIndent", "0", "Macro");
             }
-            if (this.aay.Checked)
+            if (this.checkBoxMEditorSoftTab.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SoftTab", "1", "Macro");
             }
@@ -441,7 +441,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SoftTab", "0", "Macro");
             }
-            if (this.aaz.Checked)
+            if (this.checkBoxMEditorHighLight.Checked)
             {
                 // The key is written with exactly this spelling, so any change to it writes a
                 // different entry.
@@ -451,7 +451,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("HihtLight", "0", "Macro");
             }
-            if (this.acl.Checked)
+            if (this.checkBoxShortFileName.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("UseShortFileName", "1", "FirstEditor");
             }
@@ -459,24 +459,23 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("UseShortFileName", "0", "FirstEditor");
             }
-            this.wn.ei = this.acl.Checked;
-            // These run only after every setting above has been stored and applied.
-            this.wn.a(true);
-            this.wn.c();
+            this.wn.ei = this.checkBoxShortFileName.Checked;
+            // This runs only after every setting above has been stored and applied.
+            this.wn.SetText(true);
             base.Close();
         }
-        private void CancelButton_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Closes without writing or applying anything.
             base.Close();
         }
-        private void HeaderPanel_Paint(object sender, PaintEventArgs e)
+        private void panel1_Paint(object sender, PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
             Font boldFont = new Font(this.Font.Name, this.Font.Size, FontStyle.Bold);
             // Centres the text vertically with integer division, e.g. a 40-pixel header and a
             // 15-pixel font give y = 12.
-            graphics.DrawString(this.wo, boldFont, new SolidBrush(Color.White), 10f, (float)((this.adg.Height - boldFont.Height) / 2));
+            graphics.DrawString(this.cnpms, boldFont, new SolidBrush(Color.White), 10f, (float)((this.panel1.Height - boldFont.Height) / 2));
         }
     }
 }

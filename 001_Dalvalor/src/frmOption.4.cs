@@ -15,316 +15,316 @@ namespace Dalvalor {
 		/// NewLine is the line ending under FirstEditor but a display mark under Show, and Custom
 		/// means page lines under PageUpDownLine but a folder under AutoSave.
 		/// </summary>
-		private void c(object sender, System.EventArgs e)
+		private void frmOption_Load(object sender, System.EventArgs e)
 		{
 			string configValue= "";
 			string secondValue= "";
 			string thirdValue= "";
-			// The form icon is taken from image 77 of wn.io.
-			base.Icon=System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(((System.Windows.Forms.ImageList) this.wn.io).Images[77]).GetHicon());
+			// The form icon is taken from image 77 of wn.imageList1.
+			base.Icon=System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(((System.Windows.Forms.ImageList) this.wn.imageList1).Images[77]).GetHicon());
 			// Every page panel gets the same location (0xD0,0x38 = 208,56) and size (0x212 x 0x150
 			// = 530 x 336), so they overlap exactly in one rectangle.
 			System.Drawing.Size panelSize= new System.Drawing.Size(0x212, 0x150);
-			((System.Windows.Forms.Control) this.xa).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.xa).Size=panelSize;
-			((System.Windows.Forms.Control) this.abq).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.abq).Size=panelSize;
-			((System.Windows.Forms.Control) this.abr).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.abr).Size=panelSize;
-			((System.Windows.Forms.Control) this.abs).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.abs).Size=panelSize;
-			((System.Windows.Forms.Control) this.abt).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.abt).Size=panelSize;
-			((System.Windows.Forms.Control) this.xw).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.xw).Size=panelSize;
-			((System.Windows.Forms.Control) this.yr).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.yr).Size=panelSize;
-			((System.Windows.Forms.Control) this.yt).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.yt).Size=panelSize;
-			((System.Windows.Forms.Control) this.zg).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.zg).Size=panelSize;
-			((System.Windows.Forms.Control) this.aac).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.aac).Size=panelSize;
-			((System.Windows.Forms.Control) this.aaf).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.aaf).Size=panelSize;
-			((System.Windows.Forms.Control) this.acj).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.acj).Size=panelSize;
-			((System.Windows.Forms.Control) this.acr).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.acr).Size=panelSize;
-			((System.Windows.Forms.Control) this.adc).Location=new System.Drawing.Point(0xD0, 0x38);
-			((System.Windows.Forms.Control) this.adc).Size=panelSize;
-			// ww is still empty at this point, so this call fills it with the namespace names and
-			// returns null. Calling it again once the list has items returns DLL names instead of
-			// adding rows.
-			frmOption.NamespaceDllTable(this.ww);
+			((System.Windows.Forms.Control) this.pnlCodeAssist).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlCodeAssist).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlForAllLang).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlForAllLang).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlLanguageCustom).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlLanguageCustom).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlMacro).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlMacro).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlKeyboard).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlKeyboard).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlGeneralFontAndColor).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlGeneralFontAndColor).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlGeneralShow).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlGeneralShow).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlAutoSave).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlAutoSave).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlGeneralRegist).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlGeneralRegist).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlToolbarAndContextmenu).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlToolbarAndContextmenu).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlGeneralOthers).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlGeneralOthers).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlPrint).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlPrint).Size=panelSize;
+			((System.Windows.Forms.Control) this.panelTray).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.panelTray).Size=panelSize;
+			((System.Windows.Forms.Control) this.pnlLanguage).Location=new System.Drawing.Point(0xD0, 0x38);
+			((System.Windows.Forms.Control) this.pnlLanguage).Size=panelSize;
+			// checkedListBox1 is still empty at this point, so this call fills it with the namespace
+			// names and returns null. Calling it again once the list has items returns DLL names
+			// instead of adding rows.
+			frmOption.NamespaceDllTable(this.checkedListBox1);
 			// The combo lists EncodingKind names in declaration order, so index 0 below is the
 			// first enum member.
 			string[] encodingNames= System.Enum.GetNames(typeof(Dalvalor.LorlaTra.EncodingKind));
 			int index;
 			for (index=0; index < encodingNames.Length; index++) {
-				this.xt.Items.Add((object) encodingNames[index]);
+				this.combEncode.Items.Add((object) encodingNames[index]);
 			}
 			// Colours are stored as a signed ARGB integer. For example, -16777216 is 0xFF000000,
 			// opaque black. An empty value falls back to the default colour in the else branch.
 			configValue=((frmFirstEditor.ReadConfig("ForeColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.xf).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.xf).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			// This colour is read from the Show section, not FirstEditor.
 			configValue=((frmFirstEditor.ReadConfig("ModeColor", "", "Show")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abp).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnModeStrColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abp).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnModeStrColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("BackColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.xh).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnBackColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.xh).BackColor=System.Drawing.SystemColors.Window;
+				((System.Windows.Forms.Control) this.btnBackColor).BackColor=System.Drawing.SystemColors.Window;
 			}
 			configValue=((frmFirstEditor.ReadConfig("SelectionColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.yc).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnSelectionColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.yc).BackColor=System.Drawing.Color.Green;
+				((System.Windows.Forms.Control) this.btnSelectionColor).BackColor=System.Drawing.Color.Green;
 			}
 			configValue=((frmFirstEditor.ReadConfig("LeftBarBack", "", "LeftBarColor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abg).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnLeftbarBack).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abg).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnLeftbarBack).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("LeftBarFore", "", "LeftBarColor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abh).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnLeftbarFore).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abh).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnLeftbarFore).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("RulerBack", "", "RulerColor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abl).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnRulerBack).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abl).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnRulerBack).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("RulerFore", "", "RulerColor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abn).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnRulerFore).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abn).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnRulerFore).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("NewLineColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abw).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnNewLineColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abw).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnNewLineColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("TabColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.aby).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnTabColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.aby).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnTabColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("SpaceColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.ace).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnSpaceColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.ace).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnSpaceColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("ZenkakuColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.acc).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnZenkakuColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.acc).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnZenkakuColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("EofColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.aca).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnEofColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.aca).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnEofColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("HighlightColor", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.abu).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnLineHighlightColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.abu).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnLineHighlightColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			// Bracket colours use the keys IN and Out exactly as spelled here.
 			configValue=((frmFirstEditor.ReadConfig("IN", "", "Bracket")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.acn).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnBracketInColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.acn).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnBracketInColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("Out", "", "Bracket")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.aco).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
+				((System.Windows.Forms.Control) this.btnBracketOutColor).BackColor=System.Drawing.Color.FromArgb(int.Parse(configValue));
 			}
 			else {
-				((System.Windows.Forms.Control) this.aco).BackColor=System.Drawing.SystemColors.ControlText;
+				((System.Windows.Forms.Control) this.btnBracketOutColor).BackColor=System.Drawing.SystemColors.ControlText;
 			}
 			configValue=((frmFirstEditor.ReadConfig("Encoding", "", "FirstEditor")));
 			// The saved text is expected to match one of the EncodingKind names added above.
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.xt).Text=configValue;
+				((System.Windows.Forms.Control) this.combEncode).Text=configValue;
 			}
 			else {
 				// When nothing is saved, the first encoding and the first line ending are
 				// selected.
-				this.xt.SelectedIndex=0;
+				this.combEncode.SelectedIndex=0;
 			}
 			configValue=((frmFirstEditor.ReadConfig("NewLine", "", "FirstEditor")));
 			if (configValue != "") {
-				((System.Windows.Forms.Control) this.xv).Text=configValue;
+				((System.Windows.Forms.Control) this.combNewLine).Text=configValue;
 			}
 			else {
-				this.xv.SelectedIndex=0;
+				this.combNewLine.SelectedIndex=0;
 			}
 			configValue=((frmFirstEditor.ReadConfig("Size", "10", "Font")));
-			((System.Windows.Forms.Control) this.xk).Text=configValue;
+			((System.Windows.Forms.Control) this.combFontSize).Text=configValue;
 			configValue=((frmFirstEditor.ReadConfig("Name", "ＭＳ 明朝", "Font")));
-			((System.Windows.Forms.Control) this.xn).Text=configValue;
+			((System.Windows.Forms.Control) this.combFont).Text=configValue;
 			configValue=((frmFirstEditor.ReadConfig("Use", "0", "CodeAssistant")));
 			if (configValue == "1") {
-				this.xd.Checked=true;
+				this.checkBoxKeywordComplete.Checked=true;
 			}
 			else {
-				this.xd.Checked=false;
+				this.checkBoxKeywordComplete.Checked=false;
 			}
 			// The stored value is divided by 1000 for display. For example, 1500 shows as 1.5, and
 			// the default "1.0" shows as 0.001.
 			configValue=((frmFirstEditor.ReadConfig("WaitingTime", "1.0", "CodeAssistant")));
-			((System.Windows.Forms.Control) this.aau).Text=(double.Parse(configValue) / 1000).ToString();
+			((System.Windows.Forms.Control) this.txtAutoSS1).Text=(double.Parse(configValue) / 1000).ToString();
 			configValue=((frmFirstEditor.ReadConfig("RecentFiles", "", "FirstEditor")));
 			if (configValue != "") {
 				// When no count is saved, the default is 5 recent files.
-				this.ye.Value=new decimal(int.Parse(configValue));
+				this.textResentFiles.Value=new decimal(int.Parse(configValue));
 			}
 			else {
-				this.ye.Value=new decimal(5);
+				this.textResentFiles.Value=new decimal(5);
 			}
 			configValue=((frmFirstEditor.ReadConfig("TabSize", "4", "FirstEditor")));
-			this.yq.Value=new decimal(int.Parse(configValue));
+			this.textTab.Value=new decimal(int.Parse(configValue));
 			configValue=((frmFirstEditor.ReadConfig("LeftBar", "0", "FirstEditor")));
 			// For these check boxes only the exact string "1" checks the box. Any other value,
 			// including "true", leaves it unchecked.
-			this.xp.Checked=configValue == "1";
+			this.checkBoxLeftbar.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("ToolBar", "0", "FirstEditor")));
-			this.xr.Checked=configValue == "1";
+			this.checkBoxToolbar.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("Ruler", "0", "FirstEditor")));
-			this.xo.Checked=configValue == "1";
+			this.checkBoxRuler.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("StatusBar", "0", "FirstEditor")));
-			this.xq.Checked=configValue == "1";
+			this.checkBoxStatusbar.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("SavePosition", "0", "Window")));
-			this.yf.Checked=configValue == "1";
+			this.checkBoxPositionSize.Checked=configValue == "1";
 			// Both a non-numeric value (FormatException) and an index outside the combo's items
 			// (ArgumentOutOfRangeException) fall back to item 2, which is also the default.
 			configValue=((frmFirstEditor.ReadConfig("Highlight", "2", "FirstEditor")));
 			try {
-				this.yg.SelectedIndex=int.Parse(configValue);
+				this.combLineStyle.SelectedIndex=int.Parse(configValue);
 			}
 			catch (System.Exception) {
-				this.yg.SelectedIndex=2;
+				this.combLineStyle.SelectedIndex=2;
 			}
 			configValue=((frmFirstEditor.ReadConfig("AutoIndent", "0", "FirstEditor")));
-			this.yi.Checked=configValue == "1";
+			this.checkBoxAutoIndent.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("NewLine", "0", "Show")));
-			this.yj.Checked=configValue == "1";
+			this.checkBoxNewLine.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("EOF", "0", "Show")));
-			this.yl.Checked=configValue == "1";
+			this.checkBoxEof.Checked=configValue == "1";
 			// Tab marks default to shown ("1"), unlike the other marks.
 			configValue=((frmFirstEditor.ReadConfig("Tab", "1", "Show")));
-			this.yk.Checked=configValue == "1";
+			this.checkBoxTab.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("Mode", "0", "Show")));
-			this.ym.Checked=configValue == "1";
+			this.checkBoxShowMode.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("Hankaku", "0", "Show")));
-			this.yo.Checked=configValue == "1";
+			this.checkBoxHankaku.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("Zenkaku", "0", "Show")));
-			this.yn.Checked=configValue == "1";
+			this.checkBoxZenkaku.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("BRIEF", "0", "FirstEditor")));
-			this.yy.Checked=configValue == "1";
+			this.checkBoxBRIEF.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("BinPath", "", "Macro")));
-			((System.Windows.Forms.Control) this.zf).Text=configValue;
+			((System.Windows.Forms.Control) this.txtMacroBinPath).Text=configValue;
 			ArrayList lines;
 			// Lines are read from save\UserASMB in the executable's folder. The same list variable
 			// is reused for save\RunTimeArgs below.
 			frmFirstEditor.ReadFile((Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath)) + "\\save\\UserASMB", out lines);
 			if (lines.Count > 0) {
-				this.zc.Items.AddRange(lines.ToArray());
+				this.listMacroUsrASMB.Items.AddRange(lines.ToArray());
 			}
 			frmFirstEditor.ReadFile((Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath)) + "\\save\\RunTimeArgs", out lines);
 			if (lines.Count > 0) {
-				this.zq.Items.AddRange(lines.ToArray());
+				this.listParam.Items.AddRange(lines.ToArray());
 			}
 			// The macro warning defaults to on ("1").
 			configValue=((frmFirstEditor.ReadConfig("Warning", "1", "Macro")));
-			this.zr.Checked=configValue == "1";
+			this.checkBoxMacWarn.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("SoftTab", "0", "FirstEditor")));
-			this.zs.Checked=configValue == "1";
+			this.checkBoxSoftTab.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("HomeKeyFirst", "0", "FirstEditor")));
-			this.zt.Checked=configValue == "1";
+			this.checkBoxHOMEKEYFIRST.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("SqlUSE", "0", "FirstEditor")));
 			// The saved number is used directly as the index, with no fallback.
-			this.zu.SelectedIndex=int.Parse(configValue);
+			this.comboBoxSQLIS.SelectedIndex=int.Parse(configValue);
 			// Wheel lines outside 0..10 are replaced by 4 before reaching the control. A
 			// non-numeric value still throws from int.Parse.
 			configValue=((frmFirstEditor.ReadConfig("WheelLine", "4", "FirstEditor")));
 			if (int.Parse(configValue) < 0 || int.Parse(configValue) > 10) {
 				configValue="4";
 			}
-			this.zv.Value=new decimal(int.Parse(configValue));
+			this.txtWheelLine.Value=new decimal(int.Parse(configValue));
 			// Precedence: all three "0" or AutoOnePage "1" selects one page, then AutoHalfPage "1"
 			// selects half a page, otherwise the custom line count.
 			configValue=((frmFirstEditor.ReadConfig("AutoOnePage", "0", "PageUpDownLine")));
 			secondValue=((frmFirstEditor.ReadConfig("AutoHalfPage", "0", "PageUpDownLine")));
 			thirdValue=((frmFirstEditor.ReadConfig("Custom", "0", "PageUpDownLine")));
 			if (configValue == "0" && secondValue == "0" && thirdValue == "0") {
-				this.zx.Checked=true;
+				this.radioFullPage.Checked=true;
 			}
 			else if (configValue == "1") {
-				this.zx.Checked=true;
+				this.radioFullPage.Checked=true;
 			}
 			else if (secondValue == "1") {
-				this.zy.Checked=true;
+				this.radioHalfPage.Checked=true;
 			}
 			else {
-				this.zz.Checked=true;
+				this.radioPageCustom.Checked=true;
 				// The custom count is accepted only within 4..100 (0x64). Anything else, including
 				// "0", becomes 4.
 				if (int.Parse(thirdValue) >= 4 && int.Parse(thirdValue) <= 0x64) {
-					this.zw.Value=new decimal(int.Parse(thirdValue));
+					this.txtPageUpDownLine.Value=new decimal(int.Parse(thirdValue));
 				}
 				else {
-					this.zw.Value=new decimal(4);
+					this.txtPageUpDownLine.Value=new decimal(4);
 				}
 			}
 			// Only "0" turns autosave off. Any other stored value, even empty, turns it on and
-			// enables aai.
+			// enables panel3.
 			configValue=((frmFirstEditor.ReadConfig("Yes", "0", "AutoSave")));
 			if (configValue == "0") {
-				this.aaj.Checked=false;
-				((System.Windows.Forms.Control) this.aai).Enabled=false;
+				this.cbAutoSave.Checked=false;
+				((System.Windows.Forms.Control) this.panel3).Enabled=false;
 			}
 			else {
-				this.aaj.Checked=true;
-				((System.Windows.Forms.Control) this.aai).Enabled=true;
+				this.cbAutoSave.Checked=true;
+				((System.Windows.Forms.Control) this.panel3).Enabled=true;
 			}
 			// Interval is stored in milliseconds and shown in minutes with integer division. For
 			// example, 300000 / 60 / 1000 = 5 and 90000 gives 1. The default "0" gives 0, which is
@@ -335,46 +335,46 @@ namespace Dalvalor {
 			if (minutes < 1 || minutes > 30) {
 				minutes=5;
 			}
-			this.aak.Value=new decimal(minutes);
+			this.ARGBInterval.Value=new decimal(minutes);
 			configValue=((frmFirstEditor.ReadConfig("SameFolder", "", "AutoSave")));
 			secondValue=((frmFirstEditor.ReadConfig("Custom", "", "AutoSave")));
 			// A non-empty custom folder wins over the same-folder option.
 			if (secondValue != "") {
-				this.aao.Checked=true;
-				((System.Windows.Forms.Control) this.aam).Text=secondValue;
+				this.radioAutoSaveCustom.Checked=true;
+				((System.Windows.Forms.Control) this.txtAutoSaveDir).Text=secondValue;
 			}
 			else {
-				this.aan.Checked=true;
-				// MKDir is read only when no custom folder is saved. Otherwise aal keeps its
-				// initial state.
+				this.radioSaveSameDIR.Checked=true;
+				// MKDir is read only when no custom folder is saved. Otherwise checkBoxAutoMKDir keeps
+				// its initial state.
 				thirdValue=((frmFirstEditor.ReadConfig("MKDir", "0", "AutoSave")));
-				this.aal.Checked=thirdValue == "1";
+				this.checkBoxAutoMKDir.Checked=thirdValue == "1";
 			}
 			configValue=((frmFirstEditor.ReadConfig("MainEditorLang", "0", "Macro")));
 			// Any value other than "0" selects the second language entry.
 			if (configValue == "0") {
-				this.aas.SelectedIndex=0;
+				this.combMacroLang.SelectedIndex=0;
 			}
 			else {
-				this.aas.SelectedIndex=1;
+				this.combMacroLang.SelectedIndex=1;
 			}
 			// These macro-editor options reuse key names from FirstEditor but are stored under the
 			// Macro section.
 			configValue=((frmFirstEditor.ReadConfig("LeftBar", "0", "Macro")));
-			this.aaw.Checked=configValue == "1";
+			this.checkBoxMEditorLeftbar.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("AutoIndent", "0", "Macro")));
-			this.aax.Checked=configValue == "1";
+			this.checkBoxMEditorAutoIndent.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("SoftTab", "0", "Macro")));
-			this.aay.Checked=configValue == "1";
+			this.checkBoxMEditorSoftTab.Checked=configValue == "1";
 			// The key is looked up exactly as spelled, HihtLight.
 			configValue=((frmFirstEditor.ReadConfig("HihtLight", "0", "Macro")));
-			this.aaz.Checked=configValue == "1";
+			this.checkBoxMEditorHighLight.Checked=configValue == "1";
 			configValue=((frmFirstEditor.ReadConfig("UseShortFileName", "0", "FirstEditor")));
-			this.acl.Checked=configValue == "1";
+			this.checkBoxShortFileName.Checked=configValue == "1";
 			// The tree must have a first root node with at least one child; otherwise these lines
 			// throw.
-			this.ws.Nodes[0].Expand();
-			this.ws.SelectedNode=this.ws.Nodes[0].Nodes[0];
+			this.treeView1.Nodes[0].Expand();
+			this.treeView1.SelectedNode=this.treeView1.Nodes[0].Nodes[0];
 		}
 
 		/// <summary>
@@ -631,12 +631,12 @@ namespace Dalvalor {
 		}
 
 		/// <summary>
-		/// ww is enabled only while wx is checked.
+		/// checkedListBox1 is enabled only while checkBoxMemberAutoComplete is checked.
 		/// </summary>
-		private void d(object sender, System.EventArgs e)
+		private void checkBoxMemberAutoComplete_CheckedChanged(object sender, System.EventArgs e)
 		{
 			bool checkedState= true;
-			((System.Windows.Forms.Control) this.ww).Enabled=this.wx.Checked == checkedState;
+			((System.Windows.Forms.Control) this.checkedListBox1).Enabled=this.checkBoxMemberAutoComplete.Checked == checkedState;
 		}
 	}
 }

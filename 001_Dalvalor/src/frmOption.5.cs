@@ -6,7 +6,6 @@ using System.Resources;
 using System.IO;
 using Microsoft.Win32;
 using Dalvalor.LorlaTra;
-using Template;
 namespace Dalvalor
 {
 	public partial class frmOption : System.Windows.Forms.Form
@@ -17,41 +16,35 @@ namespace Dalvalor
 		private System.Windows.Forms.TreeNode tnnn;
 
 		/// <summary>
-		/// Heading text of the current page. Each branch sets it before pnlOpT is invalidated.
-		/// Grouping nodes leave it as it was.
-		/// </summary>
-		private string cnpms;
-
-		/// <summary>
 		/// Shows the page for the selected node by matching its exact text. A label that matches no
 		/// branch still hides every panel and repaints the heading.
 		/// </summary>
-		private void tvw_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) 
+		private void treeView1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) 
 		{
 			// The grouping nodes 全般 and 言語別 have no page. They skip this hide step and every
 			// branch below, so whatever panel was already shown stays visible.
 			if (e.Node.Text != "全般" && 
 				e.Node.Text != "言語別")
 			{
-				pnlPropF.Visible = false;
-				pnlF.Visible = false;
-				pnlInsert.Visible = false;
-				pnlV.Visible = false;
-				pnlS.Visible = false;
-				pnlHotkey.Visible = false;
-				pnlP.Visible = false;
-				pnlJavaInfo.Visible = false;
-				pnlJavaInfo2.Visible = false;
-				pnlJavaPC.Visible = false;
-				pnlResident.Visible = false;
-				pnlCustom.Visible = false;
-				pnlToolbar.Visible = false;
-				pnlRegistry.Visible = false;
+				pnlCodeAssist.Visible = false;
+				pnlGeneralFontAndColor.Visible = false;
+				pnlPrint.Visible = false;
+				pnlGeneralShow.Visible = false;
+				pnlLanguage.Visible = false;
+				pnlKeyboard.Visible = false;
+				pnlGeneralOthers.Visible = false;
+				pnlForAllLang.Visible = false;
+				pnlAutoSave.Visible = false;
+				pnlMacro.Visible = false;
+				panelTray.Visible = false;
+				pnlLanguageCustom.Visible = false;
+				pnlToolbarAndContextmenu.Visible = false;
+				pnlGeneralRegist.Visible = false;
 			}
 			if (e.Node.Text == "コードアシスタント")
 			{
 				cnpms = "コードアシスタント";
-				pnlPropF.Visible = true;
+				pnlCodeAssist.Visible = true;
 			}
 			else if (e.Node.Text == "JavaServerPages")
 			{
@@ -65,19 +58,19 @@ namespace Dalvalor
 			else if (e.Node.Text == "フォント＆色")
 			{
 				cnpms = "フォント＆色";
-				pnlF.Visible = true;
+				pnlGeneralFontAndColor.Visible = true;
 			}
 			else if (e.Node.Text == "表示")
 			{
 				cnpms = "表示";
-				pnlV.Visible = true;
+				pnlGeneralShow.Visible = true;
 			}
 			else if (e.Node.Text == "ツールバー")
 			{
 				// Both lists are cleared first because this branch runs every time the page is
 				// selected. Without the clear, items would pile up on each visit.
-				lstAll.Items.Clear();
-				lstSel.Items.Clear();
+				listToolbar.Items.Clear();
+				listToolbar2.Items.Clear();
 				ArrayList tools = new ArrayList();
 				tools.Add("新規作成");
 				tools.Add("開く");
@@ -115,44 +108,45 @@ namespace Dalvalor
 				// executable's folder.
 				frmFirstEditor.ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\save\\Toolbar", out arryList);
 
-				// A tool goes to lstAll only when its exact, case-sensitive name is not in the
+				// A tool goes to listToolbar only when its exact, case-sensitive name is not in the
 				// saved list. So a matching name never appears in both lists. Saved names that are
-				// not in tools still go to lstSel, kept in file order.
+				// not in tools still go to listToolbar2, kept in file order.
 				for(int i = 0; i < tools.Count; i++)
 				{
 					if (!arryList.Contains(tools[i].ToString()))
-						lstAll.Items.Add(tools[i].ToString());
+						listToolbar.Items.Add(tools[i].ToString());
 				}
 				if (arryList.Count > 0)
-					lstSel.Items.AddRange(arryList.ToArray());
+					listToolbar2.Items.AddRange(arryList.ToArray());
 
 				// Setting SelectedIndex to 0 on an empty list throws, hence the count checks. An
-				// empty saved list leaves lstSel empty and puts all thirty tools in lstAll.
-				if (lstAll.Items.Count > 0)
-					lstAll.SelectedIndex = 0;
+				// empty saved list leaves listToolbar2 empty and puts all thirty tools in
+				// listToolbar.
+				if (listToolbar.Items.Count > 0)
+					listToolbar.SelectedIndex = 0;
 
-				if (lstSel.Items.Count > 0)
-					lstSel.SelectedIndex = 0;
+				if (listToolbar2.Items.Count > 0)
+					listToolbar2.SelectedIndex = 0;
 
 				cnpms = "ツールバー";
-				pnlToolbar.Visible = true;
+				pnlToolbarAndContextmenu.Visible = true;
 			}
 			else if (e.Node.Text == "その他")
 			{
 				cnpms = "その他";
-				pnlP.Visible = true;
+				pnlGeneralOthers.Visible = true;
 			}
 			else if (e.Node.Text == "登録")
 			{
 				cnpms = "登録";
-				pnlRegistry.Visible = true;
+				pnlGeneralRegist.Visible = true;
 			}
 			else if (e.Node.Text == "言語別")
 			{
 			}
 			else if (e.Node.Text == "Java || J#")
 			{
-				// Every language page shares pnlJavaInfo. Only the syntax, the category list and
+				// Every language page shares pnlForAllLang. Only the syntax, the category list and
 				// the sample text in edtSample differ.
 				edtSample.Syntax = Syntaxtype.Java;
 
@@ -179,7 +173,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Java の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "JavaScript")
 			{
@@ -203,7 +197,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "JavaScript の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Ruby")
 			{
@@ -229,7 +223,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Ruby の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Python")
 			{
@@ -254,7 +248,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Python の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Perl")
 			{
@@ -279,11 +273,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Perl の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Visual Basic")
 			{
-				edtSample.Syntax = Syntaxtype.VB;
+				edtSample.Syntax = Syntaxtype.VisualBasic;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -301,7 +295,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Visual Basic の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Bat")
 			{
@@ -320,11 +314,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "バッチ の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "COBOL")
 			{
-				edtSample.Syntax = Syntaxtype.CL;
+				edtSample.Syntax = Syntaxtype.Cobol;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -341,7 +335,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "COBOL の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Delphi")
 			{
@@ -362,11 +356,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Delphi の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C++")
 			{
-				edtSample.Syntax = Syntaxtype.Cpp;
+				edtSample.Syntax = Syntaxtype.CPlus;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -391,7 +385,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C++ の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C")
 			{
@@ -419,11 +413,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C#")
 			{
-				edtSample.Syntax = Syntaxtype.Cs;
+				edtSample.Syntax = Syntaxtype.CSharp;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("プリプロセッサ");
@@ -444,11 +438,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C# の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Transact-SQL")
 			{
-				edtSample.Syntax = Syntaxtype.TSQL;
+				edtSample.Syntax = Syntaxtype.SQLServerSQL;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -472,11 +466,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Transact-SQL の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "PL/SQL")
 			{
-				edtSample.Syntax = Syntaxtype.SQL;
+				edtSample.Syntax = Syntaxtype.OracleSQL;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -496,7 +490,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "PL/SQL の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "VBScript")
 			{
@@ -520,7 +514,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "VBScript の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "HTML")
 			{
@@ -545,7 +539,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "HTML の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "XML")
 			{
@@ -568,11 +562,11 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "XML の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "PostgreSQL")
 			{
-				edtSample.Syntax = Syntaxtype.Oracle;
+				edtSample.Syntax = Syntaxtype.PostgreSQL;
 
 				lstImportan.Items.Clear();
 				lstImportan.Items.Add("コメント");
@@ -592,7 +586,7 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "PostgreSQL の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "DB2")
 			{
@@ -613,41 +607,41 @@ namespace Dalvalor
 				lstImportan.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "DB2 の設定";
-				pnlJavaInfo.Visible = true;
+				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "マクロ")
 			{
 				cnpms = "マクロ";
-				pnlJavaPC.Visible = true;
+				pnlMacro.Visible = true;
 			}
 			else if (e.Node.Text == "キーボード")
 			{
 				cnpms = "キーボード";
-				pnlHotkey.Visible = true;
+				pnlKeyboard.Visible = true;
 			}
 			else if (e.Node.Text == "印刷")
 			{
 				cnpms = "印刷";
-				pnlInsert.Visible = true;
+				pnlPrint.Visible = true;
 			}
 			else if (e.Node.Text == "ファイル自動保存")
 			{
 				cnpms = "ファイル自動保存";
-				pnlJavaInfo2.Visible = true;
+				pnlAutoSave.Visible = true;
 			}
 			else if (e.Node.Text == "カスタム")
 			{
 				cnpms = "カスタム言語設定";
-				pnlCustom.Visible = true;
+				pnlLanguageCustom.Visible = true;
 			}
 			else if (e.Node.Text == "常駐")
 			{
 				cnpms = "常駐設定";
-				pnlResident.Visible = true;
+				panelTray.Visible = true;
 			}
 
-			// Asks pnlOpT to repaint now that cnpms may have changed.
-			pnlOpT.Invalidate();
+			// Asks panel1 to repaint now that cnpms may have changed.
+			panel1.Invalidate();
 
 			// The same grouping rule applies here: tnnn is never set to 全般 or 言語別.
 			if (e.Node.Text != "全般" && e.Node.Text != "言語別")
@@ -656,90 +650,46 @@ namespace Dalvalor
 			}
 		}
 
-		private System.Windows.Forms.Panel pnlPropF;
-		private System.Windows.Forms.ColorDialog dlgColor;
-		private System.Windows.Forms.Button Button1;
-		private System.Windows.Forms.Button btnFColor;
-		private System.Windows.Forms.Panel pnlHotkey;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Panel pnlV;
-		private System.Windows.Forms.Panel pnlS;
-		private Dalvalor.LorlaTra.LorlaTra edtSample;
-		private System.Windows.Forms.Panel pnlJavaInfo;
-		private System.Windows.Forms.Panel pnlJavaInfo2;
-		private System.Windows.Forms.Panel pnlInsert;
-		private System.Windows.Forms.Panel pnlF;
-		private System.Windows.Forms.ListBox lstImportan;
-		private System.Windows.Forms.Panel pnlJavaPC;
-		private System.Windows.Forms.Panel pnlRegistry;
-		private System.Windows.Forms.Panel pnlP;
-		private System.Windows.Forms.Label label238;
-		private System.Windows.Forms.Panel pnlCustom;
-		private System.Windows.Forms.Panel pnlToolbar;
-		private System.Windows.Forms.ListBox lstAll;
-		private System.Windows.Forms.ListBox lstSel;
-		private System.Windows.Forms.TextBox txtExt;
-		private System.Windows.Forms.CheckedListBox lstExt;
-		private System.Windows.Forms.Panel pnlResident;
-		private System.Windows.Forms.Panel pnlOpT;
+		private System.Windows.Forms.ListBox lstImportan { get { return this.listSyurui; } }
+		private Dalvalor.LorlaTra.LorlaTra edtSample { get { return this.lorlaTra1; } }
 
 		/// <summary>
-		/// The colour changes only when the dialog returns OK. Cancel keeps the button's current
-		/// colour. dlgColor is shared with Button1_Click, so each dialog opens with the colour last
-		/// picked in either one.
+		/// The language pages call the element list's handler by this name.
 		/// </summary>
-		private void btnFColor_Click(object sender, System.EventArgs e) 
+		private void lstImportan_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			DialogResult ret;
-			ret = dlgColor.ShowDialog(this);
-			if (ret == DialogResult.OK)
-			{
-				btnFColor.BackColor = dlgColor.Color;
-			}
+			listSyurui_MouseUp(sender, null);
 		}
 
-		/// <summary>
-		/// Same rule as btnFColor_Click, applied to Button1.
-		/// </summary>
-		private void Button1_Click(object sender, System.EventArgs e) 
-		{
-			DialogResult ret;
-			ret = dlgColor.ShowDialog(this);
-			if (ret == DialogResult.OK)
-			{
-				Button1.BackColor = dlgColor.Color;
-			}
-		}
-
-		private void setAss_Click(object sender, System.EventArgs e) 
+		private void btnAssoc_Click(object sender, System.EventArgs e) 
 		{
 			// The text is lowercased first, so "JAVA" is checked as "java". Every character must
 			// be a to z. Digits, dots and other letters are rejected, so "mp3" or ".java" fail.
 			// Empty text passes because the loop does not run.
-			string exts = txtExt.Text.ToLower();
+			string exts = txtExtenson.Text.ToLower();
 			string ext = "";
 
 			for(int i = 0; i < exts.Length; i++)
 			{
 				if (exts[i] < 'a' || exts[i] > 'z')
 				{
-					// Returns before any registry write and leaves focus on txtExt.
+					// Returns before any registry write and leaves focus on txtExtenson.
 					MessageBox.Show(this, "不正な拡張子です", "1Editor");
-					txtExt.Focus();
+					txtExtenson.Focus();
 					return;
 				}
 			}
 
-			// One key is written per checked item of lstExt.
-			for(int i = 0; i < lstExt.CheckedItems.Count; i++)
+			// One key is written per checked item of lstExtenson.
+			for(int i = 0; i < lstExtenson.CheckedItems.Count; i++)
 			{
 				// Drops the first character of the item, e.g. ".java" becomes "java". An empty
 				// item throws ArgumentOutOfRangeException.
-				ext = lstExt.CheckedItems[i].ToString().Substring(1, lstExt.CheckedItems[i].ToString().Length - 1);
+				ext = lstExtenson.CheckedItems[i].ToString().Substring(1, lstExtenson.CheckedItems[i].ToString().Length - 1);
                 // Writes under the key ext + "file\shell\open\command", e.g.
                 // "javafile\shell\open\command". The executable path and %1 are each quoted so
                 // that paths containing spaces stay a single argument.
-                frmFirstEditor.RegistryAccess(ext + "file\\shell\\open\\command", "(既定)", "\"" + Application.ExecutablePath + "\" \"%1\"");
+                frmFirstEditor.RegistryAccess(ext + "file\\shell\\open\\command", "", "\"" + Application.ExecutablePath + "\" \"%1\"");
 			}
 		}
 	}

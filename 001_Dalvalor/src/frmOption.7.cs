@@ -7,6 +7,13 @@ namespace Dalvalor
 {
     public partial class frmOption : System.Windows.Forms.Form
     {
+        private System.Windows.Forms.ListBox listBox1 { get { return this.listSyurui; } }
+        private System.Windows.Forms.PictureBox Bold { get { return this.pictureBold; } }
+        private System.Windows.Forms.PictureBox Italic { get { return this.pictureItalic; } }
+        private System.Windows.Forms.PictureBox Underline { get { return this.pictureUnderLine; } }
+        private Dalvalor.LorlaTra.LorlaTra javaEditContrl1 { get { return this.lorlaTra1; } }
+        private System.Windows.Forms.Label Jcolor { get { return this.label42; } }
+
         /// <summary>
         /// Handles a press on the element list. It first resets the three style buttons. It then
         /// loads the saved colour of the chosen element into javaEditContrl1 and the Jcolor swatch,
@@ -16,7 +23,7 @@ namespace Dalvalor
         /// comparison. Each language gives each index its own meaning, so the items in listBox1
         /// must stay in the order that each branch below expects.
         /// </summary>
-        private void listBox1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void listSyurui_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // This holds each string read from the settings in turn: first the colour number,
             // then, for styled elements, the style text. Once the style is read, the colour text
@@ -681,7 +688,7 @@ namespace Dalvalor
                     intname = frmFirstEditor.ReadConfig("PyColor","-1","Keyword2");
                     this.javaEditContrl1.PythonKeyWordColor2 = Color.FromArgb(System.Int32.Parse(intname));
                     this.Jcolor.BackColor = Color.FromArgb(System.Int32.Parse(intname));
-                    intname = frmFirstEditor.ReadConfig("RStyle","Regular","Keyword2");
+                    intname = frmFirstEditor.ReadConfig("PyStyle","Regular","Keyword2");
                     // The style is reset to Regular before the saved flags are ORed in.
                     this.javaEditContrl1.PythonKeyWordStyle2 = FontStyle.Regular;
                     if (intname != "Regular")
@@ -973,17 +980,17 @@ namespace Dalvalor
                 }
                 else if (listBox1.SelectedIndex == 1)
                 {
-                    intname = frmFirstEditor.ReadConfig("JColor","-1","Comment");
-                    this.javaEditContrl1.JavaMultiLineCommentColor = Color.FromArgb(System.Int32.Parse(intname));
-                    this.javaEditContrl1.JavaSingleLineCommentColor = Color.FromArgb(System.Int32.Parse(intname));
+                    intname = frmFirstEditor.ReadConfig("CSColor","-1","Comment");
+                    this.javaEditContrl1.CSharpMultiLineCommentColor = Color.FromArgb(System.Int32.Parse(intname));
+                    this.javaEditContrl1.CSharpSingleLineCommentColor = Color.FromArgb(System.Int32.Parse(intname));
                     this.Jcolor.BackColor = Color.FromArgb(System.Int32.Parse(intname));
                     return;
                 }
                 else if (listBox1.SelectedIndex == 3)
                 {
-                    intname = frmFirstEditor.ReadConfig("JColor","-1","QuotedStr");
-                    this.javaEditContrl1.JavaDoubleQuoteColor = Color.FromArgb(System.Int32.Parse(intname));
-                    this.javaEditContrl1.JavaSingleQuoteColor = Color.FromArgb(System.Int32.Parse(intname));
+                    intname = frmFirstEditor.ReadConfig("CSColor","-1","QuotedStr");
+                    this.javaEditContrl1.CSharpDoubleQuoteColor = Color.FromArgb(System.Int32.Parse(intname));
+                    this.javaEditContrl1.CSharpSingleQuoteColor = Color.FromArgb(System.Int32.Parse(intname));
                     this.Jcolor.BackColor = Color.FromArgb(System.Int32.Parse(intname));
                     return;
                 }
@@ -1366,7 +1373,7 @@ namespace Dalvalor
                 // entry enables the buttons, so XML elements show a colour only.
                 if (listBox1.SelectedIndex == 0)
                 {
-                    intname = frmFirstEditor.ReadConfig("HColor","-1","Comment");
+                    intname = frmFirstEditor.ReadConfig("XColor","-1","Comment");
                     this.javaEditContrl1.XMLMultiLineCommentColor = Color.FromArgb(System.Int32.Parse(intname));
                     this.Jcolor.BackColor = Color.FromArgb(System.Int32.Parse(intname));
                     return;

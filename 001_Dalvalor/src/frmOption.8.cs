@@ -1,15 +1,17 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorlaTra;
-using LorlaTra.MySQLInsertGen;
-using LorlaTra.ProgrammingLanguages;
 using System.Security.Cryptography;
 
 namespace Dalvalor
 {
 	public partial class frmOption : System.Windows.Forms.Form
 	{
+		private System.Windows.Forms.ListBox lsOption { get { return this.listSyurui; } }
+		private System.Windows.Forms.Label pel { get { return this.label42; } }
+		private Dalvalor.LorlaTra.LorlaTra fpForm { get { return this.lorlaTra1; } }
+		private frmFirstEditor activeEditor { get { return this.wn; } }
+
 		#region 색상바꾸기
 		/// <summary>
 		/// Handles a double-click on the element list by asking for a colour, saving it and
@@ -17,7 +19,7 @@ namespace Dalvalor
 		/// selected tree node's text and the element from the list index, so each language's list
 		/// must be filled in the same order that its branch below tests.
 		/// </summary>
-		private void lsOption_DoubleClick(object sender, System.EventArgs e)
+		private void btnColorForAllLang_Click(object sender, System.EventArgs e)
 		{
 			// A double-click on empty list space leaves SelectedIndex at -1. Returning here means
 			// no colour dialog opens when there is no element to apply it to.
@@ -32,7 +34,7 @@ namespace Dalvalor
 				// Matching is on the exact node text, case included. If a tree node is renamed
 				// without changing its literal here, its elements do nothing after the dialog
 				// closes. A node must be selected, since its Text is read without a check.
-				if(this.tvOption.SelectedNode.Text=="Java || J#")
+				if(this.treeView1.SelectedNode.Text=="Java || J#")
 				{
 					// For Java the list runs Prepro, Comment, Keyword, QuotedStr. In every
 					// language, an index past the last branch changes nothing.
@@ -86,7 +88,7 @@ namespace Dalvalor
 						fpForm.JavaSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Visual Basic")
+				else if(this.treeView1.SelectedNode.Text=="Visual Basic")
 				{
 					// Visual Basic has no Prepro entry, so Comment is index 0 and the list has
 					// three entries. Only the single-line comment colour exists here.
@@ -113,7 +115,7 @@ namespace Dalvalor
 						fpForm.VBDoubleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Bat")
+				else if(this.treeView1.SelectedNode.Text=="Bat")
 				{
 					// Bat has just two entries, Comment and Keyword, and no string colour.
 					if(this.lsOption.SelectedIndex==0)
@@ -131,7 +133,7 @@ namespace Dalvalor
 						fpForm.BatKeyWordColor=dialog.Color;
 					}
 				}
-                else if (this.tvOption.SelectedNode.Text == "COBOL")
+                else if (this.treeView1.SelectedNode.Text == "COBOL")
                 {
                     if (this.lsOption.SelectedIndex == 0)
                     {
@@ -157,7 +159,7 @@ namespace Dalvalor
                         fpForm.CobolSingleQuoteColor = dialog.Color;
                     }
                 }
-				else if(this.tvOption.SelectedNode.Text=="Delphi")
+				else if(this.treeView1.SelectedNode.Text=="Delphi")
 				{
 					// For Delphi, Comment is index 0. Quoted strings at index 2 set only the
 					// single-quote colour.
@@ -185,7 +187,7 @@ namespace Dalvalor
 						fpForm.DelphiSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="C++")
+				else if(this.treeView1.SelectedNode.Text=="C++")
 				{
 					// In C++, Comment comes first and Prepro second, the reverse of Java and C#.
 					// There are five entries.
@@ -232,7 +234,7 @@ namespace Dalvalor
 						fpForm.CPPSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="JavaScript")
+				else if(this.treeView1.SelectedNode.Text=="JavaScript")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -269,7 +271,7 @@ namespace Dalvalor
 						fpForm.JavaScriptSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Ruby")
+				else if(this.treeView1.SelectedNode.Text=="Ruby")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -304,7 +306,7 @@ namespace Dalvalor
 						fpForm.RubySingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Python")
+				else if(this.treeView1.SelectedNode.Text=="Python")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -337,7 +339,7 @@ namespace Dalvalor
 						fpForm.PythonSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Perl")
+				else if(this.treeView1.SelectedNode.Text=="Perl")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -370,7 +372,7 @@ namespace Dalvalor
 						fpForm.PerlSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="C")
+				else if(this.treeView1.SelectedNode.Text=="C")
 				{
 					// C uses the C++ order of five entries. Keyword2 maps to the function keyword
 					// colour.
@@ -414,7 +416,7 @@ namespace Dalvalor
 						fpForm.CSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="C#")
+				else if(this.treeView1.SelectedNode.Text=="C#")
 				{
 					// C# follows the Java order, with Prepro first and Comment second, and saves a
 					// plain "Keyword" setting rather than "Keyword1".
@@ -451,7 +453,7 @@ namespace Dalvalor
 						fpForm.CSharpSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="Transact-SQL")
+				else if(this.treeView1.SelectedNode.Text=="Transact-SQL")
 				{
 					// Transact-SQL has three keyword groups, saved as Keyword1 to Keyword3, and
 					// Keyword3 goes to the function colour. Quoted strings are at index 4.
@@ -494,7 +496,7 @@ namespace Dalvalor
 						fpForm.SQLServerSingleQuoteColor=dialog.Color;
 					}
 				}
-                else if (this.tvOption.SelectedNode.Text == "PL/SQL")
+                else if (this.treeView1.SelectedNode.Text == "PL/SQL")
                 {
                     // PL/SQL has one keyword group plus functions, saved as Keyword2. Quoted
                     // strings set only the single-quote colour.
@@ -529,7 +531,7 @@ namespace Dalvalor
                         fpForm.OracleSingleQuoteColor = dialog.Color;
                     }
                 }
-				else if(this.tvOption.SelectedNode.Text=="VBScript")
+				else if(this.treeView1.SelectedNode.Text=="VBScript")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -561,7 +563,7 @@ namespace Dalvalor
 						fpForm.VBScriptDoubleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="HTML")
+				else if(this.treeView1.SelectedNode.Text=="HTML")
 				{
 					// HTML and XML comments set only the multi-line comment colour. There is no
 					// single-line one to keep in step.
@@ -596,7 +598,7 @@ namespace Dalvalor
 						fpForm.HTMLSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="XML")
+				else if(this.treeView1.SelectedNode.Text=="XML")
 				{
 					if(this.lsOption.SelectedIndex==0)
 					{
@@ -629,7 +631,7 @@ namespace Dalvalor
 						fpForm.XMLSingleQuoteColor=dialog.Color;
 					}
 				}
-				else if(this.tvOption.SelectedNode.Text=="PostgreSQL")
+				else if(this.treeView1.SelectedNode.Text=="PostgreSQL")
 				{
 					// PostgreSQL matches the PL/SQL layout: Keyword2 is the function colour, and
 					// strings use only the single-quote colour.
@@ -664,7 +666,7 @@ namespace Dalvalor
 						fpForm.PostgreSingleQuoteColor=dialog.Color;
 					}
 				}
-                else if (this.tvOption.SelectedNode.Text == "DB2")
+                else if (this.treeView1.SelectedNode.Text == "DB2")
                 {
                     // DB2 has three entries and one keyword group, which is still saved as
                     // "Keyword1". Its strings set only the single-quote colour.

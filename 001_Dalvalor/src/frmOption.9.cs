@@ -8,113 +8,49 @@ namespace Dalvalor
 {
 	public partial class frmOption : System.Windows.Forms.Form
 	{
-		private void 文字_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private System.Windows.Forms.ListBox 文字登録済み一覧 { get { return this.listToolbar2; } }
+
+		private void listSyurui_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Reuses the click handler with null arguments, so that handler must not read sender
 			// or e.
-			文字_Click(null,null);
+			listSyurui_MouseUp(null,null);
 		}
-		private void 文字色_END_SPACE_Click(object sender, System.EventArgs e)
+		private void btnSpaceColor_Click(object sender, System.EventArgs e)
 		{
 			DialogResult dr ;
 			// The colour dialog is shared by every swatch, so it opens on the colour picked last.
 			// Cancel leaves the swatch unchanged.
-			dr = 色.ShowDialog (this) ;
+			dr = colorDialog1.ShowDialog (this) ;
 			if ( dr == DialogResult.OK )
-				色_END_SPACE.BackColor = 色.Color ;
+				btnSpaceColor.BackColor = colorDialog1.Color ;
 		}
-		private void 文字色_END_TAB_Click(object sender, System.EventArgs e)
+		private void btnTabColor_Click(object sender, System.EventArgs e)
 		{
 			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
+			dr = colorDialog1.ShowDialog (this) ;
 			if ( dr == DialogResult.OK )
-				色_END_TAB.BackColor = 色.Color ;
+				btnTabColor.BackColor = colorDialog1.Color ;
 		}
-		private void 文字色_END_ZENK_Click(object sender, System.EventArgs e)
+		private void btnZenkakuColor_Click(object sender, System.EventArgs e)
 		{
 			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
+			dr = colorDialog1.ShowDialog (this) ;
 			if ( dr == DialogResult.OK )
-				色_END_ZENK.BackColor = 色.Color ;
+				btnZenkakuColor.BackColor = colorDialog1.Color ;
 		}
-		private void 文字色_END_ZENHANK21_Click(object sender, System.EventArgs e)
+		private void btnNewLineColor_Click(object sender, System.EventArgs e)
 		{
 			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
+			dr = colorDialog1.ShowDialog (this) ;
 			if ( dr == DialogResult.OK )
-				色_END_ZENHANK21.BackColor = 色.Color ;
+				btnNewLineColor.BackColor = colorDialog1.Color ;
 		}
-		private void 文字色_END_RETURN_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_END_RETURN.BackColor = 色.Color ;
-		}
-
-		#region 文字色設定
-		private void インポート文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_IMPORTCOLOR.BackColor = 色.Color ;
-		}
-		private void コメント文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COMMENTCOLOR.BackColor = 色.Color ;
-		}
-		private void クォート文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_QUOTECOLOR.BackColor = 色.Color ;
-		}
-		private void 予約語5文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COLOR5.BackColor = 色.Color ;
-		}
-		private void 予約語4文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COLOR4.BackColor = 色.Color ;
-		}
-		private void 予約語3文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COLOR3.BackColor = 色.Color ;
-		}
-		private void 予約語2文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COLOR2.BackColor = 色.Color ;
-		}
-		private void 予約語1文字色ボタン_Click(object sender, System.EventArgs e)
-		{
-			DialogResult dr ;
-			dr = 色.ShowDialog (this) ;
-			if ( dr == DialogResult.OK )
-				色_SYN_COLOR1.BackColor = 色.Color ;
-		}
-		#endregion
 
 		/// <summary>
 		/// ツリーコントロールが展開前に呼び出される
 		/// </summary>
-		private void オプションメニュー一覧_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+		private void treeView1_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
 		}
 
@@ -122,7 +58,7 @@ namespace Dalvalor
 		/// Puts a 1Editor.lnk pointing at this executable into the Quick Launch folder under the
 		/// user's AppData. Any failure, such as a missing folder, ends in the same generic message.
 		/// </summary>
-		private void ButtonFirstEditorAdd_Click(object sender, System.EventArgs e)
+		private void btnQuickLaunch_Click(object sender, System.EventArgs e)
 		{
 			string specialFolders= Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ) ;
 			try
@@ -146,46 +82,23 @@ namespace Dalvalor
 			}
 		}
 
-		private void ButtonFirstEditorAdd2_Click(object sender, System.EventArgs e)
-		{
-			// デスクトップに 1Editor を登録
-			string specialFolders= Environment.GetFolderPath( Environment.SpecialFolder.DesktopDirectory ) ;
-			try
-			{
-				vbAccelerator.Components.Shell.ShellLink slink = new vbAccelerator.Components.Shell.ShellLink() ;
-				
-				// コピー先の絶対パスを作る
-				slink.ShortCutFile = specialFolders+ "\\1Editor.lnk" ;
-				slink.Target = Application.ExecutablePath ;
-				//ショートカットを作成
-				slink.Save();
-				//後片付け
-				slink.Dispose() ;
-			
-				MessageBox.Show (this,"登録しました" ,"1Editor") ;
-			}
-			catch(Exception)
-			{
-				MessageBox.Show ("エラーが発生しました") ;
-			}
-		}
 
 		/// <summary>
 		/// 登録ボタンが押されてツールバー設定を実行
 		/// </summary>
-		private void ツールバー設定_Click(object sender, System.EventArgs e)
+		private void btnAddToolButton_Click(object sender, System.EventArgs e)
 		{
 			// Only works with a selected available button.
-			if (文字一覧.SelectedIndex == -1)
+			if (listToolbar.SelectedIndex == -1)
 				return ;
 			// New buttons go right after the selected registered entry. With entries present but
 			// none selected, the first one becomes the anchor.
 			if (文字登録済み一覧.Items.Count > 0 && 文字登録済み一覧.SelectedIndex == -1)
 				文字登録済み一覧.SelectedIndex = 0 ;
 
-			string 選択先 = 文字一覧.SelectedItem.ToString () ;
+			string 選択先 = listToolbar.SelectedItem.ToString () ;
 			// The button leaves the available list, so a button is never in both lists.
-			文字一覧.Items.RemoveAt (文字一覧.SelectedIndex) ;
+			listToolbar.Items.RemoveAt (listToolbar.SelectedIndex) ;
 			if ( 文字登録済み一覧.Items.Count == 0 )
 			{
 				文字登録済み一覧.Items.Add ( 選択先 );
@@ -205,24 +118,24 @@ namespace Dalvalor
 		/// <summary>
 		/// 一覧内でダブルクリックした時に 登録する
 		/// </summary>
-		private void 一覧ボックスダブルクリック_Click(object sender, System.EventArgs e)
+		private void listToolbar_DoubleClick(object sender, System.EventArgs e)
 		{
 			// Null arguments are fine because the handler only reads the list boxes.
-			ツールバー設定_Click (null,null);
+			btnAddToolButton_Click (null,null);
 		}
 
 		/// <summary>
 		/// 登録済み一覧でダブルクリックした時に解除
 		/// </summary>
-		private void 登録済み一覧ボックスダブルクリック_Click(object sender, System.EventArgs e)
+		private void listToolbar2_DoubleClick(object sender, System.EventArgs e)
 		{
-			ツールバー設定解除_Click (null,null); 
+			btnDeleteToolBarButton_Click (null,null); 
 		}
 		
 		/// <summary>
 		/// ツールバーの設定解除処理
 		/// </summary>
-		private void ツールバー設定解除_Click(object sender, System.EventArgs e)
+		private void btnDeleteToolBarButton_Click(object sender, System.EventArgs e)
 		{
 
 			if (文字登録済み一覧.SelectedIndex == -1)
@@ -237,15 +150,15 @@ namespace Dalvalor
 
 			// Returned buttons go to the end of the available list, not back to their earlier
 			// place.
-			文字一覧.Items.Insert (文字一覧.Items.Count , 選択先 ) ;
-			文字一覧.SelectedIndex = 文字一覧.Items.Count -1 ;
+			listToolbar.Items.Insert (listToolbar.Items.Count , 選択先 ) ;
+			listToolbar.SelectedIndex = listToolbar.Items.Count -1 ;
 
 		}
 
 		/// <summary>
 		/// ツールバー区切り設定
 		/// </summary>
-		private void 区切ボタン_Click(object sender, System.EventArgs e)
+		private void btnAddDeleteSeperetor_Click(object sender, System.EventArgs e)
 		{
 			// With no selection, SelectedIndex is -1, so the separator goes to index 0. This also
 			// works on an empty list.
@@ -256,7 +169,7 @@ namespace Dalvalor
 		/// <summary>
 		/// 上げるボタン
 		/// </summary>
-		private void 上げるボタン_Click(object sender, System.EventArgs e)
+		private void btnUp_Click(object sender, System.EventArgs e)
 		{
 			if (文字登録済み一覧.SelectedIndex == -1)
 				return ;
@@ -276,7 +189,7 @@ namespace Dalvalor
 		/// <summary>
 		/// 下げるボタン
 		/// </summary>
-		private void 下げるボタン_Click(object sender, System.EventArgs e)
+		private void btnDown_Click(object sender, System.EventArgs e)
 		{
 			if (文字登録済み一覧.SelectedIndex == -1)
 				return ;
@@ -296,20 +209,20 @@ namespace Dalvalor
 		/// <summary>
 		/// OKボタン
 		/// </summary>
-		private void Okボタン_Click(object sender, System.EventArgs e)
+		private void btnSaveToolbar_Click(object sender, System.EventArgs e)
 		{
 			System.Collections.ArrayList list = new System.Collections.ArrayList() ;
 			// The list order is the toolbar order, and each "-" entry marks a separator.
 			list.AddRange (文字登録済み一覧.Items);
 			// Saved to save\Toolbar beside the executable, not in a per-user folder.
 			frmFirstEditor.WtiteFile (System.IO.Path.GetDirectoryName (Application.ExecutablePath) + "\\save\\Toolbar" , list) ;
-			wn.リスト作成  ();
+			wn.LoadToolBar  ();
 			
 			MessageBox.Show (this,"設定しました" ,"1Editor") ;
 			
 		}
 
-		private void ButtonTrayAdd_Click(object sender, System.EventArgs e)
+		private void buttonEnableTray_Click(object sender, System.EventArgs e)
 		{
 			System.Diagnostics.Process p = new System.Diagnostics.Process () ;
 			// Starts the tray helper now. The Startup shortcut created below only makes it start
@@ -340,7 +253,7 @@ namespace Dalvalor
 			}
 		}
 
-		private void ButtonTrayCancel_Click(object sender, System.EventArgs e)
+		private void buttonDisableTray_Click(object sender, System.EventArgs e)
 		{
 			string specialFolders= Environment.GetFolderPath( Environment.SpecialFolder.Startup ) ;
 			// Only removes the login shortcut. File.Delete does not throw when the file is absent,

@@ -1,0 +1,254 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dalvalor.Tests
+{
+	// Grep in files (frmGrep) and the user tools of the Tools menu (frmRegTool, mnuTools_Popup,
+	// menuTool_Click, frmOutputErr). frmGrep carries its own key, so it is shown; the other forms
+	// are driven through their handlers. The program builds its save\ paths with backslashes:
+	// the tests need MONO_IOMAP=all, as the README's start command does.
+	public class GrepToolTests : IDisposable
+	{
+		static readonly string ExeDir = Path.GetDirectoryName(Application.ExecutablePath);
+		static readonly string SaveDir = Path.Combine(ExeDir, "save");
+		static readonly string GrepDir = Path.Combine(SaveDir, "grep");
+		static readonly string ToolsDir = Path.Combine(SaveDir, "usertools");
+		readonly bool madeSave = !Directory.Exists(SaveDir), madeGrep = !Directory.Exists(GrepDir), madeTools = !Directory.Exists(ToolsDir);
+		readonly string folder = Path.Combine(Path.GetTempPath(), "greptool-" + Guid.NewGuid().ToString("N"));
+		frmFirstEditor main;
+
+		public GrepToolTests()
+		{
+			// The lists frmGrep_Load reads.
+			Directory.CreateDirectory(GrepDir);
+			foreach (string name in new[] { "words", "types", "dirs" })
+			{
+				string list = Path.Combine(GrepDir, name);
+				if (!File.Exists(list)) File.WriteAllText(list, "");
+			}
+			Directory.CreateDirectory(ToolsDir);
+			ClearTools();
+			Directory.CreateDirectory(Path.Combine(folder, "sub"));
+			File.WriteAllText(Path.Combine(folder, "a.txt"), "foo bar\r\nfood\r\nFOO baz\r\n");
+			File.WriteAllText(Path.Combine(folder, "skip.log"), "foo bar\r\n");
+			File.WriteAllText(Path.Combine(folder, "sub", "b.txt"), "x foo\r\nnone\r\n");
+		}
+
+		public void Dispose()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+			if (main != null) main.Dispose();
+			ClearTools();
+			if (madeSave) Directory.Delete(SaveDir, true);
+			else
+			{
+				if (madeGrep) Directory.Delete(GrepDir, true);
+				if (madeTools) Directory.Delete(ToolsDir, true);
+			}
+			Directory.Delete(folder, true);
+		}
+
+		static void ClearTools()
+		{
+			foreach (string f in Directory.GetFiles(ToolsDir, "*.menu")) File.Delete(f);
+		}
+
+		static T Get<T>(Control form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		static void Call(object target, string handler)
+		{
+			target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
+		}
+
+		frmGrep Grep(string word, bool subfolders = true, bool regex = false, bool wholeWord = false, bool careCase = false)
+		{
+			var g = new frmGrep();
+			g.Show();
+			Get<ComboBox>(g, "combFindword").Text = word;
+			Get<ComboBox>(g, "combFileType").Text = "*.txt";
+			Get<ComboBox>(g, "combDirectory").Text = folder;
+			Get<CheckBox>(g, "checkBoxSubDirec").Checked = subfolders;
+			Get<CheckBox>(g, "checkBoxRE").Checked = regex;
+			Get<CheckBox>(g, "checkBoxWordOnly").Checked = wholeWord;
+			Get<CheckBox>(g, "checkBoxCareCase").Checked = careCase;
+			Get<Button>(g, "btnExec").PerformClick();
+			return g;
+		}
+
+		// Each hit as "file:line:text", with the file relative to the test's folder.
+		string[] Hits(frmGrep g)
+		{
+			return Get<ListView>(g, "listView1").Items.Cast<ListViewItem>()
+				.Select(i => i.Text.Substring(folder.Length + 1).Replace('\\', '/') + ":" + i.SubItems[1].Text + ":" + i.SubItems[2].Text)
+				.OrderBy(s => s, StringComparer.Ordinal).ToArray();
+		}
+
+		[Fact]
+		public void GrepListsEachHitWithFileAndLineAcrossSubfolders()
+		{
+			var g = Grep("foo");
+			Assert.Equal(new[] { "a.txt:1:foo bar", "a.txt:2:food", "a.txt:3:FOO baz", "sub/b.txt:1:x foo" }, Hits(g));
+			Assert.Equal("4 個、見つかりました", Get<Label>(g, "label6").Text);
+			g.Dispose();
+
+			g = Grep("foo", subfolders: false);
+			Assert.Equal(new[] { "a.txt:1:foo bar", "a.txt:2:food", "a.txt:3:FOO baz" }, Hits(g));
+		}
+
+		[Fact]
+		public void RegularExpressionOptionMatchesThePattern()
+		{
+			Assert.Equal(new[] { "a.txt:2:food" }, Hits(Grep("^fo{2}d$", regex: true)));
+		}
+
+		[Fact]
+		public void WholeWordOptionSkipsLongerWords()
+		{
+			Assert.Equal(new[] { "a.txt:1:foo bar", "a.txt:3:FOO baz", "sub/b.txt:1:x foo" }, Hits(Grep("foo", wholeWord: true)));
+		}
+
+		[Fact]
+		public void CaseOptionMatchesOnlyTheSameCase()
+		{
+			Assert.Equal(new[] { "a.txt:3:FOO baz" }, Hits(Grep("FOO", careCase: true)));
+		}
+
+		[Fact]
+		public void ChosenHitShowsInTheReadOnlyPreviewAtItsLine()
+		{
+			var g = Grep("baz");
+			ListView list = Get<ListView>(g, "listView1");
+			list.Items[0].Selected = true;
+			Call(g, "listView1_DoubleClick");
+
+			Assert.Equal(Path.Combine(folder, "a.txt"), g.textFile.FileName);
+			Assert.Equal(3, g.textFile.CurrentLine);
+			Assert.Contains("FOO baz", g.textFile.Text);
+			Assert.True(g.textFile.ReadOnly);
+		}
+
+		[Theory]
+		[InlineData("", true, "検索文字を入力してください")]
+		[InlineData("foo", false, "フォルダが存在しません")]
+		public void MissingSearchStringOrFolderIsReported(string word, bool folderExists, string message)
+		{
+			var g = new frmGrep();
+			g.Show();
+			Get<ComboBox>(g, "combFindword").Text = word;
+			Get<ComboBox>(g, "combDirectory").Text = folderExists ? folder : Path.Combine(folder, "missing");
+
+			string shown = CloseMessageBoxDuring(() => Get<Button>(g, "btnExec").PerformClick());
+
+			Assert.Equal(message, shown);
+			Assert.Empty(Get<ListView>(g, "listView1").Items);
+		}
+
+		// Mono shows MessageBox as a form of its own (MessageBoxForm, text in msgbox_text):
+		// a timer reads and closes it, so the modal box does not stop the test.
+		static string CloseMessageBoxDuring(Action action)
+		{
+			string shown = null;
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+				if (box == null) return;
+				timer.Stop();
+				shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.Close();
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return shown;
+		}
+
+		// Registers a tool through frmRegTool as the Tools menu's "add" does (newTool = true).
+		void AddTool(string caption, string exe, string args)
+		{
+			var frt = new frmRegTool();
+			frt.newTool = true;
+			Call(frt, "frmRegTool_Load");
+			Get<TextBox>(frt, "txtMenuText").Text = caption;
+			Get<TextBox>(frt, "txtExeName").Text = exe;
+			Get<TextBox>(frt, "txtArgs").Text = args;
+			Get<TextBox>(frt, "txtDir").Text = folder;
+			Get<CheckBox>(frt, "checkBoxWait").Checked = true;
+			Get<CheckBox>(frt, "checkBoxStdOutput").Checked = true;
+			Get<CheckBox>(frt, "checkBoxStdInput").Checked = true;
+			Get<CheckBox>(frt, "checkBoxAutoAppendThisFile").Checked = true;
+			Call(frt, "btnAdd_Click");
+		}
+
+		[Fact]
+		public void RegToolSavesTheToolAsNumberedMenuFileInTenLines()
+		{
+			AddTool("Echo", " /bin/echo ", "hello tool");
+
+			Assert.Equal(new[] {
+				"MenuTitle=Echo",
+				"ExeFile=\"/bin/echo\"",
+				"Arguments=hello tool",
+				"Directory=" + folder,
+				"Window=Normal",
+				"Output=1",
+				"Error=1",
+				"Wait=1",
+				"ShortCut= ",
+				"ThisFile=1" }, File.ReadAllLines(Path.Combine(ToolsDir, "1.menu")));
+		}
+
+		// Raises the Tools menu's Popup and returns the menu items of the form, depth first.
+		static MenuItem[] PopupTools(frmFirstEditor form)
+		{
+			MenuItem tools = form.Menu.MenuItems.Cast<MenuItem>().First(m => m.Text == "ツール(&T)");
+			typeof(MenuItem).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tools, new object[] { EventArgs.Empty });
+			return AllItems(tools.MenuItems).ToArray();
+		}
+
+		static System.Collections.Generic.IEnumerable<MenuItem> AllItems(Menu.MenuItemCollection items)
+		{
+			foreach (MenuItem m in items)
+			{
+				yield return m;
+				foreach (MenuItem sub in AllItems(m.MenuItems)) yield return sub;
+			}
+		}
+
+		[Fact]
+		public void WithoutToolsTheMenuShowsOneDisabledItem()
+		{
+			main = new frmFirstEditor();
+			MenuItem none = PopupTools(main).Single(m => m.Text == "未登録");
+
+			Assert.False(none.Enabled);
+			Assert.Single(none.Parent.MenuItems);
+		}
+
+		[Fact]
+		public void AddedToolIsListedRunsOnTheOpenFileAndShowsItsOutput()
+		{
+			AddTool("Echo", "/bin/echo", "hello tool");
+			main = new frmFirstEditor();
+			string open = Path.Combine(folder, "open file.txt");
+			main.EditorComp.FileName = open;
+
+			MenuItem tool = PopupTools(main).Single(m => m.Text == "Echo");
+			Assert.True(tool.Enabled);
+			tool.PerformClick();
+
+			frmOutputErr output = Application.OpenForms.OfType<frmOutputErr>().Single();
+			string text = output.richTextOutput_Err.Text.Replace("\r\n", "\n");
+			Assert.Contains("プログラム:\"/bin/echo\"", text);
+			Assert.Contains("出力:\nhello tool " + open + "\n", text);
+			Assert.Contains("エラー:", text);
+		}
+	}
+}
