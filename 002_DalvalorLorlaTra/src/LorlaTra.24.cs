@@ -13,6 +13,8 @@ namespace Dalvalor.LorlaTra
         /// each tokenizer segment word by word, with whitespace markers and bracket highlights.
         /// Last it draws the end-of-line marker. lineNumber is 1-based, and document.Lines is
         /// indexed with lineNumber - 1.
+        /// JSP and ASP (DrawTokens) share this drawer: the Page* members in
+        /// LorlaTra.Members.Asp.cs give the lists, tests and colours of the current language.
         /// </summary>
         private void DrawLine6(Graphics graphics, Font font, Color textColor, string lineText, int x, int y, int lineNumber)
         {
@@ -31,7 +33,7 @@ namespace Dalvalor.LorlaTra
             int offset = 0;
             string segment = "";
             // These flags carry state only within this one call. The state of a block carried over
-            // from earlier lines is rebuilt from the tokenizer's JspTokenList and JspSymbolList,
+            // from earlier lines is rebuilt from PageTokenList and PageSymbolList,
             // not kept between paints.
             bool inScriptlet = false;
             bool inComment = false;
@@ -45,26 +47,26 @@ namespace Dalvalor.LorlaTra
             if (lineText.Length > 0)
             {
                 // Line 1 can never begin inside a block opened earlier, so the carried-over flag
-                // is cleared. Passing false to SetJspCaseSensitive means "not inside a
-                // carried-over block". That is how JspCaseSensitive() is read further down.
+                // is cleared. Passing false to SetPageCaseSensitive means "not inside a
+                // carried-over block". That is how PageCaseSensitive() is read further down.
                 if (lineNumber == 1)
                 {
-                    this.tokenizer.SetJspCaseSensitive(false);
+                    this.SetPageCaseSensitive(false);
                 }
                 else
                 {
                     // The flag starts out true here, and it is cleared once the scan below finds
                     // that the nearest earlier block opener has already been closed.
-                    this.tokenizer.SetJspCaseSensitive(true);
-                    if (this.tokenizer.JspTokenList.Count > 0)
+                    this.SetPageCaseSensitive(true);
+                    if (this.PageTokenList.Count > 0)
                     {
-                        // JspTokenList holds the line numbers of block markers in ascending order,
-                        // and JspSymbolList holds the symbol text for the same index. The loop
+                        // PageTokenList holds the line numbers of block markers in ascending order,
+                        // and PageSymbolList holds the symbol text for the same index. The loop
                         // finds the first marker at or after this line. The block that could still
                         // be open is the one at index - 1.
-                        for (int index = 0; index < this.tokenizer.JspTokenList.Count; index++)
+                        for (int index = 0; index < this.PageTokenList.Count; index++)
                         {
-                            int tokenLine = (int) this.tokenizer.JspTokenList[index];
+                            int tokenLine = (int) this.PageTokenList[index];
                             blockStartLine = tokenLine;
                             if (tokenLine >= lineNumber)
                             {
@@ -72,12 +74,12 @@ namespace Dalvalor.LorlaTra
                                 // block opens before it, so the line starts outside any block.
                                 if (index == 0)
                                 {
-                                    this.tokenizer.SetJspCaseSensitive(false);
+                                    this.SetPageCaseSensitive(false);
                                 }
                                 else
                                 {
-                                    blockStartLine = (int) this.tokenizer.JspTokenList[index - 1];
-                                    int line = (int) this.tokenizer.JspTokenList[index - 1];
+                                    blockStartLine = (int) this.PageTokenList[index - 1];
+                                    int line = (int) this.PageTokenList[index - 1];
                                     // The lines are walked from the opening marker's line up to,
                                     // but not including, this line. If a closing marker appears on
                                     // any of them, the block is closed before this line begins. A
@@ -85,21 +87,21 @@ namespace Dalvalor.LorlaTra
                                     // end only closes a comment opener.
                                     while (line < lineNumber)
                                     {
-                                        if (this.document.Lines[line - 1].ToString().IndexOf(this.tokenizer.JspScriptletEnd()) == -1)
+                                        if (this.document.Lines[line - 1].ToString().IndexOf(this.PageScriptletEnd()) == -1)
                                         {
                                             // The symbol text keeps the marker starting at index
                                             // 9. The comment-start check reads four characters
                                             // there, and the scriptlet-start check reads two. The
                                             // length test guards the longer read on short entries.
-                                            if ((this.document.Lines[line - 1].ToString().IndexOf(this.tokenizer.JspCommentEnd()) != -1) && ((this.tokenizer.JspSymbolList[index - 1].ToString().Length >= 12) && (this.tokenizer.JspSymbolList[index - 1].ToString().Substring(9, 4) == this.tokenizer.JspCommentStart())))
+                                            if ((this.document.Lines[line - 1].ToString().IndexOf(this.PageCommentEnd()) != -1) && ((this.PageSymbolList[index - 1].ToString().Length >= 12) && (this.PageSymbolList[index - 1].ToString().Substring(9, 4) == this.PageCommentStart())))
                                             {
-                                                this.tokenizer.SetJspCaseSensitive(false);
+                                                this.SetPageCaseSensitive(false);
                                                 break;
                                             }
                                         }
-                                        else if (this.tokenizer.JspSymbolList[index - 1].ToString().Substring(9, 2) == this.tokenizer.JspScriptletStart())
+                                        else if (this.PageSymbolList[index - 1].ToString().Substring(9, 2) == this.PageScriptletStart())
                                         {
-                                            this.tokenizer.SetJspCaseSensitive(false);
+                                            this.SetPageCaseSensitive(false);
                                             break;
                                         }
                                         line++;
@@ -113,26 +115,26 @@ namespace Dalvalor.LorlaTra
                         // When this line is at or past the last recorded marker, the loop above
                         // never hit its break. The last marker is then the candidate opener, and
                         // the same close search runs from its line. The search uses the last entry
-                        // of JspSymbolList.
-                        if (lineNumber >= ((int) this.tokenizer.JspTokenList[this.tokenizer.JspTokenList.Count - 1]))
+                        // of PageSymbolList.
+                        if (lineNumber >= ((int) this.PageTokenList[this.PageTokenList.Count - 1]))
                         {
-                            blockStartLine = (int) this.tokenizer.JspTokenList[this.tokenizer.JspTokenList.Count - 1];
-                            for (int line = (int) this.tokenizer.JspTokenList[this.tokenizer.JspTokenList.Count - 1]; line < lineNumber; line++)
+                            blockStartLine = (int) this.PageTokenList[this.PageTokenList.Count - 1];
+                            for (int line = (int) this.PageTokenList[this.PageTokenList.Count - 1]; line < lineNumber; line++)
                             {
-                                if (this.document.Lines[line - 1].ToString().IndexOf(this.tokenizer.JspScriptletEnd()) == -1)
+                                if (this.document.Lines[line - 1].ToString().IndexOf(this.PageScriptletEnd()) == -1)
                                 {
-                                    if ((this.document.Lines[line - 1].ToString().IndexOf(this.tokenizer.JspCommentEnd()) != -1) && ((this.tokenizer.JspSymbolList[this.tokenizer.JspSymbolList.Count - 1].ToString().Length >= 12) && (this.tokenizer.JspSymbolList[this.tokenizer.JspSymbolList.Count - 1].ToString().Substring(9, 4) == this.tokenizer.JspCommentStart())))
+                                    if ((this.document.Lines[line - 1].ToString().IndexOf(this.PageCommentEnd()) != -1) && ((this.PageSymbolList[this.PageSymbolList.Count - 1].ToString().Length >= 12) && (this.PageSymbolList[this.PageSymbolList.Count - 1].ToString().Substring(9, 4) == this.PageCommentStart())))
                                     {
-                                        this.tokenizer.SetJspCaseSensitive(false);
+                                        this.SetPageCaseSensitive(false);
                                         break;
                                     }
                                     // No scriptlet end is on this line, so the search goes on to
                                     // the next line without testing the scriptlet opener.
                                     continue;
                                 }
-                                if (this.tokenizer.JspSymbolList[this.tokenizer.JspSymbolList.Count - 1].ToString().Substring(9, 2) == this.tokenizer.JspScriptletStart())
+                                if (this.PageSymbolList[this.PageSymbolList.Count - 1].ToString().Substring(9, 2) == this.PageScriptletStart())
                                 {
-                                    this.tokenizer.SetJspCaseSensitive(false);
+                                    this.SetPageCaseSensitive(false);
                                     break;
                                 }
                             }
@@ -141,29 +143,29 @@ namespace Dalvalor.LorlaTra
                     else
                     {
                         // With no markers recorded anywhere, no block can be open.
-                        this.tokenizer.SetJspCaseSensitive(false);
+                        this.SetPageCaseSensitive(false);
                     }
                 }
                 // The segments split the line at scriptlet and comment markers. The markers come
                 // back as separate segments, which the loop below compares whole. Concatenated,
                 // the segments rebuild the line, which the column sums in the bracket code depend
                 // on.
-                segments = this.tokenizer.TokenizeJsp(lineText);
+                segments = this.TokenizePage(lineText);
                 posX = 0f;
                 bool scriptletMarker = false;
                 bool commentMarker = false;
                 // The line begins inside a carried-over block, so the starting mode is taken from
                 // that block's opener symbol. blockStartLine has to be a value held in
-                // JspTokenList here. IndexOf returns -1 otherwise, and indexing JspSymbolList with
+                // PageTokenList here. IndexOf returns -1 otherwise, and indexing PageSymbolList with
                 // it would throw.
-                if (this.tokenizer.JspCaseSensitive())
+                if (this.PageCaseSensitive())
                 {
-                    int blockIndex = this.tokenizer.JspTokenList.IndexOf(blockStartLine);
-                    if (this.tokenizer.JspSymbolList[blockIndex].ToString().Substring(9, 2) == this.tokenizer.JspScriptletStart())
+                    int blockIndex = this.PageTokenList.IndexOf(blockStartLine);
+                    if (this.PageSymbolList[blockIndex].ToString().Substring(9, 2) == this.PageScriptletStart())
                     {
                         inScriptlet = true;
                     }
-                    else if ((this.tokenizer.JspSymbolList[blockIndex].ToString().Length >= 12) && (this.tokenizer.JspSymbolList[blockIndex].ToString().Substring(9, 4) == this.tokenizer.JspCommentStart()))
+                    else if ((this.PageSymbolList[blockIndex].ToString().Length >= 12) && (this.PageSymbolList[blockIndex].ToString().Substring(9, 4) == this.PageCommentStart()))
                     {
                         inComment = true;
                     }
@@ -174,7 +176,7 @@ namespace Dalvalor.LorlaTra
                     // example, a scriptlet-start inside a comment leaves the comment mode in
                     // place. The marker flag still makes the marker segment itself paint in that
                     // block's colours.
-                    if (segments[segmentIndex] == this.tokenizer.JspScriptletStart())
+                    if (segments[segmentIndex] == this.PageScriptletStart())
                     {
                         if (!inScriptlet && !inComment)
                         {
@@ -182,7 +184,7 @@ namespace Dalvalor.LorlaTra
                         }
                         scriptletMarker = true;
                     }
-                    else if (segments[segmentIndex] == this.tokenizer.JspCommentStart())
+                    else if (segments[segmentIndex] == this.PageCommentStart())
                     {
                         if (!inScriptlet && !inComment)
                         {
@@ -190,12 +192,12 @@ namespace Dalvalor.LorlaTra
                         }
                         commentMarker = true;
                     }
-                    else if (segments[segmentIndex] == this.tokenizer.JspScriptletEnd())
+                    else if (segments[segmentIndex] == this.PageScriptletEnd())
                     {
                         inScriptlet = false;
                         scriptletMarker = true;
                     }
-                    else if (segments[segmentIndex] == this.tokenizer.JspCommentEnd())
+                    else if (segments[segmentIndex] == this.PageCommentEnd())
                     {
                         inComment = false;
                         commentMarker = true;
@@ -226,19 +228,19 @@ namespace Dalvalor.LorlaTra
                                 token = words[wordIndex];
                                 // Directives and keywords are only coloured outside char and
                                 // string literals, so words inside quotes stay plain.
-                                if ((!inCharLiteral && !inStringLiteral) && this.tokenizer.IsJspDirective(token))
+                                if ((!inCharLiteral && !inStringLiteral) && this.IsPageDirective(token))
                                 {
-                                    graphics.DrawString(token, font, new SolidBrush(this.BorderColor), (int) posX, (float) y, format);
+                                    graphics.DrawString(token, font, new SolidBrush(this.PageDirectiveColor), (int) posX, (float) y, format);
                                     size = graphics.MeasureString(token, font, Point.Empty, format);
                                 }
                                 else if ((!inCharLiteral && !inStringLiteral) && this.tokenizer.IsJavaKeyword(token))
                                 {
-                                    graphics.DrawString(token, font, new SolidBrush(this.ShadowColor), (int) posX, (float) y, format);
+                                    graphics.DrawString(token, font, new SolidBrush(this.PageKeywordColor), (int) posX, (float) y, format);
                                     size = graphics.MeasureString(token, font, Point.Empty, format);
                                 }
                                 else
                                 {
-                                    graphics.DrawString(token, font, new SolidBrush(this.plainTextColor), (int) posX, (float) y, format);
+                                    graphics.DrawString(token, font, new SolidBrush(this.PageScriptColor), (int) posX, (float) y, format);
                                     size = graphics.MeasureString(token, font, Point.Empty, format);
                                 }
                                 posX += size.Width;
@@ -254,14 +256,14 @@ namespace Dalvalor.LorlaTra
                             // A char quote is ignored while a string literal is open, and a string
                             // quote is ignored while a char literal is open. This lets one kind of
                             // quote appear inside the other without ending it.
-                            if (token == this.tokenizer.JspCharQuote())
+                            if (token == this.PageCharQuote())
                             {
                                 if (!inStringLiteral)
                                 {
                                     inCharLiteral = !inCharLiteral;
                                 }
                             }
-                            else if ((token == this.tokenizer.JspStringQuote()) && !inCharLiteral)
+                            else if ((token == this.PageStringQuote()) && !inCharLiteral)
                             {
                                 inStringLiteral = !inStringLiteral;
                             }
@@ -337,7 +339,7 @@ namespace Dalvalor.LorlaTra
                                 }
                                 // The bracket character is drawn after its highlight rectangle so
                                 // the glyph stays visible on top of the fill.
-                                graphics.DrawString(token, font, new SolidBrush(this.plainTextColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageScriptColor), (int) posX, (float) y, format);
                             }
                             else if ((token == ")") || ((token == "}") || (token == ">")))
                             {
@@ -380,11 +382,11 @@ namespace Dalvalor.LorlaTra
                                         }
                                     }
                                 }
-                                graphics.DrawString(token, font, new SolidBrush(this.plainTextColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageScriptColor), (int) posX, (float) y, format);
                             }
                             else
                             {
-                                graphics.DrawString(token, font, new SolidBrush(this.plainTextColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageScriptColor), (int) posX, (float) y, format);
                             }
                             // ExpandTabs is used so that a tab advances by its expanded width and
                             // not by the narrow width of the marker glyph. Every other delimiter
@@ -397,7 +399,7 @@ namespace Dalvalor.LorlaTra
                     }
                     else if (inComment || commentMarker)
                     {
-                        // The comment branch paints every word in markupColor, with no directive
+                        // The comment branch paints every word in PageCommentColor, with no directive
                         // or keyword colouring and no quote tracking.
                         segment = segments[segmentIndex];
                         words = segment.Split(delimiterChars);
@@ -406,7 +408,7 @@ namespace Dalvalor.LorlaTra
                             if (words[wordIndex] != "")
                             {
                                 token = words[wordIndex];
-                                graphics.DrawString(token, font, new SolidBrush(this.markupColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageCommentColor), (int) posX, (float) y, format);
                                 size = graphics.MeasureString(token, font, Point.Empty, format);
                                 posX += size.Width;
                                 offset += words[wordIndex].Length;
@@ -468,7 +470,7 @@ namespace Dalvalor.LorlaTra
                                         }
                                     }
                                 }
-                                graphics.DrawString(token, font, new SolidBrush(this.markupColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageCommentColor), (int) posX, (float) y, format);
                             }
                             else if ((token == ")") || ((token == "}") || (token == ">")))
                             {
@@ -508,11 +510,11 @@ namespace Dalvalor.LorlaTra
                                         }
                                     }
                                 }
-                                graphics.DrawString(token, font, new SolidBrush(this.markupColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageCommentColor), (int) posX, (float) y, format);
                             }
                             else
                             {
-                                graphics.DrawString(token, font, new SolidBrush(this.markupColor), (int) posX, (float) y, format);
+                                graphics.DrawString(token, font, new SolidBrush(this.PageCommentColor), (int) posX, (float) y, format);
                             }
                             size = graphics.MeasureString(this.ExpandTabs(token), font, Point.Empty, format);
                             posX += size.Width;
@@ -538,12 +540,12 @@ namespace Dalvalor.LorlaTra
                                 {
                                     if ((!inHtmlStringLiteral && !inHtmlCharLiteral) && this.tokenizer.IsHtmlTag(token))
                                     {
-                                        graphics.DrawString(token, font, new SolidBrush(this.numberColor), (int) posX, (float) y, format);
+                                        graphics.DrawString(token, font, new SolidBrush(this.PageTagColor), (int) posX, (float) y, format);
                                         size = graphics.MeasureString(token, font, Point.Empty, format);
                                     }
                                     else if ((!inHtmlStringLiteral && !inHtmlCharLiteral) && this.tokenizer.IsHtmlAttribute(token))
                                     {
-                                        graphics.DrawString(token, font, new SolidBrush(this.stringColor), (int) posX, (float) y, format);
+                                        graphics.DrawString(token, font, new SolidBrush(this.PageAttributeColor), (int) posX, (float) y, format);
                                         size = graphics.MeasureString(token, font, Point.Empty, format);
                                     }
                                     else
@@ -565,14 +567,14 @@ namespace Dalvalor.LorlaTra
                                 break;
                             }
                             token = segment.Substring(offset, 1);
-                            if (token == this.tokenizer.JspCharQuote())
+                            if (token == this.PageCharQuote())
                             {
                                 if (!inHtmlStringLiteral)
                                 {
                                     inHtmlCharLiteral = !inHtmlCharLiteral;
                                 }
                             }
-                            else if ((token == this.tokenizer.JspStringQuote()) && !inHtmlCharLiteral)
+                            else if ((token == this.PageStringQuote()) && !inHtmlCharLiteral)
                             {
                                 inHtmlStringLiteral = !inHtmlStringLiteral;
                             }
