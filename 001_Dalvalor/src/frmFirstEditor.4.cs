@@ -773,7 +773,7 @@ namespace Dalvalor
                 s = ReadConfig("Warning", "1", "Macro");
                 // The warning appears unless the Warning entry is something other than "1". The
                 // default button is No, and any answer other than Yes skips the macro.
-                if (s != "1" || MessageBox.Show(this, "マクロを実行します、よろしいですか？" + "\n\n" + "注意！" + "\n" + "マクロにウィルスが含まれている場合がありますので、   " + "\n" + "出どころ不明のマクロは実行しないでください", "1Editor",
+                if (s == "1" && MessageBox.Show(this, "マクロを実行します、よろしいですか？" + "\n\n" + "注意！" + "\n" + "マクロにウィルスが含まれている場合がありますので、   " + "\n" + "出どころ不明のマクロは実行しないでください", "1Editor",
                    MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2
                    ) != DialogResult.Yes)
                 {

@@ -15,18 +15,17 @@ namespace Dalvalor
         /// <summary>
         /// Removing before adding keeps exactly one subscription per handler, so calling this
         /// repeatedly never fires the handler twice. Removing a handler that is not attached does
-        /// nothing. A freshly wrapped delegate compares equal to one already attached when both
-        /// point at the same target and method.
+        /// nothing.
         /// </summary>
         public void SetShortCutEvent(ShortCutEventHandler a)
         {
-            this.shortCutEvent -= new ShortCutEventHandler(a);
-            this.shortCutEvent += new ShortCutEventHandler(a);
+            this.shortCutEvent -= a;
+            this.shortCutEvent += a;
         }
 
         public void ResetShortCutEvent(ShortCutEventHandler a)
         {
-            this.shortCutEvent -= new ShortCutEventHandler(a);
+            this.shortCutEvent -= a;
         }
 
         /// <summary>
@@ -35,13 +34,13 @@ namespace Dalvalor
         /// </summary>
         public void SetKeyDownEvent(EditorKeyDownEventHandler a)
         {
-            this.js.EditorKeyDown -= new EditorKeyDownEventHandler(a);
-            this.js.EditorKeyDown += new EditorKeyDownEventHandler(a);
+            this.js.EditorKeyDown -= a;
+            this.js.EditorKeyDown += a;
         }
 
         public void ResetKeyDownEvent(EditorKeyDownEventHandler a)
         {
-            this.js.EditorKeyDown -= new EditorKeyDownEventHandler(a);
+            this.js.EditorKeyDown -= a;
         }
 
         /// <summary>
@@ -50,13 +49,13 @@ namespace Dalvalor
         /// </summary>
         public void SetKeyPressEvent(EditorKeyPressEventHandler a)
         {
-            this.js.EditorKeyPress -= new EditorKeyPressEventHandler(a);
-            this.js.EditorKeyPress += new EditorKeyPressEventHandler(a);
+            this.js.EditorKeyPress -= a;
+            this.js.EditorKeyPress += a;
         }
 
         public void ResetKeyPressEvent(EditorKeyPressEventHandler a)
         {
-            this.js.EditorKeyPress -= new EditorKeyPressEventHandler(a);
+            this.js.EditorKeyPress -= a;
         }
 
         public void DoEditorKeyDown()
