@@ -134,6 +134,29 @@ namespace Dalvalor.Tests
 			Assert.True(g.textFile.ReadOnly);
 		}
 
+		[Fact]
+		public void CancelStopsARunningSearch()
+		{
+			for (int i = 0; i < 300; i++) File.WriteAllText(Path.Combine(folder, "sub", i + ".txt"), "foo\r\n");
+			// The search's own DoEvents runs the timer, which clicks Cancel once the search is running.
+			var timer = new Timer { Interval = 1 };
+			timer.Tick += (s, e) =>
+			{
+				frmGrep running = Application.OpenForms.OfType<frmGrep>().FirstOrDefault();
+				if (running == null || Get<Button>(running, "btnExec").Enabled) return;
+				timer.Stop();
+				Get<Button>(running, "btnCancel").PerformClick();
+			};
+			timer.Start();
+			var g = Grep("foo");
+			timer.Dispose();
+
+			ListView list = Get<ListView>(g, "listView1");
+			Assert.Equal("キャンセルされました", list.Items[list.Items.Count - 1].Text);
+			Assert.True(list.Items.Count - 1 < 304);
+			Assert.True(Get<Button>(g, "btnExec").Enabled);
+		}
+
 		[Theory]
 		[InlineData("", true, "検索文字を入力してください")]
 		[InlineData("foo", false, "フォルダが存在しません")]
