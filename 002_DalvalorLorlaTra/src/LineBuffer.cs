@@ -56,7 +56,8 @@ namespace Dalvalor.LorlaTra
 		public void ReplaceLine(int index, string text, string old)
 		{
 			lines[index] = text;
-			Changed();
+			Widen(text, old);
+			Settoken();
 		}
 		public void Insert(int index, string text, string old) { ReplaceLine(index, text, old); }
 		public void a(int index, string text, string old) { ReplaceLine(index, text, old); }
@@ -67,7 +68,8 @@ namespace Dalvalor.LorlaTra
 		public void InsertLine(int index, string text)
 		{
 			lines.Insert(index, text);
-			Changed();
+			Widen(text, "");
+			Settoken();
 		}
 		public void InsertLineTracked(int index, string text) { InsertLine(index, text); }
 		public void a(int index, string text) { InsertLine(index, text); }
@@ -78,7 +80,8 @@ namespace Dalvalor.LorlaTra
 		public void RemoveLine(int index, string text)
 		{
 			lines.RemoveAt(index);
-			Changed();
+			Widen("", text);
+			Settoken();
 		}
 		public void c(int index, string text) { RemoveLine(index, text); }
 
@@ -173,6 +176,23 @@ namespace Dalvalor.LorlaTra
 				}
 			}
 			return pixels;
+		}
+
+		/// <summary>
+		/// Keeps the width after one line changed from old to text: only when the old line was
+		/// the longest and the new one is shorter are all lines measured again.
+		/// </summary>
+		private void Widen(string text, string old)
+		{
+			int textWidth = MeasureLine(text);
+			if (textWidth >= width)
+			{
+				width = textWidth;
+			}
+			else if (MeasureLine(old) >= width)
+			{
+				RefreshLayout();
+			}
 		}
 
 		/// <summary>
