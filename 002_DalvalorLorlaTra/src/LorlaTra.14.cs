@@ -268,14 +268,14 @@ namespace Dalvalor.LorlaTra
                                 {
                                     g.DrawString(text_c, font, new SolidBrush(strForeColor), (float)((int)widthValue), (float)top, stringFormat);
                                 }
-                                // ExpandTabs is applied before measuring, so the advance uses the
-                                // expanded form of the text.
-                                textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
-                                widthValue = widthValue + textSize.Width;
-                                // A delimiter drawn in this branch always takes up exactly one
-                                // character of the token.
-                                charCount++;
                             }
+                            // ExpandTabs is applied before measuring, so the advance uses the
+                            // expanded form of the text.
+                            textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
+                            widthValue = widthValue + textSize.Width;
+                            // Every delimiter, a marked blank included, takes up exactly one
+                            // character of the token.
+                            charCount++;
                         }
                     }
                     else if (!canNotEdit && stringLines[l] != (string)this.tokenizer.VbStringQuote())
@@ -400,10 +400,10 @@ namespace Dalvalor.LorlaTra
                                 {
                                     g.DrawString(text_c, font, new SolidBrush(this.ReadingBackColor), (float)((int)widthValue), (float)top, stringFormat);
                                 }
-                                textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
-                                widthValue = widthValue + textSize.Width;
-                                charCount++;
                             }
+                            textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
+                            widthValue = widthValue + textSize.Width;
+                            charCount++;
                         }
                     }
                     else
@@ -528,10 +528,10 @@ namespace Dalvalor.LorlaTra
                                 {
                                     g.DrawString(text_c, font, new SolidBrush(this.highlightColor), (float)((int)widthValue), (float)top, stringFormat);
                                 }
-                                textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
-                                widthValue = widthValue + textSize.Width;
-                                charCount++;
                             }
+                            textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
+                            widthValue = widthValue + textSize.Width;
+                            charCount++;
                         }
                     }
                 }
@@ -733,10 +733,10 @@ namespace Dalvalor.LorlaTra
                                 {
                                     g.DrawString(text_c, font, new SolidBrush(strForeColor), (float)((int)widthValue), (float)top, stringFormat);
                                 }
-                                textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
-                                widthValue = widthValue + textSize.Width;
-                                charCount++;
                             }
+                            textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
+                            widthValue = widthValue + textSize.Width;
+                            charCount++;
                         }
                     }
                     else
@@ -863,10 +863,10 @@ namespace Dalvalor.LorlaTra
                                 {
                                     g.DrawString(text_c, font, new SolidBrush(this.SelectionColor2), (float)((int)widthValue), (float)top, stringFormat);
                                 }
-                                textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
-                                widthValue = widthValue + textSize.Width;
-                                charCount++;
                             }
+                            textSize = g.MeasureString(this.ExpandTabs(text_c), font, Point.Empty, stringFormat);
+                            widthValue = widthValue + textSize.Width;
+                            charCount++;
                         }
                     }
                 }

@@ -33,13 +33,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return ReadingBackColor;
+				return highlightColor;
 			}
 			set
 			{
-				if(ReadingBackColor!=value)
+				if(highlightColor!=value)
 				{
-					ReadingBackColor=value;
+					highlightColor=value;
 					MainEditor.Invalidate();
 				}
 
@@ -50,13 +50,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return highlightColor;
+				return ReadingBackColor;
 			}
 			set
 			{
-				if(highlightColor!=value)
+				if(ReadingBackColor!=value)
 				{
-					highlightColor=value;
+					ReadingBackColor=value;
 					MainEditor.Invalidate();
 				}
 

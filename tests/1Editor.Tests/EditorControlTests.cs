@@ -89,11 +89,11 @@ namespace Dalvalor.Tests
 			return n;
 		}
 
-		// The right end of the ink painted in a row of the text surface.
-		int InkEnd(Bitmap bmp, int row)
+		// The right end of the ink (or of the colour that test picks) painted in a row of the text surface.
+		int InkEnd(Bitmap bmp, int row, Func<Color, bool> test = null)
 		{
 			for (int x = bmp.Width - 1; x >= 0; x--)
-				if (Count(bmp, Ink, x, x + 1, row * LineHeight, (row + 1) * LineHeight) > 0) return x;
+				if (Count(bmp, test ?? Ink, x, x + 1, row * LineHeight, (row + 1) * LineHeight) > 0) return x;
 			return -1;
 		}
 
@@ -352,6 +352,31 @@ namespace Dalvalor.Tests
 			Assert.Equal(0, Count(bmp, Red, 0, bmp.Width, 0, h));
 			Assert.NotEqual(0, Count(bmp, Ink, 0, bmp.Width, 0, h));
 			Assert.NotEqual(0, Count(bmp, Red, 0, bmp.Width, h, 2 * h));
+		}
+
+		// The string's text paints in the VB string colour and the comment after it in the comment
+		// colour, and every blank advances: the comment, and a Bat line's last word, end where the
+		// same line ends painted as plain text.
+		[Fact]
+		public void VisualBasicAndBatLinesPaintTheirPiecesInPlaceAndInTheirColours()
+		{
+			Func<string, Syntaxtype, int> redEnd = (text, syntax) =>
+			{
+				editor.Text = text;
+				editor.Syntax = syntax;
+				return InkEnd(Paint(Main), 0, Red);
+			};
+			string vb = "Dim a As String = \"txt\"\t' note\u3000x", bat = "x a  b\tc";
+			editor.ForeColor = Color.Red;
+			int vbPlain = redEnd(vb, Syntaxtype.None), batPlain = redEnd(bat, Syntaxtype.None);
+			Assert.InRange(redEnd(bat, Syntaxtype.Bat), batPlain - 2, batPlain + 2);
+			editor.ForeColor = Color.Black;
+			editor.VBDoubleQuoteColor = Color.Blue;
+			editor.VBSingleLineCommentColor = Color.Red;
+			editor.VBKeyWordColor = Color.Green;
+			Assert.InRange(redEnd(vb, Syntaxtype.VisualBasic), vbPlain - 2, vbPlain + 2);
+			Bitmap bmp = Paint(Main);
+			Assert.NotEqual(0, Count(bmp, c => c.B > 150 && c.R < 110 && c.G < 110, 0, vbPlain, 0, LineHeight));
 		}
 
 		[Fact]
