@@ -70,7 +70,7 @@ namespace Dalvalor
 
 				// Takes only the file name without its folder, so backups of files from different
 				// folders that share a name fill the same ten slots.
-				int a=this.axEditor1.FileName.LastIndexOf("\\");
+				int a=this.axEditor1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
 				string file=this.axEditor1.FileName.Substring(a+1,this.axEditor1.FileName.Length-a-1);	
 
 				for(int i=1;i<=10;i++)
@@ -132,7 +132,7 @@ namespace Dalvalor
 
 				}else
 				{
-					int a=this.axEditor1.FileName.LastIndexOf("\\");
+					int a=this.axEditor1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
 					string file=this.axEditor1.FileName.Substring(a+1,this.axEditor1.FileName.Length-a-1);
 					string path=this.axEditor1.FileName.Substring(0,a+1);
 				

@@ -494,6 +494,34 @@ namespace Dalvalor.Tests
 			Assert.True(File.Exists(path + ".bak2"));
 		}
 
+		// A named file's backups go into the backup folder, or, with none set and MKDir on, into an
+		// AutoSave folder beside the file, under the file's own name.
+		[Fact]
+		public void AutoSaveOfANamedFileWritesIntoTheBackupFolderOrAnAutoSaveFolder()
+		{
+			byte[] config = File.ReadAllBytes("1Editor.xml");
+			string path = NewFile("auto.txt", "old"), custom = Path.Combine(folder, "custom");
+			Directory.CreateDirectory(custom);
+			Editor.Text = "new";
+			Editor.FileName = path;
+			MethodInfo tick = typeof(Timer).GetMethod("OnTick", Private);
+			try
+			{
+				frmFirstEditor.WriteConfig("Custom", custom, "AutoSave");
+				tick.Invoke(main.timer2, new object[] { EventArgs.Empty });
+				tick.Invoke(main.timer2, new object[] { EventArgs.Empty });
+				Assert.Equal("new", File.ReadAllText(Path.Combine(custom, "auto.txt.bak1")));
+				Assert.True(File.Exists(Path.Combine(custom, "auto.txt.bak2")));
+
+				frmFirstEditor.WriteConfig("Custom", "", "AutoSave");
+				frmFirstEditor.WriteConfig("MKDir", "1", "AutoSave");
+				tick.Invoke(main.timer2, new object[] { EventArgs.Empty });
+				Assert.Equal("new", File.ReadAllText(Path.Combine(folder, "AutoSave", "auto.txt.bak1")));
+				Assert.False(Directory.Exists("AutoSave"));
+			}
+			finally { File.WriteAllBytes("1Editor.xml", config); }
+		}
+
 		[Fact]
 		public void StatusBarShowsTheCaretAndTheProgressBarFollowsReading()
 		{
