@@ -671,7 +671,7 @@ namespace Dalvalor {
 			mnuCopy.Enabled = EditorComp.TextSelected ;
 			mnuCut.Enabled = EditorComp.TextSelected ;
 			// Paste is enabled only when the clipboard holds text.
-			mnuPaste.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(System.String)) == b;
+			mnuPaste.Enabled = (Clipboard.GetDataObject() ?? new DataObject()).GetDataPresent(typeof(System.String)) == b;
 			mnuSelectAll.Enabled = (EditorComp.Text != "");
 		}
 		private void mnuUndo_Click(object sender, System.EventArgs e) {

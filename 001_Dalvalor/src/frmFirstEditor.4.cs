@@ -148,7 +148,7 @@ namespace Dalvalor
             ctxCut.Enabled = js.TextSelected;
             ctxCopy.Enabled = js.TextSelected;
             // Paste is enabled only while the clipboard holds data that can be read as a string.
-            ctxPaste.Enabled = (Clipboard.GetDataObject().GetDataPresent(typeof(string)) == bok);
+            ctxPaste.Enabled = ((Clipboard.GetDataObject() ?? new DataObject()).GetDataPresent(typeof(string)) == bok);
             ctxQuoteCopy.Enabled = js.TextSelected;
         }
 

@@ -203,6 +203,23 @@ namespace Dalvalor.Tests
 			Assert.Equal("!", Clipboard.GetText());
 		}
 
+		// On an empty clipboard (Mono's GetDataObject gives null there) both menus open with Paste
+		// disabled; with text on it Paste is enabled.
+		[Fact]
+		public void EditAndContextMenusEnablePasteOnlyWithTextOnTheClipboard()
+		{
+			Clipboard.Clear();
+			Popup("mnuEdit");
+			Popup("ctxEditor");
+			Assert.False(Get<MenuItem>("mnuPaste").Enabled);
+			Assert.False(Get<MenuItem>("ctxPaste").Enabled);
+			Clipboard.SetText("x");
+			Popup("mnuEdit");
+			Popup("ctxEditor");
+			Assert.True(Get<MenuItem>("mnuPaste").Enabled);
+			Assert.True(Get<MenuItem>("ctxPaste").Enabled);
+		}
+
 		[Fact]
 		public void AppendCutAndCopyAddToTheClipboard()
 		{
