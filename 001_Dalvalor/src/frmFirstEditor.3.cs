@@ -23,7 +23,11 @@ namespace Dalvalor {
 			// a missing entry (default "0"), hides it.
 			string rs =ReadConfig("ToolBar","0","FirstEditor");
 			// The visible toolbar is rebuilt from scratch each time, so calling this again does
-			// not duplicate buttons.
+			// not duplicate buttons. Mono takes a button out of the toolbar it stood in when it is
+			// added to another, so tb's buttons go back to it first (.NET kept them there).
+			foreach (ToolBarButton tbb in new System.Collections.ArrayList(toolBar1.Buttons)) {
+				if (tbb.Tag != null && !toolBarDumy.Buttons.Contains(tbb)) toolBarDumy.Buttons.Add(tbb);
+			}
 			toolBar1.Buttons.Clear ();
 			if (rs == "1") {
 				//Load the buttons of the Toolbar

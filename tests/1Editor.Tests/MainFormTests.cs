@@ -60,9 +60,9 @@ namespace Dalvalor.Tests
 			m.GetType().GetMethod("OnPopup", Private).Invoke(m, new object[] { EventArgs.Empty });
 		}
 
-		void Press(string button)
+		void Press(string button, string toolBar = "toolBarDumy")
 		{
-			typeof(ToolBar).GetMethod("OnButtonClick", Private).Invoke(Get<ToolBar>("toolBarDumy"),
+			typeof(ToolBar).GetMethod("OnButtonClick", Private).Invoke(Get<ToolBar>(toolBar),
 				new object[] { new ToolBarButtonClickEventArgs(Get<ToolBarButton>(button)) });
 		}
 
@@ -232,6 +232,33 @@ namespace Dalvalor.Tests
 			Click("ctxToolAppendCut");
 			Assert.Equal("first\r\na\r\nbc", Clipboard.GetText());
 			Assert.Equal("a", Editor.Text);
+		}
+
+		// LoadToolBar runs at start-up and again when Options saves the toolbar: the visible
+		// toolbar shows the saved buttons both times, and a button pressed there does its job.
+		[Fact]
+		public void TheVisibleToolbarComesBackWholeEachTimeItIsLoaded()
+		{
+			string toolbar = ExeDir + "\\save\\Toolbar";
+			byte[] saved = File.Exists(toolbar) ? File.ReadAllBytes(toolbar) : null;
+			File.WriteAllText(toolbar, "全選択\r\n-\r\n行削除", Encoding.GetEncoding("Shift_JIS"));
+			try
+			{
+				for (int load = 0; load < 2; load++)
+				{
+					main.LoadToolBar();
+					Assert.Equal(new[] { "全選択", "-", "行削除" }, main.toolBar1.Buttons.Cast<ToolBarButton>()
+						.Select(b => b.Style == ToolBarButtonStyle.Separator ? "-" : b.Tag.ToString()));
+				}
+				Editor.Text = "abc";
+				Press("tbbSelectAll", "toolBar1");
+				Assert.Equal("abc", Editor.SelectedText);
+			}
+			finally
+			{
+				if (saved != null) File.WriteAllBytes(toolbar, saved);
+				else File.Delete(toolbar);
+			}
 		}
 
 		[Fact]
