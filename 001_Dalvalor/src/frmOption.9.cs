@@ -182,7 +182,7 @@ namespace Dalvalor
 			文字登録済み一覧.Items.RemoveAt (文字登録済み一覧.SelectedIndex) ;
 			文字登録済み一覧.SelectedIndex = 保持位置 - 1 ;
 			文字登録済み一覧.Items.Insert (文字登録済み一覧.SelectedIndex , 選択先 ) ;
-			文字登録済み一覧.SelectedIndex -- ;
+			文字登録済み一覧.SelectedIndex = 保持位置 - 1 ;
 
 		}
 

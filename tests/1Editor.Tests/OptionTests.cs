@@ -214,6 +214,21 @@ namespace Dalvalor.Tests
 				.Select(b => b.Style == ToolBarButtonStyle.Separator ? "-" : b.Tag.ToString()));
 		}
 
+		// Up keeps the moved entry selected (Mono leaves the selection where it was on an insert),
+		// so a second Up moves the same entry again.
+		[Fact]
+		public void UpTwiceMovesTheThirdToolbarEntryToTheTopSelected()
+		{
+			Open();
+			SelectPage("ツールバー");
+			ListBox chosen = Field<ListBox>("listToolbar2");
+			chosen.SelectedIndex = 2;
+			Call("btnUp_Click");
+			Call("btnUp_Click");
+			Assert.Equal(new[] { "保存", "開く", "-" }, chosen.Items.Cast<string>());
+			Assert.Equal(0, chosen.SelectedIndex);
+		}
+
 		[Fact]
 		public void MacroAssembliesAndArgumentsAreSavedOnOk()
 		{
