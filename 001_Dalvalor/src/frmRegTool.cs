@@ -186,9 +186,8 @@ namespace Dalvalor
                 {
                     frmFirstEditor.WtiteFile(Path.GetDirectoryName(Application.ExecutablePath) + @"\save\usertools\" + this.menuFilename, list1);
                 }
-                // The form is disposed directly after writing rather than closed with a
-                // DialogResult.
-                base.Dispose();
+                // The form closes after writing; its Closed handler disposes it.
+                base.Close();
             }
         }
 
@@ -440,7 +439,7 @@ namespace Dalvalor
             this.checkBoxWait.Size = new Size(120, 0x18);
             this.checkBoxWait.TabIndex = 7;
             this.checkBoxWait.Text = "実行終了まで待機";
-            this.checkBoxWait.CheckStateChanged += new EventHandler(this.checkBoxWait_CheckStateChanged);
+            this.checkBoxWait.CheckedChanged += new EventHandler(this.checkBoxWait_CheckStateChanged);
             this.button2.FlatStyle = FlatStyle.System;
             this.button2.Location = new Point(0x200, 0x3b);
             this.button2.Name = "button2";

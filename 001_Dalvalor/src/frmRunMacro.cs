@@ -129,10 +129,10 @@ namespace Dalvalor
                     return;
                 }
             }
-            // The dialog closes before the macro runs, so the macro works on the editor with this
-            // form already gone.
-            base.Close();
+            // The macro runs while the dialog is still up, so its error message has an owner; the
+            // dialog closes after it.
             this.RunMacro(this.txtMacroFile.Text, this.txtArgs.Text);
+            base.Close();
         }
 
         private void RunMacro(string fileName, string args)

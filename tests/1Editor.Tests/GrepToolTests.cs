@@ -228,6 +228,54 @@ namespace Dalvalor.Tests
 				"ThisFile=1" }, File.ReadAllLines(Path.Combine(ToolsDir, "1.menu")));
 		}
 
+		// Edit, from the tool list that the Tools menu shows: the tool's file is rewritten, the
+		// dialog is gone, and the list that opened it closes again (a guard disposes a list that
+		// stays, so the test fails instead of waiting).
+		[Fact]
+		public void EditedToolIsRewrittenAndTheToolListClosesAgain()
+		{
+			AddTool("Echo", "/bin/echo", "a");
+			main = new frmFirstEditor();
+			Timer guard = new Timer { Interval = 3000 };
+			bool stayed = false;
+			ShownDialogs.WhenShown<frmToolList>(list =>
+			{
+				ShownDialogs.WhenShown<frmRegTool>(edit =>
+				{
+					Get<TextBox>(edit, "txtMenuText").Text = "Echo2";
+					Get<Button>(edit, "btnAdd").PerformClick();
+				});
+				Get<ListBox>(list, "lstTools").SelectedIndex = 0;
+				Get<Button>(list, "btnEdit").PerformClick();
+				list.Close();
+				guard.Tick += (s, e) => { guard.Stop(); stayed = true; list.Dispose(); };
+				guard.Start();
+			});
+			Call(main, "mnuUserToolList_Click");
+			guard.Dispose();
+
+			Assert.False(stayed);
+			Assert.Equal("MenuTitle=Echo2", File.ReadAllLines(Path.Combine(ToolsDir, "1.menu"))[0]);
+			Assert.Empty(Application.OpenForms.OfType<frmRegTool>());
+		}
+
+		// A tool that waits for its end opens for editing with its capture options enabled and its
+		// window style fixed, as ticking the box by hand leaves them.
+		[Fact]
+		public void EditingAToolThatWaitsOpensWithItsCaptureOptionsEnabled()
+		{
+			AddTool("Echo", "/bin/echo", "a");
+			bool[] state = null;
+			ShownDialogs.WhenShown<frmRegTool>(edit =>
+			{
+				state = new[] { Get<GroupBox>(edit, "groupBox1").Enabled, Get<ComboBox>(edit, "combWindowStyle").Enabled };
+				edit.Close();
+			});
+			new frmRegTool { menuFilename = "1.menu" }.ShowDialog();
+
+			Assert.Equal(new[] { true, false }, state);
+		}
+
 		// Raises the Tools menu's Popup and returns the menu items of the form, depth first.
 		static MenuItem[] PopupTools(frmFirstEditor form)
 		{

@@ -151,6 +151,39 @@ namespace Dalvalor.Tests
 			Assert.Equal(mexe + ",a,b", main.EditorComp.Text);
 		}
 
+		// Run macro opened from the menu, on a file that is no macro: the warning is answered, the
+		// error message is shown, and the dialog returns (a guard disposes a dialog that stays).
+		[Fact]
+		public void RunMacroOnABrokenFileShowsTheErrorAndReturns()
+		{
+			string broken = ExeDir + "\\Macros\\bin\\testBroken.mexe";
+			File.WriteAllText(broken, "no assembly");
+			string shown = null;
+			var boxes = new Timer { Interval = 100 };
+			boxes.Tick += (s, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+				{
+					shown = (string)Field(box, "msgbox_text");
+					box.DialogResult = DialogResult.Yes;
+				}
+			};
+			var guard = new Timer { Interval = 5000 };
+			ShownDialogs.WhenShown<frmRunMacro>(run =>
+			{
+				((TextBox)Field(run, "txtMacroFile")).Text = broken;
+				guard.Tick += (s, e) => { guard.Stop(); shown = "stayed"; run.Dispose(); };
+				guard.Start();
+				boxes.Start();
+				Call(run, "btnEXE_Click", null, EventArgs.Empty);
+			});
+			Call(main, "mnuMacroRun_Click", null, EventArgs.Empty);
+			guard.Dispose();
+			boxes.Dispose();
+
+			Assert.Equal("マクロ：" + broken + "\nの実行時、エラーが発生しました", shown);
+		}
+
 		[Fact]
 		public void RegisteredMacroFillsFileAndArguments()
 		{
