@@ -373,6 +373,7 @@ namespace Dalvalor
 					// numbering.
 					mis[i].Text=lsResult[0].ToString().Substring(10,lsResult[0].ToString().Length-10);
 					mis[i].Index=i;
+					mis[i].Tag=ale[i].ToString();
 					mis[i].OwnerDraw=true;
 					mis[i].MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
 					mis[i].DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
@@ -387,10 +388,8 @@ namespace Dalvalor
 
 		private void menuTool_Click(object sender,EventArgs e)//ツールメニュー用関数
 		{
-			// Tool files are named by 1-based position, so "1.menu" is the first item. This relies
-			// on the sorted names in menuTool_Popup matching that numbering and on none of them
-			// being skipped.
-			string fi=((sender as MenuItem).Index+1).ToString()+".menu";
+			// Each item carries the name of the tool file it was built from in menuTool_Popup.
+			string fi=(sender as MenuItem).Tag.ToString();
 			
 			ArrayList ale;
 			ReadFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\usertools\\"+fi,out ale);
@@ -456,22 +455,29 @@ namespace Dalvalor
 				{
 					bool b=false;
 					string logStr="プログラム:"+ale[1].ToString().Substring(8,ale[1].ToString().Length-8)+"\n";
+					// Both streams are always drained, stderr on its own thread, so the tool never
+					// blocks on a full pipe.
+					string errStr="";
+					System.Threading.Thread errThread=new System.Threading.Thread(delegate(){ errStr=p.StandardError.ReadToEnd(); });
+					errThread.Start();
+					string outStr=p.StandardOutput.ReadToEnd();
+					errThread.Join();
 					// The variable a is reused here, so the check at 416 has to run before this
 					// line overwrites it.
 					a=ale[5].ToString().Substring(7,ale[5].ToString().Length-7);
 					if(a=="1")
 					{
 						logStr+="出力:\n";
-						// Stdout is read to the end before stderr. Both reads and WaitForExit
-						// block the UI thread until the tool closes its streams.
-						logStr+=p.StandardOutput.ReadToEnd();
+						// The reads above and WaitForExit block the UI thread until the tool
+						// closes its streams.
+						logStr+=outStr;
 						b=true;
 					}
 					a=ale[6].ToString().Substring(6,ale[6].ToString().Length-6);
 					if(a=="1")
 					{
 						logStr+="エラー:\n";
-						logStr+=p.StandardError.ReadToEnd();
+						logStr+=errStr;
 						b=true;
 					}
 					// Waits for the tool to end after its output has been read, so the log is
