@@ -853,15 +853,23 @@ namespace Dalvalor
 				if( !flgGrepping ) return;
 
 				DirectoryInfo tempInfo = new DirectoryInfo( whichitem );
-				DirectoryInfo[] tempTreeInfoArray = tempInfo.GetDirectories( );
+				DirectoryInfo[] tempTreeInfoArray;
+				try {
+					tempTreeInfoArray = tempInfo.GetDirectories( );
+				} catch( UnauthorizedAccessException ) {
+					return;
+				}
 
 				foreach( DirectoryInfo tempTreeInfo in tempTreeInfoArray ) {
 					Application.DoEvents();
 					if( !flgGrepping ) break;
-					ETFind( tempTreeInfo, logStr );
-					// Recursion happens only when the folder has subfolders of its own.
-					if( ( new DirectoryInfo( tempTreeInfo.FullName) ).GetDirectories().Length != 0 ) {
-						ETTreeScan( tempTreeInfo.FullName );
+					try {
+						ETFind( tempTreeInfo, logStr );
+						// Recursion happens only when the folder has subfolders of its own.
+						if( ( new DirectoryInfo( tempTreeInfo.FullName) ).GetDirectories().Length != 0 ) {
+							ETTreeScan( tempTreeInfo.FullName );
+						}
+					} catch( UnauthorizedAccessException ) {
 					}
 				}
 			}
@@ -935,22 +943,25 @@ namespace Dalvalor
 											} else {
 												// A match at index 0 has no character before it, so
 												// only the one after it is tested.
-												if( wkMtc.Index == 0 && wkMtc.Index + wkMtc.Value.Length < wkLine.Length ) {
-													// Whole-word test: the characters next to the hit
-													// must all be separators. Example: in "a foo;" the
-													// hit "foo" sits at index 2, with ' ' before it and
-													// ';' after it, so it counts as a word.
-													if( ETWordJudge( wkLine.Substring( wkMtc.Index + wkMtc.Value.Length, 1 ) ) ) {
-														flgOK = true;
+												while( wkMtc.Value != "" && !flgOK ) {
+													if( wkMtc.Index == 0 && wkMtc.Index + wkMtc.Value.Length < wkLine.Length ) {
+														// Whole-word test: the characters next to the hit
+														// must all be separators. Example: in "a foo;" the
+														// hit "foo" sits at index 2, with ' ' before it and
+														// ';' after it, so it counts as a word.
+														if( ETWordJudge( wkLine.Substring( wkMtc.Index + wkMtc.Value.Length, 1 ) ) ) {
+															flgOK = true;
+														}
+													} else if( wkMtc.Index > 0 && wkMtc.Index + wkMtc.Value.Length == wkLine.Length ) {
+														if( ETWordJudge( wkLine.Substring( wkMtc.Index-1, 1 ) ) ) {
+															flgOK = true;
+														}
+													} else {
+														if( ETWordJudge( wkLine.Substring( wkMtc.Index-1, 1 ) + wkLine.Substring( wkMtc.Index + wkMtc.Value.Length, 1 ) ) ) {
+															flgOK = true;
+														}
 													}
-												} else if( wkMtc.Index > 0 && wkMtc.Index + wkMtc.Value.Length == wkLine.Length ) {
-													if( ETWordJudge( wkLine.Substring( wkMtc.Index-1, 1 ) ) ) {
-														flgOK = true;
-													}
-												} else {
-													if( ETWordJudge( wkLine.Substring( wkMtc.Index-1, 1 ) + wkLine.Substring( wkMtc.Index + wkMtc.Value.Length, 1 ) ) ) {
-														flgOK = true;
-													}
+													wkMtc = wkMtc.NextMatch();
 												}
 											
 											}
@@ -988,18 +999,22 @@ namespace Dalvalor
 												if( wkLine.Length == whichitem.Length ) {
 													flgOK = true;
 												} else {
-													if( wkLine.IndexOf( whichitem ) == 0 && wkLine.IndexOf( whichitem ) + whichitem.Length < wkLine.Length ) {
-														if( ETWordJudge( wkLine.Substring( wkLine.IndexOf( whichitem ) + whichitem.Length, 1 ) ) ) {
-															flgOK = true;
+													int wkPos = wkLine.IndexOf( whichitem );
+													while( wkPos != -1 && !flgOK ) {
+														if( wkPos == 0 && wkPos + whichitem.Length < wkLine.Length ) {
+															if( ETWordJudge( wkLine.Substring( wkPos + whichitem.Length, 1 ) ) ) {
+																flgOK = true;
+															}
+														} else if( wkPos > 0 && wkPos + whichitem.Length == wkLine.Length ) {
+															if( ETWordJudge( wkLine.Substring( wkPos-1, 1 ) ) ) {
+																flgOK = true;
+															}
+														} else {
+															if( ETWordJudge( wkLine.Substring( wkPos-1, 1 ) + wkLine.Substring( wkPos + whichitem.Length, 1 ) ) ) {
+																flgOK = true;
+															}
 														}
-													} else if( wkLine.IndexOf( whichitem ) > 0 && wkLine.IndexOf( whichitem ) + whichitem.Length == wkLine.Length ) {
-														if( ETWordJudge( wkLine.Substring( wkLine.IndexOf( whichitem )-1, 1 ) ) ) {
-															flgOK = true;
-														}
-													} else {
-														if( ETWordJudge( wkLine.Substring( wkLine.IndexOf( whichitem )-1, 1 ) + wkLine.Substring( wkLine.IndexOf( whichitem ) + whichitem.Length, 1 ) ) ) {
-															flgOK = true;
-														}
+														wkPos = wkLine.IndexOf( whichitem, wkPos + 1 );
 													}
 											
 												}
@@ -1041,18 +1056,22 @@ namespace Dalvalor
 													// Positions come from the lowered line and are
 													// applied to the original line, so whole-word checks
 													// assume lowering keeps the length.
-													if( wkLine.ToLower().IndexOf( whichitem.ToLower() ) == 0 && wkLine.ToLower().IndexOf( whichitem.ToLower() ) + whichitem.Length < wkLine.Length ) {
-														if( ETWordJudge( wkLine.Substring( wkLine.ToLower().IndexOf( whichitem.ToLower() ) + whichitem.Length, 1 ) ) ) {
-															flgOK = true;
+													int wkPos = wkLine.ToLower().IndexOf( whichitem.ToLower() );
+													while( wkPos != -1 && !flgOK ) {
+														if( wkPos == 0 && wkPos + whichitem.Length < wkLine.Length ) {
+															if( ETWordJudge( wkLine.Substring( wkPos + whichitem.Length, 1 ) ) ) {
+																flgOK = true;
+															}
+														} else if( wkPos > 0 && wkPos + whichitem.Length == wkLine.Length ) {
+															if( ETWordJudge( wkLine.Substring( wkPos - 1, 1 ) ) ) {
+																flgOK = true;
+															}
+														} else {
+															if( ETWordJudge( wkLine.Substring( wkPos-1, 1 ) + wkLine.Substring( wkPos + whichitem.Length, 1 ) ) ) {
+																flgOK = true;
+															}
 														}
-													} else if( wkLine.ToLower().IndexOf( whichitem.ToLower() ) > 0 && wkLine.ToLower().IndexOf( whichitem.ToLower() ) + whichitem.Length == wkLine.Length ) {
-														if( ETWordJudge( wkLine.Substring( wkLine.ToLower().IndexOf( whichitem.ToLower() ) - 1, 1 ) ) ) {
-															flgOK = true;
-														}
-													} else {
-														if( ETWordJudge( wkLine.Substring( wkLine.ToLower().IndexOf( whichitem.ToLower() )-1, 1 ) + wkLine.Substring( wkLine.ToLower().IndexOf( whichitem.ToLower() ) + whichitem.Length, 1 ) ) ) {
-															flgOK = true;
-														}
+														wkPos = wkLine.ToLower().IndexOf( whichitem.ToLower(), wkPos + 1 );
 													}
 											
 												}
