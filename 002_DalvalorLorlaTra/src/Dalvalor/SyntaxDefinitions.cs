@@ -445,7 +445,7 @@ namespace Dalvalor
 				// rely on all of them being present at the same time.
 				if (o == Dalvalor.LorlaTra.Syntaxtype.Java || o==Dalvalor.LorlaTra.Syntaxtype.HTML|| o==Dalvalor.LorlaTra.Syntaxtype.XML || o==Dalvalor.LorlaTra.Syntaxtype.JavaServerPages ||  o==Dalvalor.LorlaTra.Syntaxtype.ActiveServerPages)
 				{
-					javaKeywordText ="abstract boollean break byte char const default double else false finally for if import instanceof int long new package protected short static switch this throws catch class continue do extends final float goto implements interface native new null private public return super synchronized throw throws transient try void while region endregion endif elif warning error line define undef volatile instanceof";
+					javaKeywordText ="abstract boolean break byte case char const default double else false finally for if import instanceof int long new package protected short static switch this throws catch class continue do extends final float goto implements interface native new null private public return super synchronized throw throws transient try void while region endregion endif elif warning error line define undef volatile instanceof";
 					// The Java keywords stay in text order and keep any duplicates. This is fine
 					// for the linear scan in IsJavaKeyword but would not suit BinarySearch.
 					javaKeywords = javaKeywordText.Split(ch_Split);
@@ -3635,6 +3635,12 @@ namespace Dalvalor
 							{
 								objTempArragList.Add(str);
 								objTempArragList.Add("{");
+								break;
+							}
+							else if(s[i + 1].ToString() == "}")
+							{
+								objTempArragList.Add(str);
+								objTempArragList.Add("}");
 								break;
 							}
 							else
