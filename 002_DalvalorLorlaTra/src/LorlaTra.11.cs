@@ -82,7 +82,8 @@ namespace Dalvalor.LorlaTra
 								DStr = DelStr[j];
 								if (tokenizer.IsVbScriptKeyword(DStr))
 								{
-									g.DrawString(DStr, f, new SolidBrush(selectionColor), (int)fullWidth, y, sf);
+									using (SolidBrush kb = new SolidBrush(selectionColor))
+										g.DrawString(DStr, f, kb, (int)fullWidth, y, sf);
 									size = g.MeasureString(DStr, f, Point.Empty, sf);
 								}
 								else if (tokenizer.IsVbScriptFunction(DStr))
@@ -114,7 +115,9 @@ namespace Dalvalor.LorlaTra
 								// The tab marker uses a font 4 points smaller and is centred
 								// vertically in the label height. f.Height comes from the keyword
 								// font built above, which has the same name and size as ff.
-								g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
+								using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb, (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
 							}
 							else if (DStr == " ")
 							{
@@ -262,7 +265,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if (DStr == "\t")
 								{
-									g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
+									using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+									using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+										g.DrawString(tabMarker, tf, tb, (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
 								}
 								else if (DStr == " ")
 								{
@@ -382,7 +387,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if (DStr == "\t")
 								{
-									g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
+									using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+									using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+										g.DrawString(tabMarker, tf, tb, (int)fullWidth, y + (document.LabelHeight - f.Height) / 2, sf);
 								}
 								else if (DStr == " ")
 								{
@@ -481,6 +488,8 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 				}
+				f.Dispose();
+				ff2.Dispose();
 			}
 
 
@@ -489,13 +498,15 @@ namespace Dalvalor.LorlaTra
 			// width that GetTextWidth reports.
 			if (n != document.LineCount)
 			{
-				Font ff3 = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-				g.DrawString(OtherLineMarker, ff3, new SolidBrush(OtherLineMarkerColor), GetTextWidth(dtc, n) + 3, y + (document.LabelHeight - ff3.Height) / 2, sf);
+				using (Font ff3 = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+				using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+					g.DrawString(OtherLineMarker, ff3, mb, GetTextWidth(dtc, n) + 3, y + (document.LabelHeight - ff3.Height) / 2, sf);
 			}
 			else
 			{
-				Font ff3 = new Font(document.Font.Name, document.Font.Size - 2);
-				g.DrawString(CurrentLineMarker, ff3, new SolidBrush(CurrentLineMarkerColor), GetTextWidth(dtc, n) + 3, y + (document.LabelHeight - ff3.Height) / 2, sf);
+				using (Font ff3 = new Font(document.Font.Name, document.Font.Size - 2))
+				using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+					g.DrawString(CurrentLineMarker, ff3, mb, GetTextWidth(dtc, n) + 3, y + (document.LabelHeight - ff3.Height) / 2, sf);
 			}
 
 
