@@ -74,9 +74,9 @@ namespace Dalvalor.LorlaTra
 			
 			if((FindOption_ & CaseMask) == FindOption.CareCase)
 				findOp |= FindOption.CareCase;
-			else if((FindOption_ & RegexMask) == FindOption.RegularExpression)
+			if((FindOption_ & RegexMask) == FindOption.RegularExpression)
 				findOp |= FindOption.RegularExpression;
-			else if((FindOption_ & WordMask) == FindOption.WordOnly)
+			if((FindOption_ & WordMask) == FindOption.WordOnly)
 				findOp |= FindOption.WordOnly;
 
 			FindOption_ = findOp;
@@ -181,15 +181,13 @@ namespace Dalvalor.LorlaTra
 									&& matche.Value.Length != document[searchLineNumber-1].ToString().Length)
 								{
 									wordOnlyStr = "";
-									// The neighbour columns here are derived from findstr.Length,
-									// not from the regex match length, so they only line up when
-									// the pattern text and the matched text are the same length.
+									// The neighbour columns here are derived from the regex match length.
 									if(iStart == document[searchLineNumber-1].ToString().Length)
 									{
 										wordOnlyStr = document[searchLineNumber-1].ToString().Substring(
-											document[searchLineNumber-1].ToString().Length - findstr.Length - 1 , 1);
+											document[searchLineNumber-1].ToString().Length - matche.Value.Length - 1 , 1);
 									}
-									else if(iStart-findstr.Length == 0)
+									else if(iStart-matche.Value.Length == 0)
 									{
 										wordOnlyStr = document[searchLineNumber-1].ToString().Substring(iStart ,1);
 									}
@@ -388,18 +386,18 @@ namespace Dalvalor.LorlaTra
 								wordOnlyStr = "";
 								if(iStart == 0)
 								{
-									// The neighbour columns are derived from findstr.Length, not
-									// matche.Value.Length, as in the backward regex branch.
-									wordOnlyStr = document[searchLineNumber-1].ToString().Substring(iStart + findstr.Length , 1);
+									// The neighbour columns are derived from matche.Value.Length,
+									// as in the backward regex branch.
+									wordOnlyStr = document[searchLineNumber-1].ToString().Substring(iStart + matche.Value.Length , 1);
 								}
-								else if(iStart + findstr.Length == document[searchLineNumber-1].ToString().Length)
+								else if(iStart + matche.Value.Length == document[searchLineNumber-1].ToString().Length)
 								{
 									wordOnlyStr = document[searchLineNumber-1].ToString().Substring(iStart - 1 , 1);
 								}
 								else
 								{
 									wordOnlyStr = document[searchLineNumber-1].ToString().Substring(iStart - 1 , 1)
-										+ document[searchLineNumber-1].ToString().Substring(iStart + findstr.Length ,1);
+										+ document[searchLineNumber-1].ToString().Substring(iStart + matche.Value.Length ,1);
 								}
 								if(!IsAllDelimiters(wordOnlyStr))
 								{
