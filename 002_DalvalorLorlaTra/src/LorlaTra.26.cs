@@ -1606,7 +1606,7 @@ namespace Dalvalor.LorlaTra
 						caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 						if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
 						{
-							horizontalScrollBar.Value += (horizontalScrollBar.SmallChange * 2);
+							horizontalScrollBar.Value = Math.Min(horizontalScrollBar.Value + (horizontalScrollBar.SmallChange * 2), horizontalScrollBar.Maximum);
 						}
 
 						if (IsReadOnlyOverride)
