@@ -571,9 +571,8 @@ namespace Dalvalor.LorlaTra
 					if (wordEnd > wordStart)
 					{
 						current = line.Substring(wordStart, wordEnd - wordStart);
-						// Only special names get the mid-word correction; a caret inside a
-						// reserved word is not corrected.
-						if (tokenizer.IsCobolSpecialName(current) && caretColumn < wordEnd && caretColumn - wordStart > 0)
+						// Reserved words and special names both get the mid-word correction.
+						if ((tokenizer.IsCobolReserved(current) || tokenizer.IsCobolSpecialName(current)) && caretColumn < wordEnd && caretColumn - wordStart > 0)
 						{
 							width += MeasureStringWidth(line.Substring(wordStart, caretColumn - wordStart), styledFont, g) - MeasureTextWidth(line.Substring(wordStart, caretColumn - wordStart), lineNumber);
 						}
