@@ -50,7 +50,11 @@ namespace Dalvalor.LorlaTra
 
 			// An empty line has zero width. The comment-state checks and tokenizing that follow
 			// never run for it.
-			if (strText.Length == 0) return 0;
+			if (strText.Length == 0)
+			{
+				g.Dispose();
+				return 0;
+			}
 
 			// Decides whether this line starts inside an open block comment. Line 1 can never
 			// start inside one, and neither can a line above the first recorded entry in
@@ -272,6 +276,7 @@ namespace Dalvalor.LorlaTra
 				}
 			}
 
+			g.Dispose();
 			return (int)CaretX;
 		}
 
