@@ -120,7 +120,8 @@ namespace Dalvalor.LorlaTra {
 						if (AfterReadFile2!=null)
 							AfterReadFile2(this);
 					} catch (Exception) {
-						throw;
+						RefreshTimer.Enabled=true;
+						return;
 					}
 					//拡張子確認機構
 					string ext="";
@@ -546,7 +547,7 @@ namespace Dalvalor.LorlaTra {
 			// selected.
 			sel=SuggestListBox.SelectedItem.ToString();
 			//テンプレートだったら
-			if(sel.Substring(0,2)=="{$") {
+			if(sel.StartsWith("{$", StringComparison.Ordinal)) {
 				selectedLines.Clear();
 				selectedLines.Add(caretLine);	//取り消しのため caretLineを保存しておく
 				hasSelection=true;
@@ -733,7 +734,7 @@ namespace Dalvalor.LorlaTra {
 				if (e.KeyCode == Keys.Return) {
 					if (CompletionListBox.SelectedIndex!=-1) {
 						//選択済みのとき
-						MessageBox.Show(CompletionListBox.SelectedItem.ToString());
+						CommitListSelection(null,null);
 					} else {
 						//候補を閉じてエディタに戻す
 						CCandICMenu.Visible=false;
@@ -797,8 +798,9 @@ namespace Dalvalor.LorlaTra {
 				return;
 			}
 			if (e.KeyChar==(char) 8) {	//BackSpaceで文字を削除
-				// Backspace with no filter text closes the list without passing the key on.
-				if (StrPictureICText=="") {	//削除する文字がないとき
+				// Backspace with no filter text before the cursor closes the list without passing the
+				// key on.
+				if (StrPictureICText=="" || StrPictureICMoji<=0) {	//削除する文字がないとき
 					CCandICMenu.Visible=false;
 					MainEditor.Focus();
 					return;
