@@ -46,7 +46,7 @@ namespace Dalvalor.LorlaTra.Reflects
 				}
 
 				// 配列に格納して、ソートし、返却
-				if( ar.Count > 1 )
+				if( ar.Count > 0 )
 				{
 					string[] s_ret = new string[ar.Count];
 					ar.Sort();
