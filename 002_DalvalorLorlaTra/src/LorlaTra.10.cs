@@ -283,7 +283,9 @@ namespace Dalvalor.LorlaTra
 									// The tab marker uses a font 4 points smaller, centred
 									// vertically inside the label height. The centring uses the
 									// bold font's height as the text height.
-									graphic.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new System.Drawing.SolidBrush(tabMarkerColor), (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
+									using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+									using (SolidBrush tb = new System.Drawing.SolidBrush(tabMarkerColor))
+										graphic.DrawString(tabMarker, tf, tb, (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
 								}
 								else if ((cutText == " "))
 								{
@@ -455,7 +457,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if ((cutText == "\t"))
 								{
-									graphic.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new System.Drawing.SolidBrush(tabMarkerColor), (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
+									using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+									using (SolidBrush tb = new System.Drawing.SolidBrush(tabMarkerColor))
+										graphic.DrawString(tabMarker, tf, tb, (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
 								}
 								else if ((cutText == " "))
 								{
@@ -578,7 +582,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if ((cutText == "\t"))
 								{
-									graphic.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new System.Drawing.SolidBrush(tabMarkerColor), (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
+									using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+									using (SolidBrush tb = new System.Drawing.SolidBrush(tabMarkerColor))
+										graphic.DrawString(tabMarker, tf, tb, (int)dx, (positionY + (document.LabelHeight - newFont.Height) / 2), drawFormat);
 								}
 								else if ((cutText == " "))
 								{
@@ -675,6 +681,9 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 				}
+				newFont.Dispose();
+				newFont2.Dispose();
+				newFont3.Dispose();
 			}
 
 			// The end-of-line marker sits 3 px after the measured line width. Every line except
@@ -682,15 +691,17 @@ namespace Dalvalor.LorlaTra
 			// a font 2 points smaller.
 			if (lineIndex != document.LineCount)
 			{
-				Font lineNumberFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
 				// The marker is centred vertically in the label height using the marker font's own
 				// height. This also runs for an empty line, so each line shows its marker.
-				graphic.DrawString(OtherLineMarker, lineNumberFont, new System.Drawing.SolidBrush(OtherLineMarkerColor), ((float)(this.GetTextWidth(sourceText, lineIndex) + 3)), (positionY + (document.LabelHeight - lineNumberFont.Height) / 2), drawFormat);
+				using (Font lineNumberFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+				using (SolidBrush mb = new System.Drawing.SolidBrush(OtherLineMarkerColor))
+					graphic.DrawString(OtherLineMarker, lineNumberFont, mb, ((float)(this.GetTextWidth(sourceText, lineIndex) + 3)), (positionY + (document.LabelHeight - lineNumberFont.Height) / 2), drawFormat);
 			}
 			else
 			{
-				Font lineNumberFont2 = new Font(document.Font.Name, document.Font.Size - 2);
-				graphic.DrawString(CurrentLineMarker, lineNumberFont2, new System.Drawing.SolidBrush(CurrentLineMarkerColor), ((float)(this.GetTextWidth(sourceText, lineIndex) + 3)), (positionY + (document.LabelHeight - lineNumberFont2.Height) / 2), drawFormat);
+				using (Font lineNumberFont2 = new Font(document.Font.Name, document.Font.Size - 2))
+				using (SolidBrush mb = new System.Drawing.SolidBrush(CurrentLineMarkerColor))
+					graphic.DrawString(CurrentLineMarker, lineNumberFont2, mb, ((float)(this.GetTextWidth(sourceText, lineIndex) + 3)), (positionY + (document.LabelHeight - lineNumberFont2.Height) / 2), drawFormat);
 			}
 		}
 	}

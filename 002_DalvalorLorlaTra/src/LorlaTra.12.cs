@@ -120,7 +120,9 @@ namespace Dalvalor.LorlaTra
 								// Tabs use a smaller italic font, 4 points below the document
 								// font, and are centred vertically in the label height using the
 								// bold font's height.
-								g.DrawString(this.tabMarker,new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic),new SolidBrush(this.tabMarkerColor),(int)w,y+(document.LabelHeight-f1.Height)/2,b);
+								using(Font tf=new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic))
+								using(SolidBrush tb=new SolidBrush(this.tabMarkerColor))
+									g.DrawString(this.tabMarker,tf,tb,(int)w,y+(document.LabelHeight-f1.Height)/2,b);
 							}
 							else if(strh==" ")
 							{
@@ -249,7 +251,9 @@ namespace Dalvalor.LorlaTra
 							}
 							else if(strh=="\t")
 							{
-								g.DrawString(this.tabMarker,new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic),new SolidBrush(this.tabMarkerColor),(int)w,y+(document.LabelHeight-f1.Height)/2,b);
+								using(Font tf=new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic))
+								using(SolidBrush tb=new SolidBrush(this.tabMarkerColor))
+									g.DrawString(this.tabMarker,tf,tb,(int)w,y+(document.LabelHeight-f1.Height)/2,b);
 							}
 							else if(strh==" ")
 							{
@@ -356,7 +360,9 @@ namespace Dalvalor.LorlaTra
 							}
 							else if(strh=="\t")
 							{
-								g.DrawString(this.tabMarker,new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic),new SolidBrush(this.tabMarkerColor),(int)w,y+(document.LabelHeight-f1.Height)/2,b);
+								using(Font tf=new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic))
+								using(SolidBrush tb=new SolidBrush(this.tabMarkerColor))
+									g.DrawString(this.tabMarker,tf,tb,(int)w,y+(document.LabelHeight-f1.Height)/2,b);
 							}
 							else if(strh==" ")
 							{
@@ -443,6 +449,8 @@ namespace Dalvalor.LorlaTra
 					}
 				}
 			}
+			f1.Dispose();
+			f2.Dispose();
 
 			// Every line except the one numbered LineCount, which is the last, gets the other-line
 			// marker; the last line gets the current-line marker in a font 2 points below the
@@ -450,13 +458,15 @@ namespace Dalvalor.LorlaTra
 			// the label height.
 			if(line_n!=document.LineCount)
 			{
-				Font f3=new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic);
-				g.DrawString(this.OtherLineMarker,f3,new SolidBrush(this.OtherLineMarkerColor),(float)(this.GetTextWidth(str,line_n)+3),(float)(y+(document.LabelHeight-f3.Height)/2),b);
+				using(Font f3=new Font(this.document.Font.Name,this.document.Font.Size-4,FontStyle.Italic))
+				using(SolidBrush mb=new SolidBrush(this.OtherLineMarkerColor))
+					g.DrawString(this.OtherLineMarker,f3,mb,(float)(this.GetTextWidth(str,line_n)+3),(float)(y+(document.LabelHeight-f3.Height)/2),b);
 			}
 			else
 			{
-				Font f3=new Font(this.document.Font.Name,this.document.Font.Size-2);
-				g.DrawString(this.CurrentLineMarker,f3,new SolidBrush(this.CurrentLineMarkerColor),(float)(this.GetTextWidth(str,line_n)+3),(float)(y+(document.LabelHeight-f3.Height)/2),b);
+				using(Font f3=new Font(this.document.Font.Name,this.document.Font.Size-2))
+				using(SolidBrush mb=new SolidBrush(this.CurrentLineMarkerColor))
+					g.DrawString(this.CurrentLineMarker,f3,mb,(float)(this.GetTextWidth(str,line_n)+3),(float)(y+(document.LabelHeight-f3.Height)/2),b);
 			}
 		}
 	}

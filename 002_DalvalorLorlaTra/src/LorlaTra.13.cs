@@ -98,16 +98,20 @@ namespace Dalvalor.LorlaTra
 					tokenOffset += token.Length;
 				}
 			}
+			keywordFont.Dispose();
+			builtinFont.Dispose();
 			// Only the last line of the document gets the current-line marker. Every other line
 			// ends with the smaller italic marker.
 			if (lineNumber != document.LineCount) {
-				System.Drawing.Font otherMarkerFont = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4f, System.Drawing.FontStyle.Italic);
-				// Centres the smaller marker font vertically within the label height.
-				graphics.DrawString(OtherLineMarker, otherMarkerFont, new System.Drawing.SolidBrush(OtherLineMarkerColor), GetTextWidth(text, lineNumber) + 3, top + (document.LabelHeight - otherMarkerFont.Height) / 2, format);
+				using (System.Drawing.Font otherMarkerFont = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+				using (System.Drawing.SolidBrush mb = new System.Drawing.SolidBrush(OtherLineMarkerColor))
+					// Centres the smaller marker font vertically within the label height.
+					graphics.DrawString(OtherLineMarker, otherMarkerFont, mb, GetTextWidth(text, lineNumber) + 3, top + (document.LabelHeight - otherMarkerFont.Height) / 2, format);
 				return;
 			}
-			System.Drawing.Font currentMarkerFont = new System.Drawing.Font(document.Font.Name, document.Font.Size - 2f);
-			graphics.DrawString(CurrentLineMarker, currentMarkerFont, new System.Drawing.SolidBrush(CurrentLineMarkerColor), GetTextWidth(text, lineNumber) + 3, top + (document.LabelHeight - currentMarkerFont.Height) / 2, format);
+			using (System.Drawing.Font currentMarkerFont = new System.Drawing.Font(document.Font.Name, document.Font.Size - 2f))
+			using (System.Drawing.SolidBrush mb = new System.Drawing.SolidBrush(CurrentLineMarkerColor))
+				graphics.DrawString(CurrentLineMarker, currentMarkerFont, mb, GetTextWidth(text, lineNumber) + 3, top + (document.LabelHeight - currentMarkerFont.Height) / 2, format);
 		}
 
 		private void DrawFormattedDelimiter(System.Drawing.Graphics graphics, System.Drawing.Font font, System.Drawing.Color color, string delimiter, int x, int top, int lineNumber, int column, int keywordFontHeight, System.Drawing.StringFormat format)
@@ -116,7 +120,9 @@ namespace Dalvalor.LorlaTra
 				graphics.DrawString(ideographicSpaceMarker, font, new System.Drawing.SolidBrush(IdeographicSpaceColor), x, top, format);
 			}
 			else if (delimiter == "\t") {
-				graphics.DrawString(tabMarker, new System.Drawing.Font(document.Font.Name, document.Font.Size - 4f, System.Drawing.FontStyle.Italic), new System.Drawing.SolidBrush(tabMarkerColor), x, top + (document.LabelHeight - keywordFontHeight) / 2, format);
+				using (System.Drawing.Font tf = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+				using (System.Drawing.SolidBrush tb = new System.Drawing.SolidBrush(tabMarkerColor))
+					graphics.DrawString(tabMarker, tf, tb, x, top + (document.LabelHeight - keywordFontHeight) / 2, format);
 			}
 			else if (delimiter == " ") {
 				graphics.DrawString(spaceMarker, font, new System.Drawing.SolidBrush(spaceMarkerColor), x, top - document.LabelHeight / 4, format);

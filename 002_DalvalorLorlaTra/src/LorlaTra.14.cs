@@ -144,7 +144,9 @@ namespace Dalvalor.LorlaTra
                                 // centred by half the difference between LabelHeight and
                                 // fontKW.Height. Example: LabelHeight 20 and fontKW.Height 14 put
                                 // it 3 pixels below top, using integer division.
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
                             }
                             else if (text_c == " ")
                             {
@@ -305,7 +307,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text_c == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
                             }
                             else if (text_c == " ")
                             {
@@ -434,7 +438,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text_c == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
                             }
                             else if (text_c == " ")
                             {
@@ -535,6 +541,7 @@ namespace Dalvalor.LorlaTra
                         }
                     }
                 }
+                fontKW.Dispose();
             }
             Font font2;
             // Every line except the last gets OtherLineMarker. The line equal to
@@ -542,17 +549,19 @@ namespace Dalvalor.LorlaTra
             // count base as LineCount.
             if (the_line != this.document.LineCount)
             {
-                font2 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic);
-                // The marker sits 3 pixels past the line's width from GetTextWidth. It is drawn 4
-                // points smaller, in italics, and centred vertically within LabelHeight.
-                g.DrawString(this.OtherLineMarker, font2, new SolidBrush(this.OtherLineMarkerColor), (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
+                using (font2 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(this.OtherLineMarkerColor))
+                    // The marker sits 3 pixels past the line's width from GetTextWidth. It is drawn 4
+                    // points smaller, in italics, and centred vertically within LabelHeight.
+                    g.DrawString(this.OtherLineMarker, font2, mb, (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
             }
             else
             {
                 // The last-line marker uses a font only 2 points smaller and not italic, centred
                 // in the same way.
-                Font font3 = new Font(this.document.Font.Name, this.document.Font.Size - 2f);
-                g.DrawString(this.CurrentLineMarker, font3, new SolidBrush(this.CurrentLineMarkerColor), (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font3.Height) / 2), stringFormat);
+                using (Font font3 = new Font(this.document.Font.Name, this.document.Font.Size - 2f))
+                using (SolidBrush mb = new SolidBrush(this.CurrentLineMarkerColor))
+                    g.DrawString(this.CurrentLineMarker, font3, mb, (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font3.Height) / 2), stringFormat);
             }
         }
 
@@ -633,7 +642,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text_c == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
                             }
                             else if (text_c == " ")
                             {
@@ -769,7 +780,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text_c == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (float)((int)widthValue), (float)(top + (this.document.LabelHeight - fontKW.Height) / 2), stringFormat);
                             }
                             else if (text_c == " ")
                             {
@@ -870,6 +883,7 @@ namespace Dalvalor.LorlaTra
                         }
                     }
                 }
+                fontKW.Dispose();
             }
             Font font2;
             // As in DrawCodeLine, only the line equal to document.LineCount gets
@@ -877,13 +891,15 @@ namespace Dalvalor.LorlaTra
             // LabelHeight.
             if (the_line != this.document.LineCount)
             {
-                font2 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic);
-                g.DrawString(this.OtherLineMarker, font2, new SolidBrush(this.OtherLineMarkerColor), (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
+                using (font2 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(this.OtherLineMarkerColor))
+                    g.DrawString(this.OtherLineMarker, font2, mb, (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
             }
             else
             {
-                Font font3 = new Font(this.document.Font.Name, this.document.Font.Size - 2f);
-                g.DrawString(this.CurrentLineMarker, font3, new SolidBrush(this.CurrentLineMarkerColor), (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font3.Height) / 2), stringFormat);
+                using (Font font3 = new Font(this.document.Font.Name, this.document.Font.Size - 2f))
+                using (SolidBrush mb = new SolidBrush(this.CurrentLineMarkerColor))
+                    g.DrawString(this.CurrentLineMarker, font3, mb, (float)(this.GetTextWidth(strValue, the_line) + 3), (float)(top + (this.document.LabelHeight - font3.Height) / 2), stringFormat);
             }
         }
 	}

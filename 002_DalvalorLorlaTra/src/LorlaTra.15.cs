@@ -151,7 +151,9 @@ namespace Dalvalor.LorlaTra
 								// The tab marker uses a font 4 points smaller and is centred
 								// vertically in the label height. The advance still comes from the
 								// tab-expanded width measured below.
-								graphics.DrawString(this.tabMarker, new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic), new System.Drawing.SolidBrush(this.tabMarkerColor), (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
+								using (System.Drawing.Font tf = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+								using (System.Drawing.SolidBrush tb = new System.Drawing.SolidBrush(this.tabMarkerColor))
+									graphics.DrawString(this.tabMarker, tf, tb, (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
 							}
 							else if (piece == " ")
 							{
@@ -295,7 +297,9 @@ namespace Dalvalor.LorlaTra
 							}
 							else if (piece == "\t")
 							{
-								graphics.DrawString(this.tabMarker, new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic), new System.Drawing.SolidBrush(this.tabMarkerColor), (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
+								using (System.Drawing.Font tf = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+								using (System.Drawing.SolidBrush tb = new System.Drawing.SolidBrush(this.tabMarkerColor))
+									graphics.DrawString(this.tabMarker, tf, tb, (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
 							}
 							else if (piece == " ")
 							{
@@ -415,7 +419,9 @@ namespace Dalvalor.LorlaTra
 							}
 							else if (piece == "\t")
 							{
-								graphics.DrawString(this.tabMarker, new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic), new System.Drawing.SolidBrush(this.tabMarkerColor), (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
+								using (System.Drawing.Font tf = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+								using (System.Drawing.SolidBrush tb = new System.Drawing.SolidBrush(this.tabMarkerColor))
+									graphics.DrawString(this.tabMarker, tf, tb, (float)((int)drawX), (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), stringFormat);
 							}
 							else if (piece == " ")
 							{
@@ -511,22 +517,25 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 				}
+				keywordFont.Dispose();
 			}
 			// lineNumber counts from 1, so this is the last line of the document. It gets
 			// CurrentLineMarker in a font 2 points smaller, and the return keeps it from also
 			// getting the ordinary end marker.
 			if (lineNumber == this.document.LineCount)
 			{
-				System.Drawing.Font currentMarkerFont = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 2f);
-				// The marker goes 3 pixels past the text width from GetTextWidth rather than past
-				// drawX, so it follows that method's measure of the line.
-				graphics.DrawString(this.CurrentLineMarker, currentMarkerFont, new System.Drawing.SolidBrush(this.CurrentLineMarkerColor), (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - currentMarkerFont.Height) / 2), stringFormat);
+				using (System.Drawing.Font currentMarkerFont = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 2f))
+				using (System.Drawing.SolidBrush mb = new System.Drawing.SolidBrush(this.CurrentLineMarkerColor))
+					// The marker goes 3 pixels past the text width from GetTextWidth rather than past
+					// drawX, so it follows that method's measure of the line.
+					graphics.DrawString(this.CurrentLineMarker, currentMarkerFont, mb, (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - currentMarkerFont.Height) / 2), stringFormat);
 				return;
 			}
 			// Every other line gets OtherLineMarker in a font 4 points smaller, centred vertically
 			// in the label height the same way as the tab marker.
-			System.Drawing.Font otherMarkerFont = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic);
-			graphics.DrawString(this.OtherLineMarker, otherMarkerFont, new System.Drawing.SolidBrush(this.OtherLineMarkerColor), (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - otherMarkerFont.Height) / 2), stringFormat);
+			using (System.Drawing.Font otherMarkerFont = new System.Drawing.Font(this.document.Font.Name, this.document.Font.Size - 4f, System.Drawing.FontStyle.Italic))
+			using (System.Drawing.SolidBrush mb = new System.Drawing.SolidBrush(this.OtherLineMarkerColor))
+				graphics.DrawString(this.OtherLineMarker, otherMarkerFont, mb, (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - otherMarkerFont.Height) / 2), stringFormat);
 		}
 	}
 }

@@ -304,7 +304,9 @@ namespace Dalvalor.LorlaTra
 							{
 								// The tab marker uses a smaller italic font and is centred
 								// vertically within the label height.
-								g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
+								using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb, (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
 							}//绘制空格符
 							else if (strWord == " ")
 							{
@@ -506,7 +508,9 @@ namespace Dalvalor.LorlaTra
 							}//绘制制表符
 							else if (strWord == "\t")
 							{
-								g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
+								using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb, (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
 							}//绘制空格符
 							else if (strWord == " ")
 							{
@@ -665,7 +669,9 @@ namespace Dalvalor.LorlaTra
 							}//绘制制表符
 							else if (strWord == "\t")
 							{
-								g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
+								using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb, (int)float_x_pos, int_y_pos + (document.LabelHeight - ifFont.Height) / 2, drawFormat);
 							}//绘制空格符
 							else if (strWord == " ")
 							{
@@ -790,6 +796,7 @@ namespace Dalvalor.LorlaTra
 					}
 				}
 				#endregion
+				ifFont.Dispose();
 			}
 			#endregion
 			#region "输出行尾标记"
@@ -797,15 +804,17 @@ namespace Dalvalor.LorlaTra
 			// OtherLineMarker. An empty line still reaches this step, so it still gets a marker.
 			if (int_index_line != document.LineCount)
 			{
-				Font smallFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-				// The marker sits 3 pixels past the measured line width and is centred vertically
-				// in the label height.
-				g.DrawString(OtherLineMarker, smallFont, new SolidBrush(OtherLineMarkerColor), this.GetTextWidth(strLine, int_index_line) + 3, int_y_pos + (document.LabelHeight - smallFont.Height) / 2, drawFormat);
+				using (Font smallFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+				using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+					// The marker sits 3 pixels past the measured line width and is centred vertically
+					// in the label height.
+					g.DrawString(OtherLineMarker, smallFont, mb, this.GetTextWidth(strLine, int_index_line) + 3, int_y_pos + (document.LabelHeight - smallFont.Height) / 2, drawFormat);
 			}
 			else
 			{
-				Font Font = new Font(document.Font.Name, document.Font.Size - 2);
-				g.DrawString(CurrentLineMarker, Font, new SolidBrush(CurrentLineMarkerColor), this.GetTextWidth(strLine, int_index_line) + 3, int_y_pos + (document.LabelHeight - Font.Height) / 2, drawFormat);
+				using (Font Font = new Font(document.Font.Name, document.Font.Size - 2))
+				using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+					g.DrawString(CurrentLineMarker, Font, mb, this.GetTextWidth(strLine, int_index_line) + 3, int_y_pos + (document.LabelHeight - Font.Height) / 2, drawFormat);
 			}
 			#endregion
 		}

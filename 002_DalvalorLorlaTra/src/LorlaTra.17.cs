@@ -216,7 +216,9 @@ namespace Dalvalor.LorlaTra{
                            }else if ((piece == "\t")){
                                // Tab markers use a font 4 points smaller, centred vertically
                                // within the label height.
-                               graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
+                               using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                               using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                   graphics.DrawString(tabMarker, tf, tb, (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
                            }else if ((piece == " ")){
                                // The space marker is raised by a quarter of the label height.
                                graphics.DrawString(spaceMarker, font, new SolidBrush(spaceMarkerColor), (int)left, (y - document.LabelHeight/4), format);
@@ -333,7 +335,9 @@ namespace Dalvalor.LorlaTra{
                                    graphics.DrawString(ideographicSpaceMarker, font, new SolidBrush(IdeographicSpaceColor), (int)left, y, format);
                                }else if ((piece == "\t")){
 								   // Same marker placement as in the plain branch.
-								   graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
+								   using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+								   using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+								       graphics.DrawString(tabMarker, tf, tb, (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
                                }else if ((piece == " ")){
                                    graphics.DrawString(spaceMarker, font, new SolidBrush(spaceMarkerColor), (int)left, (y - document.LabelHeight/4), format);
                                }else if ((piece == "(") || (piece == "{") || (piece == "[") || (piece == "<")){
@@ -437,7 +441,9 @@ namespace Dalvalor.LorlaTra{
 						       if ((piece == "　")){
 							       graphics.DrawString(ideographicSpaceMarker, font, new SolidBrush(IdeographicSpaceColor), (int)left, y, format);
 						       }else if ((piece == "\t")){
-							       graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
+							       using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+							       using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+							           graphics.DrawString(tabMarker, tf, tb, (int)left, y + (document.LabelHeight - keywordFont.Height) / 2, format);
 						       }else if ((piece == " ")){
                                    graphics.DrawString(spaceMarker, font, new SolidBrush(spaceMarkerColor), (int)left, (y - document.LabelHeight/4), format);
 						       }else if ((piece == "(") || (piece == "{") || (piece == "[") || (piece == "<")){
@@ -513,18 +519,23 @@ namespace Dalvalor.LorlaTra{
 			       }
 		       }
            }
+           keywordFont.Dispose();
+           operatorFont.Dispose();
+           functionFont.Dispose();
            
            // Every line but the last gets OtherLineMarker; the last line gets CurrentLineMarker.
            // Each marker's font differs, and its height is used to centre it vertically.
            if (lineNumber != document.LineCount){
-               Font markerFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-               // The marker sits 3 pixels past the width that GetTextWidth reports for the line,
-               // not past the summed left.
-               graphics.DrawString(OtherLineMarker, markerFont, new SolidBrush(OtherLineMarkerColor), (float)(this.GetTextWidth(text, lineNumber) + 3), y + (document.LabelHeight - markerFont.Height) / 2, format);
+               using (Font markerFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+               using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                   // The marker sits 3 pixels past the width that GetTextWidth reports for the line,
+                   // not past the summed left.
+                   graphics.DrawString(OtherLineMarker, markerFont, mb, (float)(this.GetTextWidth(text, lineNumber) + 3), y + (document.LabelHeight - markerFont.Height) / 2, format);
            }else{
                // The last line's marker uses a font 2 points smaller, with the default style.
-               Font currentMarkerFont = new Font(document.Font.Name, document.Font.Size - 2);
-               graphics.DrawString(CurrentLineMarker, currentMarkerFont, new SolidBrush(CurrentLineMarkerColor), (float)(this.GetTextWidth(text, lineNumber) + 3), y + (document.LabelHeight - currentMarkerFont.Height) / 2, format);
+               using (Font currentMarkerFont = new Font(document.Font.Name, document.Font.Size - 2))
+               using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                   graphics.DrawString(CurrentLineMarker, currentMarkerFont, mb, (float)(this.GetTextWidth(text, lineNumber) + 3), y + (document.LabelHeight - currentMarkerFont.Height) / 2, format);
            }
         }
 	}

@@ -266,7 +266,9 @@ namespace Dalvalor.LorlaTra
                                 // The tab mark uses a font 4 points smaller than the document
                                 // font, centred vertically. Its offset is half the difference
                                 // between the label height and the bold font height.
-                                g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
                             }
                             else if (text2 == " ")
                             {
@@ -431,7 +433,9 @@ namespace Dalvalor.LorlaTra
                                 }
                                 else if (text2 == "\t")
                                 {
-                                    g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
+                                    using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                    using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                        g.DrawString(tabMarker, tf, tb, (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
                                 }
                                 else if (text2 == " ")
                                 {
@@ -571,7 +575,9 @@ namespace Dalvalor.LorlaTra
                                 }
                                 else if (text2 == "\t")
                                 {
-                                    g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
+                                    using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                    using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                        g.DrawString(tabMarker, tf, tb, (int)px, y + (document.LabelHeight - Convert.ToInt32(bol.Height)) / 2, sf);
                                 }
                                 else if (text2 == " ")
                                 {
@@ -682,6 +688,8 @@ namespace Dalvalor.LorlaTra
                     }
                 }
             }
+            bol.Dispose();
+            bol2.Dispose();
 
             // Marks the end of the text. The last document line gets CurrentLineMarker and every
             // other line gets OtherLineMarker. Both are placed 3 pixels past the measured text
@@ -690,14 +698,16 @@ namespace Dalvalor.LorlaTra
             {
                 // The italic font for this marker is 4 points smaller than the document font, the
                 // same size as the tab mark.
-                Font xv = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-                g.DrawString(OtherLineMarker, xv, new SolidBrush(OtherLineMarkerColor), Convert.ToInt32(GetTextWidth(text, line) + 3), y + (document.LabelHeight - xv.Height) / 2, sf);
+                using (Font xv = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    g.DrawString(OtherLineMarker, xv, mb, Convert.ToInt32(GetTextWidth(text, line) + 3), y + (document.LabelHeight - xv.Height) / 2, sf);
             }
             else
             {
                 // The final line's marker uses a font only 2 points smaller and no italic style.
-                Font yv = new Font(document.Font.Name, document.Font.Size - 2);
-                g.DrawString(CurrentLineMarker, yv, new SolidBrush(CurrentLineMarkerColor), Convert.ToInt32(GetTextWidth(text, line) + 3), y + (document.LabelHeight - yv.Height) / 2, sf);
+                using (Font yv = new Font(document.Font.Name, document.Font.Size - 2))
+                using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                    g.DrawString(CurrentLineMarker, yv, mb, Convert.ToInt32(GetTextWidth(text, line) + 3), y + (document.LabelHeight - yv.Height) / 2, sf);
             }
         }
     }

@@ -242,8 +242,9 @@ namespace Dalvalor.LorlaTra
               {
                 // The tab marker uses a smaller italic font and is centred vertically in the label
                 // height.
-                graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                new SolidBrush(tabMarkerColor), (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
+                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                  graphics.DrawString(tabMarker, tf, tb, (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
               }
               else if (tmp == " ") //Display space
               {
@@ -394,8 +395,9 @@ namespace Dalvalor.LorlaTra
               }
               else if (tmp == "\t")
               {
-                graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                  new SolidBrush(tabMarkerColor), (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
+                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                  graphics.DrawString(tabMarker, tf, tb, (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
               }
               else if (tmp == " ") //Display space
               {
@@ -525,8 +527,9 @@ namespace Dalvalor.LorlaTra
               }
               else if (tmp == "\t")
               {
-                graphics.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                  new SolidBrush(tabMarkerColor), (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
+                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                  graphics.DrawString(tabMarker, tf, tb, (int)x, (int)y + (document.LabelHeight - fEN.Height) / 2, sf);
               }
               else if (tmp == " ") //Display space
               {
@@ -634,19 +637,23 @@ namespace Dalvalor.LorlaTra
           #endregion
         }
       }
+      fEN.Dispose();
+      fCH.Dispose();
 
       // Lines other than the last get OtherLineMarker in a smaller italic font. The last line gets
       // CurrentLineMarker. Both are placed 3 pixels after the text width and centred vertically,
       // and this step runs even for empty lines.
       if (lin != document.LineCount)
       {
-        Font f = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-        graphics.DrawString(OtherLineMarker, f, new SolidBrush(OtherLineMarkerColor), this.GetTextWidth(text, lin) + 3, y + (document.LabelHeight - f.Height) / 2, sf);
+        using (Font f = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+        using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+          graphics.DrawString(OtherLineMarker, f, mb, this.GetTextWidth(text, lin) + 3, y + (document.LabelHeight - f.Height) / 2, sf);
       }
       else
       {
-        Font f = new Font(document.Font.Name, document.Font.Size - 2);
-        graphics.DrawString(CurrentLineMarker, f, new SolidBrush(CurrentLineMarkerColor), this.GetTextWidth(text, lin) + 3, y + (document.LabelHeight - f.Height) / 2, sf);
+        using (Font f = new Font(document.Font.Name, document.Font.Size - 2))
+        using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+          graphics.DrawString(CurrentLineMarker, f, mb, this.GetTextWidth(text, lin) + 3, y + (document.LabelHeight - f.Height) / 2, sf);
       }
 
     }

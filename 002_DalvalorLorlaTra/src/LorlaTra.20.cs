@@ -220,7 +220,9 @@ namespace Dalvalor.LorlaTra
                             case "\t":
                                 // The tab marker uses a font 4 points smaller and is centred
                                 // vertically within the label height.
-                                grp.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    grp.DrawString(tabMarker, tf, tb, (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
                                 break;
                             case " ":
                                 // The space marker is raised by a quarter of the label height.
@@ -364,7 +366,9 @@ namespace Dalvalor.LorlaTra
                                 grp.DrawString(ideographicSpaceMarker, font, new SolidBrush(IdeographicSpaceColor), (int)position_x, position_Y, format);
                                 break;
                             case "\t":
-                                grp.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    grp.DrawString(tabMarker, tf, tb, (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
                                 break;
                             case " ":
                                 grp.DrawString(spaceMarker, font, new SolidBrush(spaceMarkerColor), (int)position_x, position_Y - document.LabelHeight / 4, format);
@@ -487,7 +491,9 @@ namespace Dalvalor.LorlaTra
                                 grp.DrawString(ideographicSpaceMarker, font, new SolidBrush(IdeographicSpaceColor), (int)position_x, position_Y, format);
                                 break;
                             case "\t":
-                                grp.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    grp.DrawString(tabMarker, tf, tb, (int)position_x, position_Y + (document.LabelHeight - font2.Height) / 2, format);
                                 break;
                             case " ":
                                 grp.DrawString(spaceMarker, font, new SolidBrush(spaceMarkerColor), (int)position_x, position_Y - document.LabelHeight / 4, format);
@@ -587,18 +593,21 @@ namespace Dalvalor.LorlaTra
                     }
                 }
             }
+            font2.Dispose();
             // Every line except the last gets the other-line marker, in a font 4 points smaller
             // and italic. The last line gets the current-line marker at 2 points smaller. Each
             // marker is placed 3 pixels past the text width and centred in the label height.
             if (LineMaxCount != document.LineCount)
             {
-                Font font3 = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic);
-                grp.DrawString(OtherLineMarker, font3, new SolidBrush(OtherLineMarkerColor), (int)(GetTextWidth(StrData, LineMaxCount) + 3), (float)(position_Y + (document.LabelHeight - font3.Height) / 2), format);
+                using (Font font3 = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    grp.DrawString(OtherLineMarker, font3, mb, (int)(GetTextWidth(StrData, LineMaxCount) + 3), (float)(position_Y + (document.LabelHeight - font3.Height) / 2), format);
             }
             else
             {
-                Font font4 = new Font(document.Font.Name, document.Font.Size - 2f);
-                grp.DrawString(CurrentLineMarker, font4, new SolidBrush(CurrentLineMarkerColor), (int)(GetTextWidth(StrData, LineMaxCount) + 3), (float)(position_Y + (document.LabelHeight - font4.Height) / 2), format);
+                using (Font font4 = new Font(document.Font.Name, document.Font.Size - 2f))
+                using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                    grp.DrawString(CurrentLineMarker, font4, mb, (int)(GetTextWidth(StrData, LineMaxCount) + 3), (float)(position_Y + (document.LabelHeight - font4.Height) / 2), format);
             }
         }
     }

@@ -198,7 +198,9 @@ namespace Dalvalor.LorlaTra
 						}
 						else if (text == "\t")
 						{
-							g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)position, y + (document.LabelHeight - boldFont.Height) / 2, format);
+							using (Font tf = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+							using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+								g.DrawString(tabMarker, tf, tb, (int)position, y + (document.LabelHeight - boldFont.Height) / 2, format);
 						}
 						else if (text == " ")
 						{
@@ -256,6 +258,8 @@ namespace Dalvalor.LorlaTra
 						tokenOffset++;
 					}
 				}
+				boldFont.Dispose();
+				italicFont.Dispose();
 			}
 
 			// Every line except the last ends with OtherLineMarker. The last line gets
@@ -263,13 +267,15 @@ namespace Dalvalor.LorlaTra
 			// centred in the label height.
 			if (lineNumber != document.LineCount)
 			{
-				Font markerFont				= new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic);
-				g.DrawString(OtherLineMarker, markerFont, new SolidBrush(OtherLineMarkerColor), GetTextWidth(line, lineNumber) + 3, y + (document.LabelHeight - markerFont.Height) / 2, format);
+				using (Font markerFont = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+				using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+					g.DrawString(OtherLineMarker, markerFont, mb, GetTextWidth(line, lineNumber) + 3, y + (document.LabelHeight - markerFont.Height) / 2, format);
 				return;
 			}
 
-			Font lastLineFont				= new Font(document.Font.Name, document.Font.Size - 2f);
-			g.DrawString(CurrentLineMarker, lastLineFont, new SolidBrush(CurrentLineMarkerColor), GetTextWidth(line, lineNumber) + 3, y + (document.LabelHeight - lastLineFont.Height) / 2, format);
+			using (Font lastLineFont = new Font(document.Font.Name, document.Font.Size - 2f))
+			using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+				g.DrawString(CurrentLineMarker, lastLineFont, mb, GetTextWidth(line, lineNumber) + 3, y + (document.LabelHeight - lastLineFont.Height) / 2, format);
 		}
 	}
 }

@@ -221,8 +221,9 @@ namespace Dalvalor.LorlaTra
                                 // the label height. For example, a label height of 20 and a font
                                 // height of 16 shift it down by 2. The document font size must be
                                 // above 4, or the Font constructor throws.
-                                g.DrawString(tabMarker, new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic)
-                                    , new SolidBrush(tabMarkerColor), (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
+                                using (Font tf = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
                             }
                             else if (_appendStr == " ")
                             {
@@ -364,8 +365,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (_appendStr == "\t")
                             {
-                                g.DrawString(tabMarker, new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic)
-                                    , new SolidBrush(tabMarkerColor), (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
+                                using (Font tf = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
                             }
                             else if (_appendStr == " ")
                             {
@@ -493,8 +495,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (_appendStr == "\t")
                             {
-                                g.DrawString(tabMarker, new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic)
-                                    , new SolidBrush(tabMarkerColor), (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
+                                using (Font tf = new System.Drawing.Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)_returnWidth, y + (document.LabelHeight - _font.Height) / 2, _myFormat);
                             }
                             else if (_appendStr == " ")
                             {
@@ -600,15 +603,15 @@ namespace Dalvalor.LorlaTra
             // height.
             if (lineNumber != document.LineCount)
             {
-                Font _labelFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-
-                g.DrawString(OtherLineMarker, _labelFont, new SolidBrush(OtherLineMarkerColor), GetTextWidth(str, lineNumber) + 3, y + (document.LabelHeight - _labelFont.Height) / 2, _myFormat);
+                using (Font _labelFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    g.DrawString(OtherLineMarker, _labelFont, mb, GetTextWidth(str, lineNumber) + 3, y + (document.LabelHeight - _labelFont.Height) / 2, _myFormat);
             }
             else
             {
-                Font _labelFont = new Font(document.Font.Name, document.Font.Size - 2);
-
-                g.DrawString(CurrentLineMarker, _labelFont, new SolidBrush(CurrentLineMarkerColor), GetTextWidth(str, lineNumber) + 3, y + (document.LabelHeight - _labelFont.Height) / 2, _myFormat);
+                using (Font _labelFont = new Font(document.Font.Name, document.Font.Size - 2))
+                using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                    g.DrawString(CurrentLineMarker, _labelFont, mb, GetTextWidth(str, lineNumber) + 3, y + (document.LabelHeight - _labelFont.Height) / 2, _myFormat);
             }
 		}
 

@@ -263,7 +263,9 @@ namespace Dalvalor.LorlaTra
 								{
 									// The tab marker uses a font 4 points smaller. It is centred
 									// vertically in the label height.
-									graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
+									using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+									using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+										graphics.DrawString(this.tabMarker, tf, tb, (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
 								}
 								else if (token == " ")
 								{
@@ -404,7 +406,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if (token == "\t")
 								{
-									graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
+									using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+									using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+										graphics.DrawString(this.tabMarker, tf, tb, (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
 								}
 								else if (token == " ")
 								{
@@ -525,7 +529,9 @@ namespace Dalvalor.LorlaTra
 								}
 								else if (token == "\t")
 								{
-									graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
+									using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+									using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+										graphics.DrawString(this.tabMarker, tf, tb, (int)left, (float)(y + (this.document.LabelHeight - keywordFont.Height) / 2), format);
 								}
 								else if (token == " ")
 								{
@@ -622,18 +628,21 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 				}
+				keywordFont.Dispose();
 			}
 			// Every line but the last gets the smaller italic OtherLineMarker. The last line gets
 			// CurrentLineMarker. Both are placed 3 pixels past the measured text width and centred
 			// in the label height.
 			if (lineNumber != this.document.LineCount)
 			{
-				Font markerFont = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic);
-				graphics.DrawString(this.OtherLineMarker, markerFont, new SolidBrush(this.OtherLineMarkerColor), (float)this.GetTextWidth(line, lineNumber) + 3f, (float)(y + (this.document.LabelHeight - markerFont.Height) / 2), format);
+				using (Font markerFont = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+				using (SolidBrush mb = new SolidBrush(this.OtherLineMarkerColor))
+					graphics.DrawString(this.OtherLineMarker, markerFont, mb, (float)this.GetTextWidth(line, lineNumber) + 3f, (float)(y + (this.document.LabelHeight - markerFont.Height) / 2), format);
 				return;
 			}
-			Font currentMarkerFont = new Font(this.document.Font.Name, this.document.Font.Size - 2f);
-			graphics.DrawString(this.CurrentLineMarker, currentMarkerFont, new SolidBrush(this.CurrentLineMarkerColor), (float)this.GetTextWidth(line, lineNumber) + 3f, (float)(y + (this.document.LabelHeight - currentMarkerFont.Height) / 2), format);
+			using (Font currentMarkerFont = new Font(this.document.Font.Name, this.document.Font.Size - 2f))
+			using (SolidBrush mb = new SolidBrush(this.CurrentLineMarkerColor))
+				graphics.DrawString(this.CurrentLineMarker, currentMarkerFont, mb, (float)this.GetTextWidth(line, lineNumber) + 3f, (float)(y + (this.document.LabelHeight - currentMarkerFont.Height) / 2), format);
 		}
 	}
 }

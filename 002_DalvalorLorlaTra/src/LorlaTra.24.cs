@@ -280,7 +280,9 @@ namespace Dalvalor.LorlaTra
                                 // The tab marker uses a font 4 points smaller and is centred
                                 // vertically in the line height. For example, with LabelHeight 20
                                 // and a font height 14, it is drawn 3 pixels below y.
-                                graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    graphics.DrawString(this.tabMarker, tf, tb, (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
                             }
                             else if (token == " ")
                             {
@@ -426,7 +428,9 @@ namespace Dalvalor.LorlaTra
                             {
                                 // Inside comments the tab marker is drawn in IdeographicSpaceColor
                                 // and not in tabMarkerColor.
-                                graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.IdeographicSpaceColor), (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.IdeographicSpaceColor))
+                                    graphics.DrawString(this.tabMarker, tf, tb, (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
                             }
                             else if (token == " ")
                             {
@@ -595,7 +599,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (token == "\t")
                             {
-                                graphics.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    graphics.DrawString(this.tabMarker, tf, tb, (int) posX, (float) (y + ((this.document.LabelHeight - font.Height) / 2)), format);
                             }
                             else if (token == " ")
                             {
@@ -700,13 +706,15 @@ namespace Dalvalor.LorlaTra
             {
                 // This runs even for an empty line, whose text is skipped above, so an empty line
                 // still shows its end-of-line marker.
-                Font font2 = new Font(this.document.Font.Name, this.document.Font.Size - 2f);
-                graphics.DrawString(this.CurrentLineMarker, font2, new SolidBrush(this.CurrentLineMarkerColor), (float) (this.GetTextWidth(lineText, lineNumber) + 3), (float) (y + ((this.document.LabelHeight - font2.Height) / 2)), format);
+                using (Font font2 = new Font(this.document.Font.Name, this.document.Font.Size - 2f))
+                using (SolidBrush mb = new SolidBrush(this.CurrentLineMarkerColor))
+                    graphics.DrawString(this.CurrentLineMarker, font2, mb, (float) (this.GetTextWidth(lineText, lineNumber) + 3), (float) (y + ((this.document.LabelHeight - font2.Height) / 2)), format);
             }
             else
             {
-                Font markerFont = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic);
-                graphics.DrawString(this.OtherLineMarker, markerFont, new SolidBrush(this.OtherLineMarkerColor), (float) (this.GetTextWidth(lineText, lineNumber) + 3), (float) (y + ((this.document.LabelHeight - markerFont.Height) / 2)), format);
+                using (Font markerFont = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(this.OtherLineMarkerColor))
+                    graphics.DrawString(this.OtherLineMarker, markerFont, mb, (float) (this.GetTextWidth(lineText, lineNumber) + 3), (float) (y + ((this.document.LabelHeight - markerFont.Height) / 2)), format);
             }
         }
     }

@@ -288,10 +288,11 @@ namespace Dalvalor.LorlaTra
 							{
 								// The tab marker uses an italic font 4 points smaller, centred
 								// vertically within LabelHeight.
-								g.DrawString(tabMarker, new System.Drawing.Font(document.Font.Name,
-									document.Font.Size - 4f, FontStyle.Italic),
-									new SolidBrush(tabMarkerColor), (int)p,
-									(int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
+								using (Font tf = new System.Drawing.Font(document.Font.Name,
+									document.Font.Size - 4f, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb, (int)p,
+										(int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
 							}
 							else if (str1 == " ")
 							{
@@ -499,9 +500,11 @@ namespace Dalvalor.LorlaTra
 							}
 							else if (str1 == "\t")
 							{
-								g.DrawString(tabMarker, new Font(document.Font.Name,
-									document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(tabMarkerColor),
-									(int)p, (int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
+								using (Font tf = new Font(document.Font.Name,
+									document.Font.Size - 4f, FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb,
+										(int)p, (int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
 							}
 							else if (str1 == " ")
 							{
@@ -668,9 +671,11 @@ namespace Dalvalor.LorlaTra
 							}
 							else if (str1 == "\t")
 							{
-								g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4f,
-									FontStyle.Italic), new SolidBrush(tabMarkerColor),
-									(int)p, (int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
+								using (Font tf = new Font(document.Font.Name, document.Font.Size - 4f,
+									FontStyle.Italic))
+								using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+									g.DrawString(tabMarker, tf, tb,
+										(int)p, (int)(pos_y + (document.LabelHeight - font2.Height) / 2), stf);
 							}
 							else if (str1 == " ")
 							{
@@ -806,6 +811,7 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 				}
+				font2.Dispose();
 			}
 
 			// Every line except the last gets OtherLineMarker in a font 4 points smaller and
@@ -813,17 +819,17 @@ namespace Dalvalor.LorlaTra
 			// placed 3 pixels past the line's text width and centred in LabelHeight.
 			if (h != document.LineCount)
 			{
-				Font font3 = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic);
-
-				g.DrawString(OtherLineMarker, font3, new SolidBrush(OtherLineMarkerColor),
-					(int)(this.GetTextWidth(str, h) + 3), (int)(pos_y + (document.LabelHeight - font3.Height) / 2), stf);
+				using (Font font3 = new Font(document.Font.Name, document.Font.Size - 4f, FontStyle.Italic))
+				using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+					g.DrawString(OtherLineMarker, font3, mb,
+						(int)(this.GetTextWidth(str, h) + 3), (int)(pos_y + (document.LabelHeight - font3.Height) / 2), stf);
 			}
 			else
 			{
-				Font font4 = new Font(document.Font.Name, document.Font.Size - 2f);
-
-				g.DrawString(CurrentLineMarker, font4, new SolidBrush(CurrentLineMarkerColor),
-					(int)(this.GetTextWidth(str, h) + 3), (int)(pos_y + (document.LabelHeight - font4.Height) / 2), stf);
+				using (Font font4 = new Font(document.Font.Name, document.Font.Size - 2f))
+				using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+					g.DrawString(CurrentLineMarker, font4, mb,
+						(int)(this.GetTextWidth(str, h) + 3), (int)(pos_y + (document.LabelHeight - font4.Height) / 2), stf);
 			}
 		}
 

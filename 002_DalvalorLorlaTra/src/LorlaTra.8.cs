@@ -269,7 +269,9 @@ namespace Dalvalor.LorlaTra
                                 // The tab marker uses a font 4 points smaller and is centred in
                                 // the label height. The centring uses the bold font's height as
                                 // the reference.
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
                             }
                             else if (text == " ")
                             {
@@ -437,7 +439,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
                             }
                             else if (text == " ")
                             {
@@ -563,7 +567,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (text == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic), new SolidBrush(this.tabMarkerColor), (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
+                                using (Font tf = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(this.tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb, (int)num, (float)(y + (this.document.LabelHeight - font2.Height) / 2), stringFormat);
                             }
                             else if (text == " ")
                             {
@@ -662,19 +668,24 @@ namespace Dalvalor.LorlaTra
                         }
                     }
                 }
+                font2.Dispose();
+                font3.Dispose();
+                font4.Dispose();
             }
             // The end marker is placed 3 pixels past the full line width and centred in the label
             // height. Every line except the last gets the smaller italic marker. The line whose
             // number equals LineCount gets the other marker in a font 2 points smaller.
             if (lineNumber != this.document.LineCount)
             {
-                Font font5 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic);
-                g.DrawString(this.OtherLineMarker, font5, new SolidBrush(this.OtherLineMarkerColor), (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - font5.Height) / 2), stringFormat);
+                using (Font font5 = new Font(this.document.Font.Name, this.document.Font.Size - 4f, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(this.OtherLineMarkerColor))
+                    g.DrawString(this.OtherLineMarker, font5, mb, (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - font5.Height) / 2), stringFormat);
             }
             else
             {
-                Font font6 = new Font(this.document.Font.Name, this.document.Font.Size - 2f);
-                g.DrawString(this.CurrentLineMarker, font6, new SolidBrush(this.CurrentLineMarkerColor), (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - font6.Height) / 2), stringFormat);
+                using (Font font6 = new Font(this.document.Font.Name, this.document.Font.Size - 2f))
+                using (SolidBrush mb = new SolidBrush(this.CurrentLineMarkerColor))
+                    g.DrawString(this.CurrentLineMarker, font6, mb, (float)(this.GetTextWidth(line, lineNumber) + 3), (float)(y + (this.document.LabelHeight - font6.Height) / 2), stringFormat);
             }
         }
     }

@@ -248,9 +248,10 @@ namespace Dalvalor.LorlaTra
                                 // The tab marker uses a font 4 points smaller and is centred in
                                 // the line height. For example, with LabelHeight 20 and a font
                                 // height of 12, it is drawn 4 px lower.
-                                g.DrawString(this.tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                                                 new SolidBrush(tabMarkerColor),
-                                                 (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb,
+                                                     (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
                             }
                             else if (tokenWord == " ")
                             {
@@ -411,9 +412,10 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (tokenWord == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                                                 new SolidBrush(tabMarkerColor),
-                                                 (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb,
+                                                     (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
                             }
                             else if (tokenWord == " ")
                             {
@@ -559,9 +561,10 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (tokenWord == "\t")
                             {
-                                g.DrawString(this.tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic),
-                                                 new SolidBrush(tabMarkerColor),
-                                                 (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(this.tabMarker, tf, tb,
+                                                     (int)offset_x, y + ((document.LabelHeight - keyWordFon.Height) / 2), drawFormat);
                             }
                             else if (tokenWord == " ")
                             {
@@ -674,6 +677,8 @@ namespace Dalvalor.LorlaTra
                         }
                     }
                 }
+                operatorFon.Dispose();
+                keyWordFon.Dispose();
             }
             // The end-of-line marker is drawn 3 px past the measured text width, even for an empty
             // line. Every row except the last (row == LineCount) gets OtherLineMarker in a small
@@ -683,19 +688,19 @@ namespace Dalvalor.LorlaTra
             {
                 // The marker is centred vertically in the same way as the tab marker, using this
                 // font's own height.
-                Font tabFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-                g.DrawString(this.OtherLineMarker, tabFont,
-                             new SolidBrush(OtherLineMarkerColor),
-                             this.GetTextWidth(text, row) + 3,
-                             y + ((document.LabelHeight - tabFont.Height) / 2), drawFormat);
+                using (Font tabFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    g.DrawString(this.OtherLineMarker, tabFont, mb,
+                                 this.GetTextWidth(text, row) + 3,
+                                 y + ((document.LabelHeight - tabFont.Height) / 2), drawFormat);
             }
             else
             {
-                Font tabFont = new Font(document.Font.Name, document.Font.Size - 2);
-                g.DrawString(this.CurrentLineMarker, tabFont,
-                              new SolidBrush(CurrentLineMarkerColor),
-                              this.GetTextWidth(text, row) + 3,
-                              y + ((document.LabelHeight - tabFont.Height) / 2), drawFormat);
+                using (Font tabFont = new Font(document.Font.Name, document.Font.Size - 2))
+                using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                    g.DrawString(this.CurrentLineMarker, tabFont, mb,
+                                  this.GetTextWidth(text, row) + 3,
+                                  y + ((document.LabelHeight - tabFont.Height) / 2), drawFormat);
             }
         }
         #endregion

@@ -127,7 +127,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (Output == "\t")
                             {
-                                g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
                             }
                             else if (Output == " ")
                             {
@@ -255,7 +257,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (Output == "\t")
                             {
-                                g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
                             }
                             else if (Output == " ")
                             {
@@ -371,7 +375,9 @@ namespace Dalvalor.LorlaTra
                             }
                             else if (Output == "\t")
                             {
-                                g.DrawString(tabMarker, new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic), new SolidBrush(tabMarkerColor), (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
+                                using (Font tf = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                                using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                                    g.DrawString(tabMarker, tf, tb, (int)X, (float)(Origin_Y + (document.LabelHeight - KeyFont.Height) / 2), sF);
                             }
                             else if (Output == " ")
                             {
@@ -466,14 +472,18 @@ namespace Dalvalor.LorlaTra
                     }
                 }
             }
+            KeyFont.Dispose();
+            BoolFont.Dispose();
             if (RowIndex != document.LineCount)
             {
-                Font NewLineFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-                g.DrawString(OtherLineMarker, NewLineFont, new SolidBrush(OtherLineMarkerColor), (float)(GetTextWidth(strText, RowIndex) + 3), (float)(Origin_Y + (document.LabelHeight - NewLineFont.Height) / 2), sF);
+                using (Font NewLineFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    g.DrawString(OtherLineMarker, NewLineFont, mb, (float)(GetTextWidth(strText, RowIndex) + 3), (float)(Origin_Y + (document.LabelHeight - NewLineFont.Height) / 2), sF);
                 return;
             }
-            Font LastRowFont = new Font(document.Font.Name, document.Font.Size - 2);
-            g.DrawString(CurrentLineMarker, LastRowFont, new SolidBrush(CurrentLineMarkerColor), (float)(GetTextWidth(strText, RowIndex) + 3), (float)(Origin_Y + (document.LabelHeight - LastRowFont.Height) / 2), sF);
+            using (Font LastRowFont = new Font(document.Font.Name, document.Font.Size - 2))
+            using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                g.DrawString(CurrentLineMarker, LastRowFont, mb, (float)(GetTextWidth(strText, RowIndex) + 3), (float)(Origin_Y + (document.LabelHeight - LastRowFont.Height) / 2), sF);
         }
         #endregion
     }

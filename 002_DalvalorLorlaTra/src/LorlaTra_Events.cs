@@ -421,8 +421,9 @@ namespace Dalvalor.LorlaTra
                     // The tab marker uses a font 4 points smaller, centred vertically in the line.
                     newFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
 
-                    graphics.DrawString(tabMarker, newFont, new SolidBrush(tabMarkerColor)
-                        , (int)x_axis, y + (document.LabelHeight - newFont.Height) / 2, stringFormat);
+                    using (SolidBrush tb = new SolidBrush(tabMarkerColor))
+                        graphics.DrawString(tabMarker, newFont, tb
+                            , (int)x_axis, y + (document.LabelHeight - newFont.Height) / 2, stringFormat);
                 }
                 else if (drawContent == " ")     //西文空格
                 {
@@ -450,13 +451,15 @@ namespace Dalvalor.LorlaTra
             // line gets OtherLineMarker. Both are placed 3 pixels past the text width.
             if (row != document.LineCount)
             {
-                newFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic);
-                graphics.DrawString(OtherLineMarker, newFont, new SolidBrush(OtherLineMarkerColor), (int)(GetTextWidth(text, 0) + 3), y + (document.LabelHeight - newFont.Height) / 2, stringFormat);
+                using (newFont = new Font(document.Font.Name, document.Font.Size - 4, FontStyle.Italic))
+                using (SolidBrush mb = new SolidBrush(OtherLineMarkerColor))
+                    graphics.DrawString(OtherLineMarker, newFont, mb, (int)(GetTextWidth(text, 0) + 3), y + (document.LabelHeight - newFont.Height) / 2, stringFormat);
             }
             else
             {
-                Font newFont2 = new Font(document.Font.Name, document.Font.Size - 2);
-                graphics.DrawString(CurrentLineMarker, newFont2, new SolidBrush(CurrentLineMarkerColor), (int)(GetTextWidth(text, 0) + 3), y + (document.LabelHeight - newFont2.Height) / 2, stringFormat);
+                using (Font newFont2 = new Font(document.Font.Name, document.Font.Size - 2))
+                using (SolidBrush mb = new SolidBrush(CurrentLineMarkerColor))
+                    graphics.DrawString(CurrentLineMarker, newFont2, mb, (int)(GetTextWidth(text, 0) + 3), y + (document.LabelHeight - newFont2.Height) / 2, stringFormat);
             }
         }
         #endregion
