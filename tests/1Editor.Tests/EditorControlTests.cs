@@ -483,6 +483,18 @@ namespace Dalvalor.Tests
 			Assert.Equal(left - 40, Main.Left);
 		}
 
+		// Right along a long line scrolls the text with the caret, no further than the bar goes.
+		[Fact]
+		public void RightToTheEndOfALongLineScrollsNoFurtherThanTheBar()
+		{
+			editor.Text = new string('W', 200);
+			editor.JumpTo(1, 0);
+			for (int i = 0; i < 200; i++) Key(Keys.Right);
+			Assert.Equal(200, editor.CaretPosition);
+			ScrollBar bar = Part<ScrollBar>("horizontalScrollBar");
+			Assert.True(bar.Value > 0);
+		}
+
 		[Fact]
 		public void PageDownScrollsByThePageUpDownLines()
 		{
@@ -631,6 +643,19 @@ namespace Dalvalor.Tests
 		}
 
 		[Fact]
+		public void F3KeepsTheCaseAndRegularExpressionOptionsOfTheSearch()
+		{
+			editor.Text = "fxo\r\nFyo\r\nfzo";
+			editor.JumpTo(1, 0);
+			editor.Find("f.o", FindOption.CareCase | FindOption.RegularExpression);
+			Assert.Equal("fxo", editor.SelectedText);
+			string shown = AnswerMessageBox(DialogResult.OK, () => Key(Keys.F3));
+			Assert.Null(shown);
+			Assert.Equal(3, editor.CurrentLine);
+			Assert.Equal("fzo", editor.SelectedText);
+		}
+
+		[Fact]
 		public void ReplaceSelectsTheMatchThenReplacesItAndReplaceAllReplacesTheRest()
 		{
 			editor.Text = "a x a\r\na";
@@ -691,6 +716,14 @@ namespace Dalvalor.Tests
 			Assert.Equal("Forms", list.SelectedItem);
 			Raise(list, "OnDoubleClick", EventArgs.Empty);
 			Assert.Equal("using System.Windows.Forms", editor.Text);
+
+			Type(".");
+			Raise(Part<Timer>("HideTimer"), "OnTick", EventArgs.Empty);
+			Raise(list, "OnKeyPress", new KeyPressEventArgs('L'));
+			string chosen = (string)list.SelectedItem;
+			string shown = AnswerMessageBox(DialogResult.OK, () => Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Return)));
+			Assert.Null(shown);
+			Assert.Equal("using System.Windows.Forms." + chosen, editor.Text);
 		}
 
 		[Fact]

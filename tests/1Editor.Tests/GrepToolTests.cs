@@ -114,6 +114,16 @@ namespace Dalvalor.Tests
 			Assert.Equal(new[] { "a.txt:1:foo bar", "a.txt:3:FOO baz", "sub/b.txt:1:x foo" }, Hits(Grep("foo", wholeWord: true)));
 		}
 
+		// The first "qux" of the line is part of a longer word; the later one stands alone.
+		[Fact]
+		public void WholeWordOptionFindsALaterStandaloneWordInEachSearchMode()
+		{
+			File.WriteAllText(Path.Combine(folder, "c.txt"), "quxes qux\r\n");
+			Assert.Equal(new[] { "c.txt:1:quxes qux" }, Hits(Grep("qux", wholeWord: true)));
+			Assert.Equal(new[] { "c.txt:1:quxes qux" }, Hits(Grep("qux", wholeWord: true, careCase: true)));
+			Assert.Equal(new[] { "c.txt:1:quxes qux" }, Hits(Grep("qux", wholeWord: true, regex: true)));
+		}
+
 		[Fact]
 		public void CaseOptionMatchesOnlyTheSameCase()
 		{
@@ -320,6 +330,37 @@ namespace Dalvalor.Tests
 			Assert.Contains("プログラム:\"/bin/echo\"", text);
 			Assert.Contains("出力:\nhello tool " + open + "\n", text);
 			Assert.Contains("エラー:", text);
+		}
+
+		// The menu lists the tool files sorted as strings (1, 10, 2, ...); each item runs its own.
+		[Fact]
+		public void WithTenToolsEachMenuItemRunsTheToolItShows()
+		{
+			for (int i = 1; i <= 10; i++) AddTool("Echo" + i, "/bin/echo", "tool" + i);
+			main = new frmFirstEditor();
+
+			PopupTools(main).Single(m => m.Text == "Echo10").PerformClick();
+
+			string text = Application.OpenForms.OfType<frmOutputErr>().Single().richTextOutput_Err.Text;
+			Assert.Contains("tool10", text);
+		}
+
+		// A tool that fills the error pipe before it writes its output still runs to its end. A
+		// watchdog kills it after a while, so a hang fails the test instead of stopping the run.
+		[Fact]
+		public void AToolWritingMuchToItsErrorStreamDoesNotHangTheEditor()
+		{
+			string mark = Guid.NewGuid().ToString("N");
+			AddTool("Noisy", "/bin/sh", "-c \"i=0; while [ $i -lt 1000 ]; do echo eeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeeee >&2; i=$((i+1)); done; echo done\" " + mark);
+			main = new frmFirstEditor();
+			var watchdog = new System.Threading.Timer(_ => System.Diagnostics.Process.Start("pkill", "-f " + mark), null, 20000, System.Threading.Timeout.Infinite);
+
+			PopupTools(main).Single(m => m.Text == "Noisy").PerformClick();
+			watchdog.Dispose();
+
+			string text = Application.OpenForms.OfType<frmOutputErr>().Single().richTextOutput_Err.Text.Replace("\r\n", "\n");
+			Assert.Contains("出力:\ndone\n", text);
+			Assert.True(text.Length > 70000);
 		}
 	}
 }
