@@ -37,18 +37,11 @@ namespace Dalvalor.LorlaTra
 		#region 行
 		/// <summary>行の一覧（文字列の ArrayList）</summary>
 		public ArrayList Lines { get { return lines; } }
-		public ArrayList TextV() { return lines; }
-		public ArrayList GetLines() { return lines; }
-		public ArrayList GetValues() { return lines; }
-		public ArrayList n() { return lines; }
 		public object this[int index] { get { return lines[index]; } }
 
 		public string[] LinesArray() { return (string[])lines.ToArray(typeof(string)); }
-		public string[] Rtflines { get { return LinesArray(); } }
 
 		public int LineCount { get { return lines.Count; } }
-		public int LinesCount() { return lines.Count; }
-		public int i() { return lines.Count; }
 
 		/// <summary>
 		/// Replaces the line at index (0-based) with text; old is the text it held.
@@ -59,8 +52,6 @@ namespace Dalvalor.LorlaTra
 			Widen(text, old);
 			Settoken();
 		}
-		public void Insert(int index, string text, string old) { ReplaceLine(index, text, old); }
-		public void a(int index, string text, string old) { ReplaceLine(index, text, old); }
 
 		/// <summary>
 		/// Inserts a new line before index (0-based); index equal to the count appends.
@@ -71,8 +62,6 @@ namespace Dalvalor.LorlaTra
 			Widen(text, "");
 			Settoken();
 		}
-		public void InsertLineTracked(int index, string text) { InsertLine(index, text); }
-		public void a(int index, string text) { InsertLine(index, text); }
 
 		/// <summary>
 		/// Removes the line at index (0-based); text is the text it held.
@@ -83,7 +72,6 @@ namespace Dalvalor.LorlaTra
 			Widen("", text);
 			Settoken();
 		}
-		public void c(int index, string text) { RemoveLine(index, text); }
 
 		public void RemoveLines(int index, int count)
 		{
@@ -92,7 +80,7 @@ namespace Dalvalor.LorlaTra
 		}
 
 		/// <summary>
-		/// Empties the store; setTextV fills it again.
+		/// Empties the store; SetLines fills it again.
 		/// </summary>
 		public void Init()
 		{
@@ -100,7 +88,7 @@ namespace Dalvalor.LorlaTra
 			width = 0;
 		}
 
-		public void setTextV(ArrayList text)
+		public void SetLines(ArrayList text)
 		{
 			lines = text;
 			Changed();
@@ -126,23 +114,15 @@ namespace Dalvalor.LorlaTra
 				RefreshLayout();
 			}
 		}
-		public Font k() { return font; }
 
 		/// <summary>一行の高さ（ピクセル）</summary>
 		public int LabelHeight { get { return lineHeight; } }
-		public int LineSpace { get { return lineHeight; } }
-		public int LineHeight() { return lineHeight; }
-		public int GetLineHeight() { return lineHeight; }
-		public int LineRowCount() { return lineHeight; }
-		public int j() { return lineHeight; }
 
 		/// <summary>全角一文字の大きさ</summary>
-		public Size Emp { get { return emSize; } }
+		public Size EmSize { get { return emSize; } }
 
 		public int HalfWidthCharWidth { get { return halfWidthCharWidth; } }
-		public int p() { return halfWidthCharWidth; }
 		public int FullWidthCharWidth { get { return fullWidthCharWidth; } }
-		public int o() { return fullWidthCharWidth; }
 
 		/// <summary>一番長い行の幅（ピクセル）</summary>
 		public int Width { get { return width; } }
@@ -206,7 +186,6 @@ namespace Dalvalor.LorlaTra
 				width = Math.Max(width, MeasureLine(line.ToString()));
 			}
 		}
-		public void AdjustAllValues() { RefreshLayout(); }
 
 		public int TabSpaceCount
 		{
@@ -222,7 +201,7 @@ namespace Dalvalor.LorlaTra
 
 		#region 構文
 		/// <summary>表示する言語</summary>
-		public Syntaxtype Flag
+		public Syntaxtype Syntax
 		{
 			get { return flag; }
 			set { flag = value; }
@@ -329,9 +308,8 @@ namespace Dalvalor.LorlaTra
 					progress(this, new ReadFileEventArgs(line + 1, read.Length));
 				}
 			}
-			setTextV(loaded);
+			SetLines(loaded);
 		}
-		public void LoadFile(string path, ReadFileEventHandler progress) { LoadFromFile(path, progress); }
 
 		/// <summary>
 		/// Writes the lines joined by the newline code in the document's encoding. The handler

@@ -50,7 +50,7 @@ namespace Dalvalor.LorlaTra
 			caretLocation.X = GetTextWidth(
 				document[caretLine-1].ToString().Substring(0,caretColumn),
 				caretLine);
-			caretLocation.Y = caretRow * document.LineSpace;
+			caretLocation.Y = caretRow * document.LabelHeight;
 			MainEditor.Focus();
 			HandleKeyDown2(null , new KeyEventArgs(Keys.ShiftKey));
 			HandleKeyUp(null , new KeyEventArgs(Keys.ShiftKey));
@@ -537,7 +537,7 @@ namespace Dalvalor.LorlaTra
 			// The caret is always repositioned and the change event raised, even when nothing
 			// matched. The selection has already been cleared above, so a miss leaves the caret
 			// where it was with no selection.
-			caretLocation.Y = document.LineSpace*caretRow;
+			caretLocation.Y = document.LabelHeight*caretRow;
 			SetCaretPos(caretLocation.X, (caretLocation.Y+caretYOffset));
 			ShowCaret(MainEditor.Handle);
 			if(caretPositionChanged != null)

@@ -44,11 +44,11 @@ namespace Dalvalor.LorlaTra
 					{
 						if (cy)
 						{
-							pageLines = MainEditor.Height / document.j() / 2;
+							pageLines = MainEditor.Height / document.LabelHeight / 2;
 						}
 						else
 						{
-							pageLines = MainEditor.Height / document.j();
+							pageLines = MainEditor.Height / document.LabelHeight;
 						}
 					}
 
@@ -97,11 +97,11 @@ namespace Dalvalor.LorlaTra
 					{
 						if (cy)
 						{
-							pageDownLines = MainEditor.Height / document.j() / 2;
+							pageDownLines = MainEditor.Height / document.LabelHeight / 2;
 						}
 						else
 						{
-							pageDownLines = MainEditor.Height / document.j();
+							pageDownLines = MainEditor.Height / document.LabelHeight;
 						}
 					}
 
@@ -167,7 +167,7 @@ namespace Dalvalor.LorlaTra
 
 
 			// If the space of the main text box can't show at least 3 rows of text
-			if ((Height - horizontalScrollBar.Height) - LeftEditor.Height < document.j() * 3)
+			if ((Height - horizontalScrollBar.Height) - LeftEditor.Height < document.LabelHeight * 3)
 			{
 				return;
 			}
@@ -180,7 +180,7 @@ namespace Dalvalor.LorlaTra
 			int scrollStep, forwardStep;
 			// The caret may be below the visible rows, for example after a jump or a resize. In
 			// that case the view is scrolled so the caret sits on the last visible row.
-			if (caretLine > verticalScrollBar.Value + MainEditor.Height / document.j())
+			if (caretLine > verticalScrollBar.Value + MainEditor.Height / document.LabelHeight)
 			{
 				IsScrollTracking = false;
 				// If the caret line fits within the scroll range, the view jumps there first and
@@ -189,7 +189,7 @@ namespace Dalvalor.LorlaTra
 				if (caretLine - 1 <= verticalScrollBar.Maximum)
 				{
 					verticalScrollBar.Value = caretLine - 1;
-					for (scrollStep = 1; scrollStep <= MainEditor.Height / document.j() - 1; scrollStep++)
+					for (scrollStep = 1; scrollStep <= MainEditor.Height / document.LabelHeight - 1; scrollStep++)
 					{
 						if (verticalScrollBar.Value > 0)
 						{
@@ -197,14 +197,14 @@ namespace Dalvalor.LorlaTra
 							OnVerticalScroll((object) null, new ScrollEventArgs(ScrollEventType.SmallDecrement, verticalScrollBar.Value));
 						}
 					}
-					caretRow = MainEditor.Height / document.j() - 1;
+					caretRow = MainEditor.Height / document.LabelHeight - 1;
 				}
 				else
 				{
 					// Past the end of the scroll range, the view only steps forward until it
 					// reaches Maximum. The caret row is then taken from whatever offset was
 					// reached.
-					for (forwardStep = 1; forwardStep <= caretLine - (MainEditor.Height / document.j()); forwardStep++)
+					for (forwardStep = 1; forwardStep <= caretLine - (MainEditor.Height / document.LabelHeight); forwardStep++)
 					{
 						if (verticalScrollBar.Value < verticalScrollBar.Maximum)
 						{
@@ -247,11 +247,11 @@ namespace Dalvalor.LorlaTra
 						horizontalScrollBar.Value -= (horizontalScrollBar.Value - caretLocation.X + 30);
 					}
 				}
-				else if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p() * 5)
+				else if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth * 5)
 				{
-					if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5) <= horizontalScrollBar.Maximum)
+					if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5) <= horizontalScrollBar.Maximum)
 					{
-						horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5);
+						horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5);
 					}
 					else
 					{
@@ -293,7 +293,7 @@ namespace Dalvalor.LorlaTra
 					int indentLength = 0;
 
 					// On an empty document Enter skips all editing and goes straight to layout.
-					if (document.i() != 0)
+					if (document.LineCount != 0)
 					{
 						if (hasSelection)
 						{
@@ -308,13 +308,13 @@ namespace Dalvalor.LorlaTra
 							{
 								editHistory.a("FIRST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
-								document.a(caretLine - 1, indent);
+								document.InsertLine(caretLine - 1, indent);
 								caretLine += 1;
 								caretRow += 1;
 								caretColumn = 0;
 								caretLocation.X = 0;
 							}
-							else if (caretColumn == document.n()[caretLine - 1].ToString().Length)
+							else if (caretColumn == document.Lines[caretLine - 1].ToString().Length)
 							{
 								editHistory.a("LAST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 								if (hi)
@@ -322,11 +322,11 @@ namespace Dalvalor.LorlaTra
 									// Substring(indentLength, 1) needs the line to be non-empty.
 									// This branch is only reached with caretColumn greater than 0
 									// equal to the length, so the line has at least one character.
-									while (document.n()[caretLine - 1].ToString().Substring(indentLength, 1) == "\t" || document.n()[caretLine - 1].ToString().Substring(indentLength, 1) == " ")
+									while (document.Lines[caretLine - 1].ToString().Substring(indentLength, 1) == "\t" || document.Lines[caretLine - 1].ToString().Substring(indentLength, 1) == " ")
 									{
-										indent += document.n()[caretLine - 1].ToString().Substring(indentLength, 1);
+										indent += document.Lines[caretLine - 1].ToString().Substring(indentLength, 1);
 										indentLength += 1;
-										if (indentLength >= document.n()[caretLine - 1].ToString().Length)
+										if (indentLength >= document.Lines[caretLine - 1].ToString().Length)
 										{
 											break;
 										}
@@ -339,7 +339,7 @@ namespace Dalvalor.LorlaTra
 									caretColumn = 0;
 									caretLocation.X = 0;
 								}
-								document.a(caretLine, indent);
+								document.InsertLine(caretLine, indent);
 								caretLine += 1;
 								caretRow += 1;
 							}
@@ -347,9 +347,9 @@ namespace Dalvalor.LorlaTra
 							{
 								//Break off the lines from the caret position and split them
 								//into two lines
-								SplitAtColumn(document.n()[caretLine - 1].ToString(), ref leftPart, ref rightPart, caretColumn);
+								SplitAtColumn(document.Lines[caretLine - 1].ToString(), ref leftPart, ref rightPart, caretColumn);
 								editHistory.a(rightPart, 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
-								document.a(caretLine - 1, leftPart, document.n()[caretLine - 1].ToString());
+								document.ReplaceLine(caretLine - 1, leftPart, document.Lines[caretLine - 1].ToString());
 
 								caretLine += 1;
 								caretRow += 1;
@@ -377,7 +377,7 @@ namespace Dalvalor.LorlaTra
 									caretColumn = 0;
 									caretLocation.X = 0;
 								}
-								document.a(caretLine - 1, rightPart);
+								document.InsertLine(caretLine - 1, rightPart);
 							}
 
 							if (horizontalScrollBar.Enabled)
@@ -397,7 +397,7 @@ namespace Dalvalor.LorlaTra
 					}
 
 					// After pressing "enter", the caret is beyond the bottom of the main text box
-					if (caretRow >= MainEditor.Height / document.j())
+					if (caretRow >= MainEditor.Height / document.LabelHeight)
 					{
 
 						caretRow -= 1;
@@ -436,7 +436,7 @@ namespace Dalvalor.LorlaTra
 					// Nothing is deleted on an empty document or at the very start of line 1. Only
 					// a pending selection is removed, and the handler returns with the caret
 					// restored and the listeners told.
-					if (document.i() == 0 || caretLine == 1 && caretColumn == 0)
+					if (document.LineCount == 0 || caretLine == 1 && caretColumn == 0)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -465,14 +465,14 @@ namespace Dalvalor.LorlaTra
 					}
 					else
 					{
-						currentLine = document.n()[caretLine - 1].ToString();
+						currentLine = document.Lines[caretLine - 1].ToString();
 						if (caretColumn == 0)
 						{
 							// If the caret is at the beginning of the line and the line isn't the top line
-							previousLine = document.n()[caretLine - 2].ToString();
-							editHistory.a(document.n()[caretLine - 1].ToString(), 2, caretLine, previousLine.Length, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+							previousLine = document.Lines[caretLine - 2].ToString();
+							editHistory.a(document.Lines[caretLine - 1].ToString(), 2, caretLine, previousLine.Length, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
-							document.c(caretLine - 1, currentLine);
+							document.RemoveLine(caretLine - 1, currentLine);
 							caretLine--;
 							caretRow--;
 							// When the view is already at the bottom, the lines below move up
@@ -482,7 +482,7 @@ namespace Dalvalor.LorlaTra
 								caretRow++;
 							}
 
-							document.a(caretLine - 1, document.n()[caretLine - 1].ToString() + currentLine, currentLine);
+							document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString() + currentLine, currentLine);
 							caretLocation.X = GetTextWidth(previousLine, caretLine);
 							caretColumn = previousLine.Length;
 						}
@@ -490,10 +490,10 @@ namespace Dalvalor.LorlaTra
 						{
 							// Otherwise one character before the caret is removed. The undo record
 							// keeps that single character.
-							editHistory.a(document.n()[caretLine - 1].ToString().Substring(caretColumn - 1, 1), 2, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
-							document.a(caretLine - 1, currentLine.Substring(0, caretColumn - 1) + currentLine.Substring(caretColumn, currentLine.Length - caretColumn), currentLine);
+							editHistory.a(document.Lines[caretLine - 1].ToString().Substring(caretColumn - 1, 1), 2, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+							document.ReplaceLine(caretLine - 1, currentLine.Substring(0, caretColumn - 1) + currentLine.Substring(caretColumn, currentLine.Length - caretColumn), currentLine);
 							caretColumn -= 1;
-							caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+							caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 						}
 					}
 
@@ -524,11 +524,11 @@ namespace Dalvalor.LorlaTra
 
 					if (horizontalScrollBar.Enabled)
 					{
-						if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
+						if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth)
 						{
-							if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5) <= horizontalScrollBar.Maximum)
+							if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5) <= horizontalScrollBar.Maximum)
 							{
-								horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5);
+								horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5);
 							}
 							else
 							{
@@ -549,7 +549,7 @@ namespace Dalvalor.LorlaTra
 				case Keys.Delete://Delete
 					// Delete does nothing at the end of the last line or on an empty document.
 					// Only a pending selection is removed before returning.
-					if (document.i() == 0 || (document.i() == 0 && caretColumn == 0) || (document.i() == 1 && caretColumn == document.n()[caretLine - 1].ToString().Length || caretLine == document.i() && caretColumn == document.n()[caretLine - 1].ToString().Length))
+					if (document.LineCount == 0 || (document.LineCount == 0 && caretColumn == 0) || (document.LineCount == 1 && caretColumn == document.Lines[caretLine - 1].ToString().Length || caretLine == document.LineCount && caretColumn == document.Lines[caretLine - 1].ToString().Length))
 					{
 
 						if (hasSelection)
@@ -575,21 +575,21 @@ namespace Dalvalor.LorlaTra
 					{
 						DeleteSelection2();
 					}
-					else if (caretColumn == document.n()[caretLine - 1].ToString().Length)
+					else if (caretColumn == document.Lines[caretLine - 1].ToString().Length)
 					{
 
-						currentLine = document.n()[caretLine].ToString();
+						currentLine = document.Lines[caretLine].ToString();
 						editHistory.a(currentLine, 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
-						document.c(caretLine, currentLine);
-						document.a(caretLine - 1, document.n()[caretLine - 1].ToString() + currentLine, currentLine);
+						document.RemoveLine(caretLine, currentLine);
+						document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString() + currentLine, currentLine);
 					}
 					else
 					{
 						// Otherwise the character after the caret is removed, and the caret stays
 						// where it is.
-						editHistory.a(document.n()[caretLine - 1].ToString().Substring(caretColumn, 1), 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
-						document.a(caretLine - 1, document.n()[caretLine - 1].ToString().Remove(caretColumn, 1), document.n()[caretLine - 1].ToString());
+						editHistory.a(document.Lines[caretLine - 1].ToString().Substring(caretColumn, 1), 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+						document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString().Remove(caretColumn, 1), document.Lines[caretLine - 1].ToString());
 					}
 
 
@@ -671,7 +671,7 @@ namespace Dalvalor.LorlaTra
 								selectionEndEndX = 0;
 								if (!HasSkippedEmptyLine)
 								{
-									selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+									selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 								}
 								selectionEndLineStartColumn = 0;
 							}
@@ -706,13 +706,13 @@ namespace Dalvalor.LorlaTra
 						{
 
 							int firstNonBlank = 0;
-							int lineLength = document.n()[caretLine - 1].ToString().Length;
+							int lineLength = document.Lines[caretLine - 1].ToString().Length;
 
 							// Spaces, tabs and the ideographic space U+3000 all count as leading
 							// blanks.
 							while (firstNonBlank < lineLength)
 							{
-								if (document.n()[caretLine - 1].ToString().Substring(firstNonBlank, 1) != " " && document.n()[caretLine - 1].ToString().Substring(firstNonBlank, 1) != "\u3000" && document.n()[caretLine - 1].ToString().Substring(firstNonBlank, 1) != "\t")
+								if (document.Lines[caretLine - 1].ToString().Substring(firstNonBlank, 1) != " " && document.Lines[caretLine - 1].ToString().Substring(firstNonBlank, 1) != "\u3000" && document.Lines[caretLine - 1].ToString().Substring(firstNonBlank, 1) != "\t")
 								{
 									break;
 								}
@@ -744,7 +744,7 @@ namespace Dalvalor.LorlaTra
 
 								caretColumn = firstNonBlank;
 								lastColumn = firstNonBlank;
-								caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+								caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 							}
 							else if (caretColumn < firstNonBlank)
 							{
@@ -752,7 +752,7 @@ namespace Dalvalor.LorlaTra
 								selectionEndColumn = firstNonBlank;
 								caretColumn = firstNonBlank;
 								lastColumn = firstNonBlank;
-								caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+								caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 							}
 							else
 							{
@@ -761,7 +761,7 @@ namespace Dalvalor.LorlaTra
 
 								caretColumn = firstNonBlank;
 								lastColumn = firstNonBlank;
-								caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+								caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 							}
 						}
 					}
@@ -775,14 +775,14 @@ namespace Dalvalor.LorlaTra
 					{
 
 						int indentEnd = 0;
-						int homeLineLength = document.n()[caretLine - 1].ToString().Length;
+						int homeLineLength = document.Lines[caretLine - 1].ToString().Length;
 
 						// Without ct, Home goes to the first non-blank character. If the caret is
 						// already there, or the line is only blanks, it goes to column 0 instead,
 						// so pressing Home again switches between the two.
 						while (indentEnd < homeLineLength)
 						{
-							if (document.n()[caretLine - 1].ToString().Substring(indentEnd, 1) != " " && document.n()[caretLine - 1].ToString().Substring(indentEnd, 1) != "\u3000" && document.n()[caretLine - 1].ToString().Substring(indentEnd, 1) != "\t")
+							if (document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != " " && document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != "\u3000" && document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != "\t")
 							{
 								break;
 							}
@@ -798,7 +798,7 @@ namespace Dalvalor.LorlaTra
 						{
 							caretColumn = indentEnd;
 							lastColumn = indentEnd;
-							caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+							caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 						}
 					}
 
@@ -818,7 +818,7 @@ namespace Dalvalor.LorlaTra
 
 				case Keys.End://End
 					// There is no line in the main text box
-					if (document.i() == 0)
+					if (document.LineCount == 0)
 					{
 
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -843,7 +843,7 @@ namespace Dalvalor.LorlaTra
 						gr.Dispose();
 						lr.Dispose();
 
-						JumpTo(document.i(), 0);
+						JumpTo(document.LineCount, 0);
 
 						return;
 					}
@@ -860,15 +860,15 @@ namespace Dalvalor.LorlaTra
 								{
 									selectionStartColumn = anchorColumn;
 								}
-								selectionEndColumn = document.n()[caretLine - 1].ToString().Length;
+								selectionEndColumn = document.Lines[caretLine - 1].ToString().Length;
 							}
 							else
 							{
-								selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+								selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 								selectionEndLineStartColumn = 0;
 								if (!HasSkippedEmptyLine)
 								{
-									selectionEndLineStartColumn = document.n()[caretLine - 1].ToString().Length;
+									selectionEndLineStartColumn = document.Lines[caretLine - 1].ToString().Length;
 								}
 							}
 						}
@@ -881,7 +881,7 @@ namespace Dalvalor.LorlaTra
 					{
 						// Starting a Shift selection at End only happens when the caret isn't
 						// already at the line end, so no empty selection is made.
-						if (caretColumn != document.n()[caretLine - 1].ToString().Length)
+						if (caretColumn != document.Lines[caretLine - 1].ToString().Length)
 						{
 							selectedLines.Clear();
 							hasSelection = true;
@@ -890,22 +890,22 @@ namespace Dalvalor.LorlaTra
 							anchorColumn = caretColumn;
 							selectionStartLine = caretLine;
 							selectionStartColumn = caretColumn;
-							selectionEndColumn = document.n()[caretLine - 1].ToString().Length;
+							selectionEndColumn = document.Lines[caretLine - 1].ToString().Length;
 						}
 					}
 
 					MainEditor.Invalidate();
 
-					caretColumn = document.n()[caretLine - 1].ToString().Length;
+					caretColumn = document.Lines[caretLine - 1].ToString().Length;
 
 					lastColumn = caretColumn;
-					caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine);
+					caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine);
 
-					if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
+					if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth)
 					{
-						if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5) <= horizontalScrollBar.Maximum)
+						if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5) <= horizontalScrollBar.Maximum)
 						{
-							horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5);
+							horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5);
 						}
 						else
 						{
@@ -944,7 +944,7 @@ namespace Dalvalor.LorlaTra
 						}
 					}
 
-					if (document.i() == 0 || document.i() == 1)
+					if (document.LineCount == 0 || document.LineCount == 1)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -980,28 +980,28 @@ namespace Dalvalor.LorlaTra
 
 						// The target column is lastColumn, clamped to the new line's length. This
 						// lets moving through a short line return to the wider column afterwards.
-						if (lastColumn <= document.n()[caretLine - 1].ToString().Length)
+						if (lastColumn <= document.Lines[caretLine - 1].ToString().Length)
 						{
 							caretColumn = lastColumn;
 						}
-						else if (lastColumn >= document.n()[caretLine - 1].ToString().Length)
+						else if (lastColumn >= document.Lines[caretLine - 1].ToString().Length)
 						{
-							caretColumn = document.n()[caretLine - 1].ToString().Length;
+							caretColumn = document.Lines[caretLine - 1].ToString().Length;
 						}
 
 						// If the text of the row below is longer than the current row and the column index is beyond the current row's text length
-						if (document.n()[caretLine].ToString().Length > document.n()[caretLine - 1].ToString().Length && caretColumn > document.n()[caretLine - 1].ToString().Length)
+						if (document.Lines[caretLine].ToString().Length > document.Lines[caretLine - 1].ToString().Length && caretColumn > document.Lines[caretLine - 1].ToString().Length)
 						{
-							caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine);
-							caretColumn = document.n()[caretLine - 1].ToString().Length;
+							caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine);
+							caretColumn = document.Lines[caretLine - 1].ToString().Length;
 
-							if (horizontalScrollBar.Value > GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine))
+							if (horizontalScrollBar.Value > GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine))
 							{
 								// This snaps the horizontal offset to a whole number of
 								// SmallChange steps based on the line width divided by p(). For
 								// example, a width of 120 with p()=8 and SmallChange 8 gives
 								// 15*8=120.
-								horizontalScrollBar.Value = GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine) / document.p() * horizontalScrollBar.SmallChange;
+								horizontalScrollBar.Value = GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine) / document.HalfWidthCharWidth * horizontalScrollBar.SmallChange;
 							}
 						}
 
@@ -1020,7 +1020,7 @@ namespace Dalvalor.LorlaTra
 						scrolled = true;
 					}
 
-					caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+					caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 					if (scrolled == false)
 					{
 						// If no text is selected
@@ -1032,39 +1032,39 @@ namespace Dalvalor.LorlaTra
 								// directly: the old highlight is wiped and the line the caret left
 								// is drawn again. Then the new current row is highlighted and
 								// drawn.
-								PaintBackgroundBand(gr, MainEditor.BackColor, 0, document.j() * caretRow, MainEditor.Width, document.j() * 2);
+								PaintBackgroundBand(gr, MainEditor.BackColor, 0, document.LabelHeight * caretRow, MainEditor.Width, document.LabelHeight * 2);
 							}
 							else if (highlightStyle == HighlightStyle.UnderLine)
 							{
-								DrawSeparatorLine(gr, MainEditor.BackColor, 0, document.j() * caretRow + document.j(), MainEditor.Width, document.j() * 2);
+								DrawSeparatorLine(gr, MainEditor.BackColor, 0, document.LabelHeight * caretRow + document.LabelHeight, MainEditor.Width, document.LabelHeight * 2);
 							}
 						}
 
 
 						//Synchronous highlights
-						DrawLine(gr, document.k(), guideColor, document.n()[caretLine].ToString(), 0, document.j() * (caretRow + 1), caretLine + 1);
+						DrawLine(gr, document.Font, guideColor, document.Lines[caretLine].ToString(), 0, document.LabelHeight * (caretRow + 1), caretLine + 1);
 
 
 						if (hasSelection == false)
 						{
 							if (highlightStyle == HighlightStyle.FillBack)
 							{
-								PaintBackgroundBand(gr, SystemColors.ActiveBorder, 0, document.j() * caretRow, MainEditor.Width, document.j());
+								PaintBackgroundBand(gr, SystemColors.ActiveBorder, 0, document.LabelHeight * caretRow, MainEditor.Width, document.LabelHeight);
 							}
 							else if (highlightStyle == HighlightStyle.UnderLine)
 							{
-								DrawSeparatorLine(gr, Color.DarkGreen, 0, document.j() * caretRow, MainEditor.Width, document.j());
+								DrawSeparatorLine(gr, Color.DarkGreen, 0, document.LabelHeight * caretRow, MainEditor.Width, document.LabelHeight);
 							}
 						}
 
-						DrawLine(gr, document.k(), guideColor, document.n()[caretLine - 1].ToString(), 0, document.j() * caretRow, caretLine);
+						DrawLine(gr, document.Font, guideColor, document.Lines[caretLine - 1].ToString(), 0, document.LabelHeight * caretRow, caretLine);
 					}
 
-					if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
+					if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth)
 					{
-						if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5) <= horizontalScrollBar.Maximum)
+						if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5) <= horizontalScrollBar.Maximum)
 						{
-							horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5);
+							horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5);
 						}
 						else
 						{
@@ -1115,7 +1115,7 @@ namespace Dalvalor.LorlaTra
 							}
 							selectionEndLine = caretLine;
 							selectionEndLineStartColumn = caretColumn;
-							selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+							selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 						}
 						else
 						{
@@ -1137,7 +1137,7 @@ namespace Dalvalor.LorlaTra
 
 				case Keys.Down://Down arrow
 					// Down on the last line does nothing apart from redrawing the caret.
-					if (caretLine >= document.i())
+					if (caretLine >= document.LineCount)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -1162,7 +1162,7 @@ namespace Dalvalor.LorlaTra
 					}
 
 
-					if (document.i() == 0 || document.i() == 1)
+					if (document.LineCount == 0 || document.LineCount == 1)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -1183,41 +1183,41 @@ namespace Dalvalor.LorlaTra
 
 					// The row may reach the visible row count, one past the last visible row. The
 					// view then scrolls one step below and the row goes back by one.
-					if (caretRow < MainEditor.Height / document.j() && caretLine < document.i())
+					if (caretRow < MainEditor.Height / document.LabelHeight && caretLine < document.LineCount)
 					{
 						caretRow += 1;
 					}
 
 
-					if (caretLine < document.i())
+					if (caretLine < document.LineCount)
 					{
 						caretLine += 1;
 
-						if (lastColumn <= document.n()[caretLine - 1].ToString().Length)
+						if (lastColumn <= document.Lines[caretLine - 1].ToString().Length)
 						{
 							caretColumn = lastColumn;
 						}
-						else if (lastColumn >= document.n()[caretLine - 1].ToString().Length)
+						else if (lastColumn >= document.Lines[caretLine - 1].ToString().Length)
 						{
-							caretColumn = document.n()[caretLine - 1].ToString().Length;
+							caretColumn = document.Lines[caretLine - 1].ToString().Length;
 						}
 
 						// If the previous row is longer than the current row and the column index is beyond the current row's text length
-						if (document.n()[caretLine - 2].ToString().Length > document.n()[caretLine - 1].ToString().Length && caretColumn > document.n()[caretLine - 1].ToString().Length)
+						if (document.Lines[caretLine - 2].ToString().Length > document.Lines[caretLine - 1].ToString().Length && caretColumn > document.Lines[caretLine - 1].ToString().Length)
 						{
-							caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine);
-							caretColumn = document.n()[caretLine - 1].ToString().Length;
+							caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine);
+							caretColumn = document.Lines[caretLine - 1].ToString().Length;
 
-							if (horizontalScrollBar.Value > GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine))
+							if (horizontalScrollBar.Value > GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine))
 							{
-								horizontalScrollBar.Value = GetTextWidth(document.n()[caretLine - 1].ToString(), caretLine) / document.p() * horizontalScrollBar.SmallChange;
+								horizontalScrollBar.Value = GetTextWidth(document.Lines[caretLine - 1].ToString(), caretLine) / document.HalfWidthCharWidth * horizontalScrollBar.SmallChange;
 							}
 						}
 
 
 					}
 
-					if (caretRow == MainEditor.Height / document.j() && verticalScrollBar.Value + verticalScrollBar.SmallChange <= verticalScrollBar.Maximum)
+					if (caretRow == MainEditor.Height / document.LabelHeight && verticalScrollBar.Value + verticalScrollBar.SmallChange <= verticalScrollBar.Maximum)
 					{
 						caretRow -= 1;
 						verticalScrollBar.Value += verticalScrollBar.SmallChange;
@@ -1225,7 +1225,7 @@ namespace Dalvalor.LorlaTra
 						scrolled = true;
 					}
 
-					caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+					caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 					if (scrolled == false)
 					{
 						//If no text is selected
@@ -1235,35 +1235,35 @@ namespace Dalvalor.LorlaTra
 							{
 								// Both the main box and the bottom panel are repainted, so the
 								// highlight in the panel matches the current row.
-								PaintBackgroundBand(gr, MainEditor.BackColor, 0, document.j() * (caretRow - 1), MainEditor.Width, document.j() * 2);
-								PaintBackgroundBand(lr, MainEditor.BackColor, 0, document.j() * (caretRow - 1), BottomPanel.Width, document.j() * 2);
+								PaintBackgroundBand(gr, MainEditor.BackColor, 0, document.LabelHeight * (caretRow - 1), MainEditor.Width, document.LabelHeight * 2);
+								PaintBackgroundBand(lr, MainEditor.BackColor, 0, document.LabelHeight * (caretRow - 1), BottomPanel.Width, document.LabelHeight * 2);
 							}
 							else if (highlightStyle == HighlightStyle.UnderLine)
 							{
-								DrawSeparatorLine(gr, MainEditor.BackColor, 0, document.j() * (caretRow - 1), MainEditor.Width, document.j() * 2);
-								DrawSeparatorLine(lr, MainEditor.BackColor, 0, document.j() * (caretRow - 1), BottomPanel.Width, document.j() * 2);
+								DrawSeparatorLine(gr, MainEditor.BackColor, 0, document.LabelHeight * (caretRow - 1), MainEditor.Width, document.LabelHeight * 2);
+								DrawSeparatorLine(lr, MainEditor.BackColor, 0, document.LabelHeight * (caretRow - 1), BottomPanel.Width, document.LabelHeight * 2);
 							}
 						}
 
 						//Synchronous highlights
-						DrawLine(gr, document.k(), guideColor, document.n()[caretLine - 2].ToString(), 0, document.j() * (caretRow - 1), caretLine - 1);
+						DrawLine(gr, document.Font, guideColor, document.Lines[caretLine - 2].ToString(), 0, document.LabelHeight * (caretRow - 1), caretLine - 1);
 
 						if (hasSelection == false)
 						{
 							if (highlightStyle == HighlightStyle.FillBack)
 							{
-								PaintBackgroundBand(gr, SystemColors.ActiveBorder, 0, document.j() * caretRow, MainEditor.Width, document.j());
-								PaintBackgroundBand(lr, SystemColors.ActiveBorder, 0, document.j() * caretRow, BottomPanel.Width, document.j());
+								PaintBackgroundBand(gr, SystemColors.ActiveBorder, 0, document.LabelHeight * caretRow, MainEditor.Width, document.LabelHeight);
+								PaintBackgroundBand(lr, SystemColors.ActiveBorder, 0, document.LabelHeight * caretRow, BottomPanel.Width, document.LabelHeight);
 							}
 							else if (highlightStyle == HighlightStyle.UnderLine)
 							{
-								DrawSeparatorLine(gr, Color.DarkGreen, 0, document.j() * caretRow, MainEditor.Width, document.j());
-								DrawSeparatorLine(lr, Color.DarkGreen, 0, document.j() * caretRow, BottomPanel.Width, document.j());
+								DrawSeparatorLine(gr, Color.DarkGreen, 0, document.LabelHeight * caretRow, MainEditor.Width, document.LabelHeight);
+								DrawSeparatorLine(lr, Color.DarkGreen, 0, document.LabelHeight * caretRow, BottomPanel.Width, document.LabelHeight);
 							}
 						}
 
 
-						DrawLine(gr, document.k(), guideColor, document.n()[caretLine - 1].ToString(), 0, document.j() * caretRow, caretLine);
+						DrawLine(gr, document.Font, guideColor, document.Lines[caretLine - 1].ToString(), 0, document.LabelHeight * caretRow, caretLine);
 					}
 
 					if (horizontalScrollBar.Enabled)
@@ -1272,11 +1272,11 @@ namespace Dalvalor.LorlaTra
 						{
 							horizontalScrollBar.Value -= (horizontalScrollBar.Value - caretLocation.X);
 						}
-						else if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
+						else if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth)
 						{
-							if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5) <= horizontalScrollBar.Maximum)
+							if (horizontalScrollBar.Value + (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5) <= horizontalScrollBar.Maximum)
 							{
-								horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.o() * 5);
+								horizontalScrollBar.Value += (caretLocation.X - horizontalScrollBar.Value - (Width - GutterEditor.Width - verticalScrollBar.Width) + document.FullWidthCharWidth * 5);
 							}
 							else
 							{
@@ -1319,7 +1319,7 @@ namespace Dalvalor.LorlaTra
 								selectionStartLine = caretLine - 1;
 							}
 							selectionStartColumn = anchorColumn;
-							selectionEndColumn = document.n()[anchorLine2 - 1].ToString().Length;
+							selectionEndColumn = document.Lines[anchorLine2 - 1].ToString().Length;
 							if (!selectedLines.Contains(caretLine))
 							{
 								selectedLines.Add(caretLine);
@@ -1334,7 +1334,7 @@ namespace Dalvalor.LorlaTra
 							selectedLines.Remove(caretLine - 1);
 							selectionEndLine = caretLine;
 							selectionEndLineStartColumn = caretColumn;
-							selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+							selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 						}
 
 						MainEditor.Invalidate();
@@ -1365,7 +1365,7 @@ namespace Dalvalor.LorlaTra
 						return;
 					}
 					//There is no line in the main text box
-					if (document.i() == 0)
+					if (document.LineCount == 0)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -1391,7 +1391,7 @@ namespace Dalvalor.LorlaTra
 						//If not at the first line
 						if (caretLine != 1)
 						{
-							caretColumn = document.n()[caretLine - 2].ToString().Length;
+							caretColumn = document.Lines[caretLine - 2].ToString().Length;
 							lastColumn = caretColumn;
 							HandleKeyDown2((object) null, new KeyEventArgs(Keys.Up));
 							if (IsReadOnlyOverride)
@@ -1411,7 +1411,7 @@ namespace Dalvalor.LorlaTra
 									}
 									selectionEndLine = caretLine;
 									selectionEndLineStartColumn = caretColumn;
-									selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+									selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 								}
 								else if (caretLine > anchorLine2)
 								{
@@ -1431,7 +1431,7 @@ namespace Dalvalor.LorlaTra
 						{
 							int wordStart; int wordEnd;
 
-							FindWordBounds(caretColumn, out wordStart, out wordEnd, document.n()[caretLine - 1].ToString());
+							FindWordBounds(caretColumn, out wordStart, out wordEnd, document.Lines[caretLine - 1].ToString());
 							caretColumn = wordStart;
 						}
 						else
@@ -1439,7 +1439,7 @@ namespace Dalvalor.LorlaTra
 							caretColumn -= 1;
 						}
 
-						caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
 						// The view scrolls left two SmallChange steps at a time, and only when at
 						// least that much offset remains, so Value never goes below 0.
@@ -1483,7 +1483,7 @@ namespace Dalvalor.LorlaTra
 								else if (caretLine < anchorLine2)
 								{
 									selectionEndLineStartColumn = caretColumn;
-									selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+									selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 								}
 								else
 								{
@@ -1502,7 +1502,7 @@ namespace Dalvalor.LorlaTra
 					break;
 				case Keys.Right://Right arrow
 
-					if (document.i() == 0)
+					if (document.LineCount == 0)
 					{
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(MainEditor.Handle);
@@ -1543,10 +1543,10 @@ namespace Dalvalor.LorlaTra
 
 					// At the end of a line Right wraps to column 0 of the next line by running the
 					// Down handling through a recursive call. On the last line it does nothing.
-					if (caretColumn == document.n()[caretLine - 1].ToString().Length)
+					if (caretColumn == document.Lines[caretLine - 1].ToString().Length)
 					{
 						//If the caret is not at the last row
-						if (caretLine != document.i())
+						if (caretLine != document.LineCount)
 						{
 							caretColumn = 0;
 							lastColumn = caretColumn;
@@ -1575,7 +1575,7 @@ namespace Dalvalor.LorlaTra
 									selectedLines.Remove(caretLine - 1);
 									selectionEndLine = caretLine;
 									selectionEndLineStartColumn = caretColumn;
-									selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+									selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 								}
 							}
 						}
@@ -1588,7 +1588,7 @@ namespace Dalvalor.LorlaTra
 							// Ctrl+Right looks for word bounds in the text after the caret and
 							// moves by the word end found there. If the word end is 0, it moves
 							// one column instead, so the caret always advances.
-							FindWordBounds(0, out nextWordStart, out nextWordEnd, document.n()[caretLine - 1].ToString().Substring(caretColumn, document.n()[caretLine - 1].ToString().Length - caretColumn));
+							FindWordBounds(0, out nextWordStart, out nextWordEnd, document.Lines[caretLine - 1].ToString().Substring(caretColumn, document.Lines[caretLine - 1].ToString().Length - caretColumn));
 							if (nextWordEnd == 0)
 							{
 								caretColumn += 1;
@@ -1603,8 +1603,8 @@ namespace Dalvalor.LorlaTra
 							caretColumn += 1;
 						}
 
-						caretLocation.X = GetTextWidth(document.n()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.p())
+						caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						if (caretLocation.X - horizontalScrollBar.Value >= Width - GutterEditor.Width - document.HalfWidthCharWidth)
 						{
 							horizontalScrollBar.Value = Math.Min(horizontalScrollBar.Value + (horizontalScrollBar.SmallChange * 2), horizontalScrollBar.Maximum);
 						}
@@ -1647,7 +1647,7 @@ namespace Dalvalor.LorlaTra
 								{
 
 									selectionEndLineStartColumn = caretColumn;
-									selectionEndEndX = document.n()[caretLine - 1].ToString().Length;
+									selectionEndEndX = document.Lines[caretLine - 1].ToString().Length;
 
 								}
 
@@ -1682,7 +1682,7 @@ namespace Dalvalor.LorlaTra
 			// This common ending positions the system caret from the row, records the anchors and
 			// notifies listeners of the new line and column. It also hands the caret position and
 			// a copy of the font to gy.
-			caretLocation.Y = document.j() * caretRow;
+			caretLocation.Y = document.LabelHeight * caretRow;
 			SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 			ShowCaret(MainEditor.Handle);
 			gr.Dispose();

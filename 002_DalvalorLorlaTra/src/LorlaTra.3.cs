@@ -89,7 +89,7 @@ namespace Dalvalor.LorlaTra
             }
 
             //■■最終行の最後のカーソル位置■■
-            caretColumn = document.TextV()[document.LineCount - 1].ToString().Length;
+            caretColumn = document.Lines[document.LineCount - 1].ToString().Length;
 
             //バックアップ
             lastColumn = caretColumn;
@@ -101,16 +101,16 @@ namespace Dalvalor.LorlaTra
             anchorColumn = 0;
             selectionStartLine = 1;
             selectionStartColumn = 0;
-            selectionEndColumn = document.TextV()[0].ToString().Length;
+            selectionEndColumn = document.Lines[0].ToString().Length;
             selectionEndLine = document.LineCount;
             selectionEndLineStartColumn = 0;
-            selectionEndEndX = document.TextV()[document.LineCount - 1].ToString().Length;
+            selectionEndEndX = document.Lines[document.LineCount - 1].ToString().Length;
 
             //■■キャレット(文字の縦棒)の位置を初期化(単純に考えればキャレットの移動量が異常な値になるため)■■
-            caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+            caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
             // The caret Y is the screen row times the line height, so with rows 20 pixels high,
             // row 19 sits at Y 380.
-            caretLocation.Y = document.LineHeight() * caretRow;
+            caretLocation.Y = document.LabelHeight * caretRow;
 
             //■■横スクロールバーを最左へ移動(イベント実行)■■
             if (horizontalScrollBar.Enabled)
@@ -245,7 +245,7 @@ namespace Dalvalor.LorlaTra
                 // skipped, so blank lines never gain trailing whitespace.
                 for (int k = 0; k < selectedLines.Count; k++)
                 {
-                    if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Length > 0)
+                    if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Length > 0)
                     {
                         //■■document.TextVを使っているのはテキストが空の物は処理する必要がないから(処理を軽くする)■■
                         if (useSpacesForTab)
@@ -258,12 +258,12 @@ namespace Dalvalor.LorlaTra
                             // Insert is given the new text and the old text, and each line is
                             // pushed to the history as its own edit with type code 5 at column 0,
                             // so undo goes back one line at a time.
-                            document.Insert((int)(selectedLines[k]) - 1, tmp + document.TextV()[(int)(selectedLines[k]) - 1].ToString(), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                            document.ReplaceLine((int)(selectedLines[k]) - 1, tmp + document.Lines[(int)(selectedLines[k]) - 1].ToString(), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                             editHistory.PushStrCmd(tmp, 5, (int)(selectedLines[k]), 0, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                         }
                         else
                         {
-                            document.Insert((int)(selectedLines[k]) - 1, "\t" + document.TextV()[(int)(selectedLines[k]) - 1].ToString(), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                            document.ReplaceLine((int)(selectedLines[k]) - 1, "\t" + document.Lines[(int)(selectedLines[k]) - 1].ToString(), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                             editHistory.PushStrCmd("\t", 5, (int)(selectedLines[k]), 0, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                         }
                     }
@@ -276,10 +276,10 @@ namespace Dalvalor.LorlaTra
                     selectionStartColumn = 0;
                     // The selection bounds are computed again from the lengths after the edit,
                     // since every changed line is now longer or shorter than before.
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
-                    caretColumn = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
+                    caretColumn = document.Lines[selectionEndLine - 1].ToString().Length;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
@@ -288,16 +288,16 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
                     caretColumn = 0;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
                 }
                 //キャレットの位置を算出する
-                caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+                caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
                 //キャレットを移動位置から再描画する。
                 SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -340,20 +340,20 @@ namespace Dalvalor.LorlaTra
                 selectedLines.Sort();
                 for (int k = 0; k < selectedLines.Count; k++)
                 {
-                    if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Length > 0)
+                    if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Length > 0)
                     {
                         //■■document.TextVを使っているのはテキストが空の物は処理する必要がないから(処理を軽くする)■■
                         //指定行の先頭にスペースが挿入されていたら
-                        if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Substring(0, 1) == "\t")
+                        if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Substring(0, 1) == "\t")
                         {
-                            document.Insert((int)(selectedLines[k]) - 1, document.TextV()[(int)(selectedLines[k]) - 1].ToString().Remove(0, 1), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                            document.ReplaceLine((int)(selectedLines[k]) - 1, document.Lines[(int)(selectedLines[k]) - 1].ToString().Remove(0, 1), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                             // Type code 2 with offset 1 records the removal of a single character
                             // at the start of the line, so undo can put it back.
                             editHistory.PushStrCmd("\t", 2, (int)(selectedLines[k]), 1, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                         }
-                        else if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Substring(0, 1) == " ")
+                        else if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Substring(0, 1) == " ")
                         {
-                            document.Insert((int)(selectedLines[k]) - 1, document.TextV()[(int)(selectedLines[k]) - 1].ToString().Remove(0, 1), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                            document.ReplaceLine((int)(selectedLines[k]) - 1, document.Lines[(int)(selectedLines[k]) - 1].ToString().Remove(0, 1), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                             editHistory.PushStrCmd(" ", 2, (int)(selectedLines[k]), 1, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                         }
                     }
@@ -362,10 +362,10 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
-                    caretColumn = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
+                    caretColumn = document.Lines[selectionEndLine - 1].ToString().Length;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
@@ -374,16 +374,16 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
                     caretColumn = 0;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
                 }
                 //キャレットの位置を算出する
-                caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+                caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
                 //キャレットを移動位置から再描画する。
                 SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -472,9 +472,9 @@ namespace Dalvalor.LorlaTra
                 }
                 for (int k = 0; k < selectedLines.Count; k++)
                 {
-                    if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Length > 0)
+                    if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Length > 0)
                     {
-                        document.Insert((int)(selectedLines[k]) - 1, cmt + document.TextV()[(int)(selectedLines[k]) - 1].ToString(), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                        document.ReplaceLine((int)(selectedLines[k]) - 1, cmt + document.Lines[(int)(selectedLines[k]) - 1].ToString(), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                         editHistory.PushStrCmd(cmt, 5, (int)(selectedLines[k]), 0, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                     }
                 }
@@ -482,10 +482,10 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
-                    caretColumn = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
+                    caretColumn = document.Lines[selectionEndLine - 1].ToString().Length;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
@@ -494,16 +494,16 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
                     caretColumn = 0;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
                 }
                 //キャレットの位置を算出する
-                caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+                caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
                 //キャレットを移動位置から再描画する。
                 SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -583,9 +583,9 @@ namespace Dalvalor.LorlaTra
                 {
                     // The length is checked first so Substring cannot go past the end of a short
                     // line, such as a one-character line when the marker is "//".
-                    if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Length >= cmt.Length && document.TextV()[(int)(selectedLines[k]) - 1].ToString().Substring(0, cmt.Length) == cmt)
+                    if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Length >= cmt.Length && document.Lines[(int)(selectedLines[k]) - 1].ToString().Substring(0, cmt.Length) == cmt)
                     {
-                        document.Insert((int)(selectedLines[k]) - 1, document.TextV()[(int)(selectedLines[k]) - 1].ToString().Remove(0, cmt.Length), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                        document.ReplaceLine((int)(selectedLines[k]) - 1, document.Lines[(int)(selectedLines[k]) - 1].ToString().Remove(0, cmt.Length), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                         // Type code 4 records the removal of the whole marker string so undo can
                         // put it back.
                         editHistory.PushStrCmd(cmt, 4, (int)(selectedLines[k]), 0, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
@@ -595,10 +595,10 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
-                    caretColumn = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
+                    caretColumn = document.Lines[selectionEndLine - 1].ToString().Length;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
@@ -607,16 +607,16 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
                     caretColumn = 0;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
                 }
                 //キャレットの位置を算出する
-                caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+                caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
                 //キャレットを移動位置から再描画する。
                 SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -661,10 +661,10 @@ namespace Dalvalor.LorlaTra
                 {
                     // Empty lines are skipped but k still advances, so the numbering has gaps
                     // where the blank lines are.
-                    if (document.TextV()[(int)(selectedLines[k]) - 1].ToString().Length > 0)
+                    if (document.Lines[(int)(selectedLines[k]) - 1].ToString().Length > 0)
                     {
                         //■■document.TextVを使っているのはテキストが空の物は処理する必要がないから(処理を軽くする)■■
-                        document.Insert((int)(selectedLines[k]) - 1, (k + 1).ToString() + "." + document.TextV()[(int)(selectedLines[k]) - 1].ToString(), document.TextV()[(int)(selectedLines[k]) - 1].ToString());
+                        document.ReplaceLine((int)(selectedLines[k]) - 1, (k + 1).ToString() + "." + document.Lines[(int)(selectedLines[k]) - 1].ToString(), document.Lines[(int)(selectedLines[k]) - 1].ToString());
                         editHistory.PushStrCmd((k + 1).ToString() + ".", 5, (int)(selectedLines[k]), 0, (int)(selectedLines[k]) - 1, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
                     }
                 }
@@ -672,10 +672,10 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
-                    caretColumn = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
+                    caretColumn = document.Lines[selectionEndLine - 1].ToString().Length;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
@@ -684,16 +684,16 @@ namespace Dalvalor.LorlaTra
                 {
                     //カーソルの位置の初期化
                     selectionStartColumn = 0;
-                    selectionEndColumn = document.TextV()[selectionStartLine - 1].ToString().Length;
+                    selectionEndColumn = document.Lines[selectionStartLine - 1].ToString().Length;
                     selectionEndLineStartColumn = 0;
-                    selectionEndEndX = document.TextV()[selectionEndLine - 1].ToString().Length;
+                    selectionEndEndX = document.Lines[selectionEndLine - 1].ToString().Length;
                     caretColumn = 0;
                     anchorColumn = caretColumn;
                     //Backup
                     lastColumn = caretColumn;
                 }
                 //キャレットの位置を算出する
-                caretLocation.X = GetTextWidth(document.TextV()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+                caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 
                 //キャレットを移動位置から再描画する。
                 SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -774,13 +774,13 @@ namespace Dalvalor.LorlaTra
             // history is cleared afterwards; old entries would point at text that no longer
             // exists.
             document.Init();
-            document.setTextV(new System.Collections.ArrayList(modifText));
+            document.SetLines(new System.Collections.ArrayList(modifText));
 
-            if (document.TextV().Count == 0)
+            if (document.Lines.Count == 0)
             {
                 // The buffer must always hold at least one line, because the caret and layout code
                 // indexes line 0.
-                document.TextV().Add("");
+                document.Lines.Add("");
             }
 
             MainEditor.Width = document.Width;
@@ -1005,7 +1005,7 @@ namespace Dalvalor.LorlaTra
             // An empty line is removed with Backspace at its start, which joins it onto the line
             // above. Line 0 has no line above, so the caret first moves down and Backspace then
             // joins the next line into it.
-            if (document.TextV()[index].ToString() == "")
+            if (document.Lines[index].ToString() == "")
             {
                 //指定行へスクロールさせる
                 JumpTo(index + 1, 0);
@@ -1020,7 +1020,7 @@ namespace Dalvalor.LorlaTra
             JumpTo(index + 1, 0);
             // A non-empty line has its text selected and cleared with Backspace. The empty line
             // itself is not removed.
-            this.SelectRegion(caretLine, 0, caretLine, document.TextV()[caretLine - 1].ToString().Length);
+            this.SelectRegion(caretLine, 0, caretLine, document.Lines[caretLine - 1].ToString().Length);
             this.HandleKeyDown2(null, new KeyEventArgs(Keys.Back));
         }
 
@@ -1060,7 +1060,7 @@ namespace Dalvalor.LorlaTra
             }
             if (index == document.LineCount)
             {
-                JumpTo(index, document.TextV()[index - 1].ToString().Length);
+                JumpTo(index, document.Lines[index - 1].ToString().Length);
                 this.HandleKeyDown2(null, new KeyEventArgs(Keys.Return));
                 return;
             }
@@ -1078,7 +1078,7 @@ namespace Dalvalor.LorlaTra
             {
                 throw new ArgumentOutOfRangeException();
             }
-            return document.TextV()[index].ToString();
+            return document.Lines[index].ToString();
         }
 
         //全テキストクリアを行います
@@ -1112,9 +1112,9 @@ namespace Dalvalor.LorlaTra
             // The character after the caret is read. At or past the end of the line, '\0' is
             // returned.
             char findChar = '\0';
-            if (caretColumn < document.TextV()[caretLine - 1].ToString().Length)
+            if (caretColumn < document.Lines[caretLine - 1].ToString().Length)
             {
-                findChar = document.TextV()[caretLine - 1].ToString()[caretColumn];
+                findChar = document.Lines[caretLine - 1].ToString()[caretColumn];
             }
             return findChar;
         }
@@ -1125,15 +1125,15 @@ namespace Dalvalor.LorlaTra
             // 999999999 is returned at the end of a line or for an encoding that is not handled.
             // Asc gives the code in the system ANSI code page, and AscW gives the UTF-16 value.
             int findCode = 999999999;
-            if (caretColumn < document.TextV()[caretLine - 1].ToString().Length)
+            if (caretColumn < document.Lines[caretLine - 1].ToString().Length)
             {
                 switch (Encoding)
                 {
                     case EncodingKind.ShiftJIS:
-                        findCode = Microsoft.VisualBasic.Strings.Asc(document.TextV()[caretLine - 1].ToString()[caretColumn].ToString());
+                        findCode = Microsoft.VisualBasic.Strings.Asc(document.Lines[caretLine - 1].ToString()[caretColumn].ToString());
                         break;
                     case EncodingKind.UNICODE:
-                        findCode = Microsoft.VisualBasic.Strings.AscW(document.TextV()[caretLine - 1].ToString()[caretColumn].ToString());
+                        findCode = Microsoft.VisualBasic.Strings.AscW(document.Lines[caretLine - 1].ToString()[caretColumn].ToString());
                         break;
                     default:
                         findCode = 999999999;
@@ -1233,7 +1233,7 @@ namespace Dalvalor.LorlaTra
             }
 
             //■■キャレット(文字の縦棒)の位置を初期化(単純に考えればキャレットの移動量が異常な値になるため)■■
-            caretLocation.Y = caretRow * document.LineHeight();
+            caretLocation.Y = caretRow * document.LabelHeight;
 
             //キャレットを移動位置から再描画する。
             SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);

@@ -544,7 +544,7 @@ namespace Dalvalor.LorlaTra
 				document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString().Substring(0, caretColumn) + parts[0], document.Lines[caretLine - 1].ToString());
 				for (int i = 1; i < parts.Length - 1; i++)
 				{
-					document.InsertLineTracked(caretLine, parts[i]);
+					document.InsertLine(caretLine, parts[i]);
 					caretLine++;
 				}
 				document.InsertLine(caretLine, parts[parts.Length - 1] + tail);

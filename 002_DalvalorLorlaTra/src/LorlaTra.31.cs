@@ -115,7 +115,7 @@ namespace Dalvalor.LorlaTra {
 						if (BeforeReadFile2!=null)
 							BeforeReadFile2(this);
 						//ファイルを読み込み
-						document.LoadFile(filePath,ReadFile2);
+						document.LoadFromFile(filePath,ReadFile2);
 						//読み込み後のイベント
 						if (AfterReadFile2!=null)
 							AfterReadFile2(this);

@@ -71,13 +71,13 @@ namespace Dalvalor.LorlaTra
 				// caretLine is 1-based, hence the -1 when indexing the line list. FindWordBounds
 				// reports the word around caretColumn as a start index i and an end index j, with
 				// j exclusive.
-				this.FindWordBounds(caretColumn, out i, out j, document.GetLines()[caretLine - 1].ToString());
+				this.FindWordBounds(caretColumn, out i, out j, document.Lines[caretLine - 1].ToString());
 				// An empty span (i == j) or an inverted one means the caret is not on a word, so
 				// an empty string is returned instead of calling Substring with a zero or negative
 				// length. For example, i = 4 and j = 9 yields the 5 characters at positions 4 to
 				// 8.
 				if (j > i && i != j) {
-					return document.GetLines()[caretLine - 1].ToString().Substring(i, j - i);
+					return document.Lines[caretLine - 1].ToString().Substring(i, j - i);
 				}
 				return "";
 			}
@@ -364,10 +364,10 @@ namespace Dalvalor.LorlaTra
 						// The x offset is the rendered width of the line up to the caret, so
 						// caretColumn must not exceed the line length or Substring throws.
 						// caretLine is 1-based, as elsewhere.
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
 						// The y offset uses caretRow, not caretLine. With a line height of 16 and
 						// caretRow 3, the caret top is at 48, before caretYOffset is added.
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.Y = document.LabelHeight * caretRow;
 						// SetCaretPos takes client coordinates of the window that owns the caret,
 						// and ShowCaret then makes it visible on MainEditor's handle.
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
@@ -462,8 +462,8 @@ namespace Dalvalor.LorlaTra
 				if (PlainFontStyle != value) {
 					PlainFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -484,8 +484,8 @@ namespace Dalvalor.LorlaTra
 				if (AlternateFontStyle != value) {
 					AlternateFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -550,8 +550,8 @@ namespace Dalvalor.LorlaTra
 				if (keywordFontStyle != value) {
 					keywordFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -572,8 +572,8 @@ namespace Dalvalor.LorlaTra
 				if (commentFontStyle2 != value) {
 					commentFontStyle2 = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -650,8 +650,8 @@ namespace Dalvalor.LorlaTra
 				if (BoldSymbolStyle != value) {
 					BoldSymbolStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -673,8 +673,8 @@ namespace Dalvalor.LorlaTra
 				if (ItalicSymbolStyle != value) {
 					ItalicSymbolStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -751,8 +751,8 @@ namespace Dalvalor.LorlaTra
 				if (BoldEmphasisStyle != value) {
 					BoldEmphasisStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -774,8 +774,8 @@ namespace Dalvalor.LorlaTra
 				if (ItalicEmphasisStyle != value) {
 					ItalicEmphasisStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -852,8 +852,8 @@ namespace Dalvalor.LorlaTra
 				if (BoldUnderlineStyle != value) {
 					BoldUnderlineStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -875,8 +875,8 @@ namespace Dalvalor.LorlaTra
 				if (ItalicUnderlineStyle != value) {
 					ItalicUnderlineStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -970,8 +970,8 @@ namespace Dalvalor.LorlaTra
 				if (boldFontStyle != value) {
 					boldFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -992,8 +992,8 @@ namespace Dalvalor.LorlaTra
 				if (emphasisFontStyle != value) {
 					emphasisFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1014,8 +1014,8 @@ namespace Dalvalor.LorlaTra
 				if (commentFontStyle != value) {
 					commentFontStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1113,8 +1113,8 @@ namespace Dalvalor.LorlaTra
 				if (BoldMarkupStyle != value) {
 					BoldMarkupStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1136,8 +1136,8 @@ namespace Dalvalor.LorlaTra
 				if (ItalicMarkupStyle != value) {
 					ItalicMarkupStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1159,8 +1159,8 @@ namespace Dalvalor.LorlaTra
 				if (UnderlineMarkupStyle != value) {
 					UnderlineMarkupStyle = value;
 					if (!(this.DesignMode)) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1237,8 +1237,8 @@ namespace Dalvalor.LorlaTra
 				if (BoldBlockStyle != value) {
 					BoldBlockStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}
@@ -1260,8 +1260,8 @@ namespace Dalvalor.LorlaTra
 				if (ItalicBlockStyle != value) {
 					ItalicBlockStyle = value;
 					if (!this.DesignMode) {
-						caretLocation.X = this.GetTextWidth(document.GetLines()[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
-						caretLocation.Y = document.GetLineHeight() * caretRow;
+						caretLocation.X = this.GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
+						caretLocation.Y = document.LabelHeight * caretRow;
 						SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 						ShowCaret(this.MainEditor.Handle);
 					}

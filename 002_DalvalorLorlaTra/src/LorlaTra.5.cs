@@ -81,10 +81,10 @@ namespace Dalvalor.LorlaTra
 					// be greater than the line's length, or Substring throws.
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
 						// Y is the row height times the caret's row index. caretYOffset is only
 						// applied when the caret is placed.
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -151,8 +151,8 @@ namespace Dalvalor.LorlaTra
 					// may have changed.
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -249,8 +249,8 @@ namespace Dalvalor.LorlaTra
 					// may have changed.
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -379,8 +379,8 @@ namespace Dalvalor.LorlaTra
 					// may have changed.
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -508,8 +508,8 @@ namespace Dalvalor.LorlaTra
 					// may have changed.
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -539,8 +539,8 @@ namespace Dalvalor.LorlaTra
 					KeywordFontStyle=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -570,8 +570,8 @@ namespace Dalvalor.LorlaTra
 					StringFontStyle=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -681,8 +681,8 @@ namespace Dalvalor.LorlaTra
 					HighlightFontStyle=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -712,8 +712,8 @@ namespace Dalvalor.LorlaTra
 					AlternateFontStyle2=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -823,8 +823,8 @@ namespace Dalvalor.LorlaTra
 					normalFontStyle=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -854,8 +854,8 @@ namespace Dalvalor.LorlaTra
 					alternateFontStyle=value;
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -950,8 +950,8 @@ namespace Dalvalor.LorlaTra
 
 					if(!DesignMode)
 					{
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
-						caretLocation.Y=document.LineRowCount()*caretRow;
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.Y=document.LabelHeight*caretRow;
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 					}
@@ -1327,7 +1327,7 @@ namespace Dalvalor.LorlaTra
 			{
 				// The count always includes the last line, so an empty document counts as one
 				// line.
-				return document.LinesCount();
+				return document.LineCount;
 			}
 		}
 
@@ -1355,20 +1355,20 @@ namespace Dalvalor.LorlaTra
 				// = 6.
 				long textLength=0;
 				// A single line has no line break, so its length is the whole result.
-				if(document.LinesCount()==1)
+				if(document.LineCount==1)
 				{
-					textLength=document.GetValues()[0].ToString().Length;
+					textLength=document.Lines[0].ToString().Length;
 					return textLength;
 				}
 				else
 				{
 					// Every line except the last is followed by a line break. The last line is
 					// added after the loop without one.
-					for(int i=0;i<document.LinesCount()-1;i++)
+					for(int i=0;i<document.LineCount-1;i++)
 					{
-						textLength+=document.GetValues()[i].ToString().Length + 1;
+						textLength+=document.Lines[i].ToString().Length + 1;
 					}
-					textLength+=document.GetValues()[document.LinesCount()-1].ToString().Length;
+					textLength+=document.Lines[document.LineCount-1].ToString().Length;
 				}
 
 				return textLength;
@@ -1472,13 +1472,13 @@ namespace Dalvalor.LorlaTra
 						// The caret X is measured from the current line's text up to caretColumn,
 						// because a new tab width changes how wide that text is. caretColumn must
 						// be within the line.
-						caretLocation.X=GetTextWidth(document.GetValues()[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
+						caretLocation.X=GetTextWidth(document.Lines[caretLine-1].ToString().Substring(0,caretColumn),caretLine);
 						SetCaretPos(caretLocation.X,caretLocation.Y+caretYOffset);
 						ShowCaret(MainEditor.Handle);
 
 						// All lines are re-adjusted to the new width, and then the layout is
 						// rebuilt.
-						document.AdjustAllValues();
+						document.RefreshLayout();
 						LayoutEditor(null,null);
 
 						MainEditor.Invalidate();
@@ -1910,17 +1910,17 @@ namespace Dalvalor.LorlaTra
 				// the result is that line alone, with no trailing break.
 				StringBuilder sb=new StringBuilder();
 
-				if(document.LinesCount()==1)
+				if(document.LineCount==1)
 				{
-					sb.Append(document.GetValues()[0].ToString());
+					sb.Append(document.Lines[0].ToString());
 				}
 				else
 				{
-					for(int i=0;i<document.LinesCount()-1;i++)
+					for(int i=0;i<document.LineCount-1;i++)
 					{
-						sb.Append( document.GetValues()[i].ToString() + "\r\n" );
+						sb.Append( document.Lines[i].ToString() + "\r\n" );
 					}
-					sb.Append(document.GetValues()[document.LinesCount()-1].ToString());
+					sb.Append(document.Lines[document.LineCount-1].ToString());
 				}
 
 				return sb.ToString();

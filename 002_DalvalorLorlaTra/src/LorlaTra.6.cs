@@ -24,7 +24,7 @@ namespace Dalvalor.LorlaTra {
 				words.Clear();
 				// The document keeps its own copy of the language; Settoken below tokenizes with
 				// it.
-				document.Flag = value;
+				document.Syntax = value;
 				// An open completion popup is closed and its index reset, because its entries
 				// belong to the old word list. Focus goes back to the editor so typing continues
 				// there.
@@ -543,7 +543,7 @@ namespace Dalvalor.LorlaTra {
 				if(!RefreshEditorOnScroll) {
 					placeholderText = "";
 				}
-				// The document is re-tokenized only after document.Flag holds the new language, so
+				// The document is re-tokenized only after document.Syntax holds the new language, so
 				// the tokens follow the new syntax.
 				document.Settoken();
 				MainEditor.Invalidate();
@@ -576,7 +576,7 @@ namespace Dalvalor.LorlaTra {
 		public string[] Lines {
 			get {
 				// The lines are read from the document's own store.
-				return document.Rtflines;
+				return document.LinesArray();
 			}
 			set { }
 		}
@@ -642,7 +642,7 @@ namespace Dalvalor.LorlaTra {
 				if(value) {
 					// The ruler is one and a half character heights. For example, a 14-pixel
 					// height gives 14 + 7 = 21 pixels.
-					LeftEditor.Height = this.document.Emp.Height + this.document.Emp.Height / 2;
+					LeftEditor.Height = this.document.EmSize.Height + this.document.EmSize.Height / 2;
 				} else {
 					LeftEditor.Height = 0;
 				}

@@ -216,7 +216,7 @@ namespace Dalvalor.LorlaTra
 			}
 			if (LeftEditor.Height != 0)
 			{
-				LeftEditor.Height = document.Emp.Height + document.Emp.Height / 2;
+				LeftEditor.Height = document.EmSize.Height + document.EmSize.Height / 2;
 			}
 
 			LayoutEditor(null, null);
@@ -560,7 +560,7 @@ namespace Dalvalor.LorlaTra
 		{
 			sToG();
 			document.Init();
-			document.setTextV(new ArrayList(new string[] { "" }));
+			document.SetLines(new ArrayList(new string[] { "" }));
 			BookMarkItem.Clear();
 			isModified = false;
 		}

@@ -38,7 +38,7 @@ namespace Dalvalor.LorlaTra
 				hasSelection = false;
 				selectedLines.Clear();
 			}
-			document.setTextV(new ArrayList(lines));
+			document.SetLines(new ArrayList(lines));
 			LayoutEditor(null, null);
 			line = System.Math.Min(System.Math.Max(line, 1), document.LineCount);
 			column = System.Math.Min(System.Math.Max(column, 0), document.Lines[line - 1].ToString().Length);
