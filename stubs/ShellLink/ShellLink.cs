@@ -1,5 +1,5 @@
 // Stand-in for vbAccelerator.Components.Shell.ShellLink, the outside wrapper of the Windows shell's
-// IShellLink that the options dialog uses to make shortcuts (frmOption.6.cs, frmOption.9.cs). No
+// IShellLink that the options dialog uses to make shortcuts (frmOption.FontStyleButtons.cs, frmOption.ToolbarPage.cs). No
 // registry serves it. Only what the dialog uses is here: ShortCutFile, Target, Save() and
 // Dispose(). Save() writes a plain freedesktop-style entry (text) at ShortCutFile that starts
 // Target.

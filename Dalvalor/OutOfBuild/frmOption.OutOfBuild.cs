@@ -1,17 +1,17 @@
 // Out of the build: members of the first commit's frmOption that the one class cannot hold.
-// - From frmOption.5.cs: its heading field cnpms (frmOption.cs declares the heading), and its
+// - From frmOption.PageSelection.cs: its heading field cnpms (frmOption.cs declares the heading), and its
 //   own declarations of the dialog's controls: frmOption.cs declares the controls that
-//   frmOption.2.cs creates, under frmOption.2.cs's names (pnlPropF = pnlCodeAssist, pnlF =
+//   frmOption.Designer.cs creates, under frmOption.Designer.cs's names (pnlPropF = pnlCodeAssist, pnlF =
 //   pnlGeneralFontAndColor, pnlV = pnlGeneralShow, pnlToolbar = pnlToolbarAndContextmenu, pnlP =
 //   pnlGeneralOthers, pnlRegistry = pnlGeneralRegist, pnlJavaInfo = pnlForAllLang, pnlJavaInfo2 =
 //   pnlAutoSave, pnlJavaPC = pnlMacro, pnlHotkey = pnlKeyboard, pnlInsert = pnlPrint, pnlCustom =
 //   pnlLanguageCustom, pnlResident = panelTray, pnlS = pnlLanguage, pnlOpT = panel1, lstAll =
 //   listToolbar, lstSel = listToolbar2, txtExt = txtExtenson, lstExt = lstExtenson, label2 = label2).
 //   Button1, btnFColor, label238 and their colour dialog dlgColor are not created by
-//   frmOption.2.cs, so their handlers stay out with them.
-// - From frmOption.9.cs: the handlers for the swatches 色_END_ZENHANK21 and 色_SYN_*, which
-//   frmOption.2.cs does not create, and ButtonFirstEditorAdd2_Click, a second copy of the
-//   desktop shortcut (btnDesktop_Click in frmOption.6.cs).
+//   frmOption.Designer.cs, so their handlers stay out with them.
+// - From frmOption.ToolbarPage.cs: the handlers for the swatches 色_END_ZENHANK21 and 色_SYN_*, which
+//   frmOption.Designer.cs does not create, and ButtonFirstEditorAdd2_Click, a second copy of the
+//   desktop shortcut (btnDesktop_Click in frmOption.FontStyleButtons.cs).
 using System;
 using System.Windows.Forms;
 
@@ -19,7 +19,7 @@ namespace Dalvalor
 {
 	public partial class frmOption : System.Windows.Forms.Form
 	{
-		// frmOption.5.cs
+		// frmOption.PageSelection.cs
 		/// <summary>
 		/// Heading text of the current page. Each branch sets it before pnlOpT is invalidated.
 		/// Grouping nodes leave it as it was.
@@ -79,7 +79,7 @@ namespace Dalvalor
 			}
 		}
 
-		// frmOption.9.cs
+		// frmOption.ToolbarPage.cs
 		private void 文字色_END_ZENHANK21_Click(object sender, System.EventArgs e)
 		{
 			DialogResult dr ;

@@ -10,7 +10,7 @@ namespace Dalvalor
 	// designer does not create.
 	public partial class frmFirstEditor : System.Windows.Forms.Form
 	{
-		// frmFirstEditor.cs: the user32 imports (built: the block in frmFirstEditor.4.cs).
+		// frmFirstEditor.cs: the user32 imports (built: the block in frmFirstEditor.ApplySettings.cs).
 		#region [DllImport]
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Dalvalor
 		[DllImport("user32.dll", EntryPoint = "SetWindowPos")]
 		private static extern bool SetWindowPos_(IntPtr hWnd, int hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
 		#endregion
-		// frmFirstEditor.5.cs: the user32 imports (built: the block in frmFirstEditor.4.cs).
+		// frmFirstEditor.SyntaxMenus.cs: the user32 imports (built: the block in frmFirstEditor.ApplySettings.cs).
     [System.Runtime.InteropServices.DllImport("user32", CharSet=System.Runtime.InteropServices.CharSet.Auto)]
     static extern int GetWindowText(IntPtr hwnd, System.Text.StringBuilder lpString, int cch);
     [System.Runtime.InteropServices.DllImport("user32")]
@@ -69,7 +69,7 @@ namespace Dalvalor
     static extern int IsWindowVisible(IntPtr hwnd);
     [System.Runtime.InteropServices.DllImport("user32.dll")]
     static extern bool SetWindowPos(IntPtr hWnd, Int32 hWndInsertAfter, Int32 x, Int32 y, Int32 cx, Int32 cy, UInt32 uFlags);
-		// frmFirstEditor.6.cs: the user32 imports (built: the block in frmFirstEditor.4.cs).
+		// frmFirstEditor.ScriptSyntaxMenus.cs: the user32 imports (built: the block in frmFirstEditor.ApplySettings.cs).
         [DllImport("user32", EntryPoint = "EnumWindows")]
         private static extern int EnumWindows(dv callback, int lParam);
         [DllImport("user32", EntryPoint = "GetWindowText", CharSet = CharSet.Auto)]
@@ -82,13 +82,13 @@ namespace Dalvalor
         private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
         [DllImport("user32.dll", EntryPoint = "SetWindowPos")]
         private static extern bool SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, uint flags);
-		// frmFirstEditor.3.cs: the shortcut delegate (built: frmFirstEditor.8.cs).
+		// frmFirstEditor.FileEditViewMenus.cs: the shortcut delegate (built: frmFirstEditor.KeyMacro.cs).
 		public delegate void ShortCutEventHandler(object sender , ShortCutEventArgs e);
-		// frmFirstEditor.3.cs: Closed (built: frmFirstEditor_Closed in frmFirstEditor.5.cs).
+		// frmFirstEditor.FileEditViewMenus.cs: Closed (built: frmFirstEditor_Closed in frmFirstEditor.SyntaxMenus.cs).
 		private void frmFirstEditor_Closed(object sender, System.EventArgs e) {
 			this.Close ();
 		}
-		// frmFirstEditor.4.cs: new file (built: mnuNewPlain_Click in frmFirstEditor.4.cs).
+		// frmFirstEditor.ApplySettings.cs: new file (built: mnuNewPlain_Click in frmFirstEditor.ApplySettings.cs).
         private void miNewFile_Click(object sender, System.EventArgs e)
         {
             js.Clear(false);
@@ -98,7 +98,7 @@ namespace Dalvalor
             this.ee = true;
             this.mk.Enabled = true;
         }
-		// frmFirstEditor.4.cs: the delayed start tick (built: timer1_Tick in frmFirstEditor.8.cs).
+		// frmFirstEditor.ApplySettings.cs: the delayed start tick (built: timer1_Tick in frmFirstEditor.KeyMacro.cs).
         /// <summary>
         /// Runs OpenParameters once each time the flag is set.
         /// </summary>
@@ -121,10 +121,10 @@ namespace Dalvalor
                 }
             }
         }
-		// frmFirstEditor.5.cs: the empty Ruby handler (built: mnuSyntaxRuby_Click in frmFirstEditor.6.cs).
+		// frmFirstEditor.SyntaxMenus.cs: the empty Ruby handler (built: mnuSyntaxRuby_Click in frmFirstEditor.ScriptSyntaxMenus.cs).
     void SetlbRuby(System.Object sender, System.EventArgs e){
     }
-		// frmFirstEditor.6.cs: no syntax (built: mnuSyntaxNone_Click in frmFirstEditor.4.cs).
+		// frmFirstEditor.ScriptSyntaxMenus.cs: no syntax (built: mnuSyntaxNone_Click in frmFirstEditor.ApplySettings.cs).
         /// <summary>
         /// Plain text needs no colours, so only the syntax is switched.
         /// </summary>
@@ -132,7 +132,7 @@ namespace Dalvalor
         {
             js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Text;
         }
-		// frmFirstEditor.5.cs: a handler for an RPG syntax item that frmFirstEditor.2.cs does not create
+		// frmFirstEditor.SyntaxMenus.cs: a handler for an RPG syntax item that frmFirstEditor.Designer.cs does not create
 		// (and a Syntaxtype member that the editor control does not have).
     void SetlbRPG(System.Object sender, System.EventArgs e){
       this.js.Syntax=Syntaxtype.RPG2;

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace Dalvalor
 {
-	// Out of the build: frmFirstEditor.7.cs drove 27 toolbar buttons (tsb*) and menu items (menuH*,
-	// menuHColor*, menuHighRight*) that frmFirstEditor.2.cs does not create, so these handlers had
+	// Out of the build: frmFirstEditor.ToolsAndToolbar.cs drove 27 toolbar buttons (tsb*) and menu items (menuH*,
+	// menuHColor*, menuHighRight*) that frmFirstEditor.Designer.cs does not create, so these handlers had
 	// nothing to serve. The built toolbar handler is toolBar_ButtonClick.
 	public partial class frmFirstEditor : System.Windows.Forms.Form
 	{
@@ -326,8 +326,8 @@ namespace Dalvalor
 
 		#endregion
 
-		// The two lines of menuTool_Popup (frmFirstEditor.7.cs, built as mnuTools_Popup) that switched
-		// the tools toolbar button tsbTool, which frmFirstEditor.2.cs does not create either: the first
+		// The two lines of menuTool_Popup (frmFirstEditor.ToolsAndToolbar.cs, built as mnuTools_Popup) that switched
+		// the tools toolbar button tsbTool, which frmFirstEditor.Designer.cs does not create either: the first
 		// stood before the tool list was rebuilt, the second in the branch with no registered tools.
 		private void menuTool_Popup(object sender, System.EventArgs e)
 		{
