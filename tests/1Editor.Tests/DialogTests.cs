@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Dalvalor.Tests
 {
-	// The main form's dialogs (issue 5), each driven through its own handlers as the menu opens it,
+	// The main form's dialogs, each driven through its own handlers as the menu opens it,
 	// without showing it.
 	public class DialogTests
 	{

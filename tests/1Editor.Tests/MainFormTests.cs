@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Dalvalor.Tests
 {
-	// The main form (issue 4), created without showing it; each job is driven from its menu item
+	// The main form, created without showing it; each job is driven from its menu item
 	// (PerformClick, or the Popup the menu raises), its toolbar button or its handler. ReadConfig
 	// finds 1Editor.xml in the current folder; save\RecentFiles lies beside
 	// Application.ExecutablePath (the test host's), with backslashes that MONO_IOMAP=all maps.
