@@ -31,23 +31,23 @@ namespace Dalvalor
         /// </summary>
         private void mnuSyntaxSqlServer_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQLServerSQL;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.SQLServerSQL;
 
             //色
             string cColor = "";
             cColor = ReadConfig("TColor", "-1", "Comment");
             // Multi-line and single-line comments share the single "Comment" entry, so they always
             // get the same colour.
-            js.SQLServerMultiCommentColor = Color.FromArgb(int.Parse(cColor));
-            js.SQLServerSingleCommentColor = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerMultiCommentColor = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerSingleCommentColor = Color.FromArgb(int.Parse(cColor));
             cColor = ReadConfig("TColor", "-1", "Keyword1");
-            js.SQLServerKeyWord1Color = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerKeyWord1Color = Color.FromArgb(int.Parse(cColor));
             cColor = ReadConfig("TColor", "-1", "Keyword2");
-            js.SQLServerKeyWord2Color = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerKeyWord2Color = Color.FromArgb(int.Parse(cColor));
             cColor = ReadConfig("TColor", "-1", "Keyword3");
-            js.SQLServerFuncKeyWordColor = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerFuncKeyWordColor = Color.FromArgb(int.Parse(cColor));
             cColor = ReadConfig("TColor", "-1", "QuotedStr");
-            js.SQLServerSingleQuoteColor = Color.FromArgb(int.Parse(cColor));
+            lorlaTra1.SQLServerSingleQuoteColor = Color.FromArgb(int.Parse(cColor));
 
             //文字スタイル
             string cStyle = "";
@@ -57,7 +57,7 @@ namespace Dalvalor
             cStyle = ReadConfig("TStyle", "Regular", "Keyword1");
             // The style is reset to Regular before the flags are ORed in, so calling this again
             // does not keep flags from an earlier run.
-            js.SQLServerKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.SQLServerKeyWordStyle = FontStyle.Regular;
             if (cStyle != "Regular")
             {
                 string[] s = cStyle.Split(',');
@@ -65,21 +65,21 @@ namespace Dalvalor
                 {
                     if (s1.Trim() == "Bold")
                     {
-                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.SQLServerKeyWordStyle = lorlaTra1.SQLServerKeyWordStyle | FontStyle.Bold;
                     }
                     else if (s1.Trim() == "Italic")
                     {
-                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.SQLServerKeyWordStyle = lorlaTra1.SQLServerKeyWordStyle | FontStyle.Italic;
                     }
                     else if (s1.Trim() == "Underline")
                     {
-                        js.SQLServerKeyWordStyle = js.SQLServerKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.SQLServerKeyWordStyle = lorlaTra1.SQLServerKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
             cStyle = ReadConfig("TStyle", "Regular", "Keyword2");
             // Same parsing as Keyword1, applied to the second keyword group.
-            js.SQLServerKeyWordStyle2 = FontStyle.Regular;
+            lorlaTra1.SQLServerKeyWordStyle2 = FontStyle.Regular;
             if (cStyle != "Regular")
             {
                 string[] s = cStyle.Split(',');
@@ -87,21 +87,21 @@ namespace Dalvalor
                 {
                     if (s1.Trim() == "Bold")
                     {
-                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Bold;
+                        lorlaTra1.SQLServerKeyWordStyle2 = lorlaTra1.SQLServerKeyWordStyle2 | FontStyle.Bold;
                     }
                     else if (s1.Trim() == "Italic")
                     {
-                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Italic;
+                        lorlaTra1.SQLServerKeyWordStyle2 = lorlaTra1.SQLServerKeyWordStyle2 | FontStyle.Italic;
                     }
                     else if (s1.Trim() == "Underline")
                     {
-                        js.SQLServerKeyWordStyle2 = js.SQLServerKeyWordStyle2 | FontStyle.Underline;
+                        lorlaTra1.SQLServerKeyWordStyle2 = lorlaTra1.SQLServerKeyWordStyle2 | FontStyle.Underline;
                     }
                 }
             }
             cStyle = ReadConfig("TStyle", "Regular", "Keyword3");
             // Same parsing again; the Keyword3 entry drives the function-word style.
-            js.SQLServerFuncWordStyle = FontStyle.Regular;
+            lorlaTra1.SQLServerFuncWordStyle = FontStyle.Regular;
             if (cStyle != "Regular")
             {
                 string[] s = cStyle.Split(',');
@@ -109,15 +109,15 @@ namespace Dalvalor
                 {
                     if (s1.Trim() == "Bold")
                     {
-                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Bold;
+                        lorlaTra1.SQLServerFuncWordStyle = lorlaTra1.SQLServerFuncWordStyle | FontStyle.Bold;
                     }
                     else if (s1.Trim() == "Italic")
                     {
-                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Italic;
+                        lorlaTra1.SQLServerFuncWordStyle = lorlaTra1.SQLServerFuncWordStyle | FontStyle.Italic;
                     }
                     else if (s1.Trim() == "Underline")
                     {
-                        js.SQLServerFuncWordStyle = js.SQLServerFuncWordStyle | FontStyle.Underline;
+                        lorlaTra1.SQLServerFuncWordStyle = lorlaTra1.SQLServerFuncWordStyle | FontStyle.Underline;
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace Dalvalor
 
         private void mnuSyntaxNone_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.None;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.None;
         }
 
         private void mnuOptions_Click(object sender, EventArgs e)
@@ -145,28 +145,28 @@ namespace Dalvalor
         private void ctxEditor_Popup(object sender, EventArgs e)
         {
             bool bok = true;
-            ctxCut.Enabled = js.TextSelected;
-            ctxCopy.Enabled = js.TextSelected;
+            ctxCut.Enabled = lorlaTra1.TextSelected;
+            ctxCopy.Enabled = lorlaTra1.TextSelected;
             // Paste is enabled only while the clipboard holds data that can be read as a string.
             ctxPaste.Enabled = ((Clipboard.GetDataObject() ?? new DataObject()).GetDataPresent(typeof(string)) == bok);
-            ctxQuoteCopy.Enabled = js.TextSelected;
+            ctxQuoteCopy.Enabled = lorlaTra1.TextSelected;
         }
 
         private void lorlaTra1_BeforeReadFile(Object obj)
         {
-            this.he.Visible = true;
+            this.progressBar1.Visible = true;
         }
         private void lorlaTra1_AfterReadFile(Object obj)
         {
-            this.he.Visible = false;
+            this.progressBar1.Visible = false;
         }
         private void lorlaTra1_BeforeWriteFile(Object obj)
         {
-            this.he.Visible = true;
+            this.progressBar1.Visible = true;
         }
         private void lorlaTra1_AfterWriteFile(Object obj)
         {
-            this.he.Visible = false;
+            this.progressBar1.Visible = false;
         }
 
 
@@ -183,44 +183,44 @@ namespace Dalvalor
             {
                 if (s == "UNICODE")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.UNICODE;
-                    this.es.Panels[2].Text = "Unicode";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.UNICODE;
+                    this.statusBar1.Panels[2].Text = "Unicode";
                 }
                 else if (s == "JIS")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.JIS;
-                    this.es.Panels[2].Text = "JIS";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.JIS;
+                    this.statusBar1.Panels[2].Text = "JIS";
                 }
                 else if (s == "EUC")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.EUC;
-                    this.es.Panels[2].Text = "EUC";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.EUC;
+                    this.statusBar1.Panels[2].Text = "EUC";
                 }
                 else if (s == "UNICODE_UTF7")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.UNICODE_UTF7;
-                    this.es.Panels[2].Text = "UTF-7";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.UNICODE_UTF7;
+                    this.statusBar1.Panels[2].Text = "UTF-7";
                 }
                 else if (s == "UNICODE_UTF8")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.UNICODE_UTF8;
-                    this.es.Panels[2].Text = "UTF-8";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.UNICODE_UTF8;
+                    this.statusBar1.Panels[2].Text = "UTF-8";
                 }
                 else if (s == "UNICODE_BIG_ENDIAN")
                 {
-                    js.Encoding = LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN;
-                    this.es.Panels[2].Text = "Unicode(B)";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN;
+                    this.statusBar1.Panels[2].Text = "Unicode(B)";
                 }
                 else
                 {
-                    js.Encoding = LorlaTra.EncodingKind.ShiftJIS;
-                    this.es.Panels[2].Text = "ShiftJIS";
+                    lorlaTra1.Encoding = LorlaTra.EncodingKind.ShiftJIS;
+                    this.statusBar1.Panels[2].Text = "ShiftJIS";
                 }
             }
             else
             {
-                js.Encoding = LorlaTra.EncodingKind.ShiftJIS;
-                this.es.Panels[2].Text = "ShiftJIS";
+                lorlaTra1.Encoding = LorlaTra.EncodingKind.ShiftJIS;
+                this.statusBar1.Panels[2].Text = "ShiftJIS";
             }
 
             // args[0] is the executable path, so args[1] is the file to open and args[2] an
@@ -230,8 +230,8 @@ namespace Dalvalor
             {
                 try
                 {
-                    js.FileName = args[1];
-                    js.OpenFile(false, "");
+                    lorlaTra1.FileName = args[1];
+                    lorlaTra1.OpenFile(false, "");
                     SetText(true);
                     // The recent-file count is capped at 20. Zero or a negative value skips
                     // updating the recent-file list.
@@ -250,7 +250,7 @@ namespace Dalvalor
                         // The file just opened goes first, followed by the stored entries in their
                         // old order with duplicates skipped. For example, opening "a" with a
                         // stored list [b, a, c] writes [a, b, c].
-                        aList.Add(js.FileName);
+                        aList.Add(lorlaTra1.FileName);
                         for (int i = 0; i < list1.Count; i++)
                         {
                             if (!(aList.Contains(list1[i].ToString())))
@@ -265,8 +265,8 @@ namespace Dalvalor
                 {
                     // Any failure while opening or recording the file clears the file name and the
                     // reload flag before the message is shown.
-                    js.FileName = "";
-                    this.ee = false;
+                    lorlaTra1.FileName = "";
+                    this.openParametersPending = false;
                     MessageBox.Show(this, "ファイルを開けません", "1Editor");
                 }
             }
@@ -274,17 +274,17 @@ namespace Dalvalor
             {
                 // The line argument is parsed outside the try block above, so a non-numeric second
                 // argument throws from here.
-                js.JumpTo(int.Parse(args[2]), 0);
+                lorlaTra1.JumpTo(int.Parse(args[2]), 0);
             }
 
             // Resets the caret position text to line 1, column 1, char 1, each value padded to 8
             // characters.
-            this.es.Panels[0].Text = "行: " + "1".PadRight(8, ' ') + "列: " + "1".PadRight(8, ' ') + "文字: " + "1".PadRight(8, ' ');
+            this.statusBar1.Panels[0].Text = "行: " + "1".PadRight(8, ' ') + "列: " + "1".PadRight(8, ' ') + "文字: " + "1".PadRight(8, ' ');
 
             s = ReadConfig("Use", "0", "CodeAssistant2");
             if (s == "1")
             {
-                js.WordList2 = true;
+                lorlaTra1.WordList2 = true;
                 ArrayList alDllTable = new ArrayList();
                 string[] sa = null;
                 CheckedListBox cLstParse = new CheckedListBox();
@@ -312,8 +312,8 @@ namespace Dalvalor
                         // fixed Framework subfolder.
                         allSassembly[i] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\" + sa[i]);
                     }
-                    js.Assemblys = allSassembly;
-                    js.LoadNamespaces();
+                    lorlaTra1.Assemblys = allSassembly;
+                    lorlaTra1.LoadNamespaces();
                 }
                 else
                 {
@@ -322,174 +322,174 @@ namespace Dalvalor
                     System.Reflection.Assembly[] allSassembly = new System.Reflection.Assembly[2];
                     allSassembly[0] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\System.dll");
                     allSassembly[1] = System.Reflection.Assembly.LoadFile(ReadConfig("DOTNET_PATH", "", "FirstEditor") + @"\Framework\v1.1.4322\Mscorlib.dll");
-                    js.Assemblys = allSassembly;
-                    js.LoadNamespaces();
+                    lorlaTra1.Assemblys = allSassembly;
+                    lorlaTra1.LoadNamespaces();
                 }
             }
 
             s = ReadConfig("Use", "0", "CodeAssistant");
-            js.WordList = (s == "1");
+            lorlaTra1.WordList = (s == "1");
 
             // Colours are stored as ARGB integers. An empty entry uses the system or fixed default
             // named in the else branch.
             s = ReadConfig("ForeColor", "", "FirstEditor");
             if (s != "")
             {
-                js.ForeColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.ForeColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.ForeColor = SystemColors.ControlText;
+                lorlaTra1.ForeColor = SystemColors.ControlText;
             }
             s = ReadConfig("BackColor", "", "FirstEditor");
             if (s != "")
             {
-                js.BackColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.BackColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.BackColor = SystemColors.Window;
+                lorlaTra1.BackColor = SystemColors.Window;
             }
             //支持色
             s = ReadConfig("SelectionColor", "", "FirstEditor");
             if (s != "")
             {
-                js.SelectionColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.SelectionColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.SelectionColor = Color.Green;
+                lorlaTra1.SelectionColor = Color.Green;
             }
             //行番号エリア
             s = ReadConfig("LeftBarBack", "", "LeftBarColor");
             if (s != "")
             {
-                js.LeftbarColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.LeftbarColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.LeftbarColor = SystemColors.ControlText;
+                lorlaTra1.LeftbarColor = SystemColors.ControlText;
             }
             s = ReadConfig("LeftBarFore", "", "LeftBarColor");
             if (s != "")
             {
-                js.LeftBarStrColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.LeftBarStrColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.LeftBarStrColor = SystemColors.ControlText;
+                lorlaTra1.LeftBarStrColor = SystemColors.ControlText;
             }
             s = ReadConfig("ModeColor", "", "Show");
             if (s != "")
             {
-                js.SyntaxStringColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.SyntaxStringColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.SyntaxStringColor = SystemColors.ControlText;
+                lorlaTra1.SyntaxStringColor = SystemColors.ControlText;
             }
             //ルーラーエリア
             s = ReadConfig("RulerBack", "", "RulerColor");
             if (s != "")
             {
-                js.RulerColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.RulerColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.RulerColor = SystemColors.ControlText;
+                lorlaTra1.RulerColor = SystemColors.ControlText;
             }
             s = ReadConfig("RulerFore", "", "RulerColor");
             if (s != "")
             {
                 // One stored value sets all three ruler text colours.
-                js.RulerStrColor1 = Color.FromArgb(int.Parse(s));
-                js.RulerStrColor2 = Color.FromArgb(int.Parse(s));
-                js.RulerStrColor3 = Color.FromArgb(int.Parse(s));
+                lorlaTra1.RulerStrColor1 = Color.FromArgb(int.Parse(s));
+                lorlaTra1.RulerStrColor2 = Color.FromArgb(int.Parse(s));
+                lorlaTra1.RulerStrColor3 = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.RulerStrColor1 = SystemColors.ControlText;
-                js.RulerStrColor2 = SystemColors.ControlText;
-                js.RulerStrColor3 = SystemColors.ControlText;
+                lorlaTra1.RulerStrColor1 = SystemColors.ControlText;
+                lorlaTra1.RulerStrColor2 = SystemColors.ControlText;
+                lorlaTra1.RulerStrColor3 = SystemColors.ControlText;
             }
             //改行マーク
             s = ReadConfig("NewLineColor", "", "FirstEditor");
             if (s != "")
             {
-                js.NewLineColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.NewLineColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.NewLineColor = SystemColors.ControlText;
+                lorlaTra1.NewLineColor = SystemColors.ControlText;
             }
             //タブマーク
             s = ReadConfig("TabColor", "", "FirstEditor");
             if (s != "")
             {
-                js.TabColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.TabColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.TabColor = SystemColors.ControlText;
+                lorlaTra1.TabColor = SystemColors.ControlText;
             }
             //半角スペースマーク
             s = ReadConfig("SpaceColor", "", "FirstEditor");
             if (s != "")
             {
-                js.SpaceColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.SpaceColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.SpaceColor = SystemColors.ControlText;
+                lorlaTra1.SpaceColor = SystemColors.ControlText;
             }
             //全角スペースマーク
             s = ReadConfig("ZenkakuColor", "", "FirstEditor");
             if (s != "")
             {
-                js.ZenkakuColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.ZenkakuColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.ZenkakuColor = SystemColors.ControlText;
+                lorlaTra1.ZenkakuColor = SystemColors.ControlText;
             }
             //EOFマーク
             s = ReadConfig("EofColor", "", "FirstEditor");
             if (s != "")
             {
-                js.EofColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.EofColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.EofColor = SystemColors.ControlText;
+                lorlaTra1.EofColor = SystemColors.ControlText;
             }
             //行ジャンプマーク
             s = ReadConfig("HighlightColor", "", "FirstEditor");
             if (s != "")
             {
-                js.HighlightColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.HighlightColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.HighlightColor = SystemColors.ControlText;
+                lorlaTra1.HighlightColor = SystemColors.ControlText;
             }
             //  【】の色
             s = ReadConfig("IN", "", "Bracket");
             if (s != "")
             {
-                js.BrakectInColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.BrakectInColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.BrakectInColor = SystemColors.ControlText;
+                lorlaTra1.BrakectInColor = SystemColors.ControlText;
             }
             s = ReadConfig("Out", "", "Bracket");
             if (s != "")
             {
-                js.BrakectOutColor = Color.FromArgb(int.Parse(s));
+                lorlaTra1.BrakectOutColor = Color.FromArgb(int.Parse(s));
             }
             else
             {
-                js.BrakectOutColor = SystemColors.ControlText;
+                lorlaTra1.BrakectOutColor = SystemColors.ControlText;
             }
             //編集用フォント
             s = ReadConfig("Size", "10", "Font");
@@ -500,22 +500,22 @@ namespace Dalvalor
                 s1 = "ＭＳ 明朝";
             }
             // The size is parsed as an integer, so a fractional value such as "10.5" throws.
-            js.EditorFont = new Font(s1, (float)int.Parse(s));
+            lorlaTra1.EditorFont = new Font(s1, (float)int.Parse(s));
 
             //左端
             s = ReadConfig("LeftBar", "0", "FirstEditor");
-            js.ShowLeftbar = (s == "1");
+            lorlaTra1.ShowLeftbar = (s == "1");
             //ルーラ
             s = ReadConfig("Ruler", "0", "FirstEditor");
-            js.ShowRuler = (s == "1");
+            lorlaTra1.ShowRuler = (s == "1");
             //ステータスバー
             s = ReadConfig("StatusBar", "0", "FirstEditor");
-            this.es.Visible = (s == "1");
+            this.statusBar1.Visible = (s == "1");
             // When the status bar is hidden, the editor is asked to draw its own size mark
             // instead.
-            if (this.es.Visible == false)
+            if (this.statusBar1.Visible == false)
             {
-                js.SizeNWSEMark = true;
+                lorlaTra1.SizeNWSEMark = true;
             }
             //画面の位置とサイズ
             s = ReadConfig("SavePosition", "0", "Window");
@@ -538,18 +538,18 @@ namespace Dalvalor
             // panel 3 mirrors the choice.
             if (s == "CR")
             {
-                js.NewLine = LorlaTra.NewLineKind.CR;
-                this.es.Panels[3].Text = "CR";
+                lorlaTra1.NewLine = LorlaTra.NewLineKind.CR;
+                this.statusBar1.Panels[3].Text = "CR";
             }
             else if (s == "LF")
             {
-                js.NewLine = LorlaTra.NewLineKind.LF;
-                this.es.Panels[3].Text = "LF";
+                lorlaTra1.NewLine = LorlaTra.NewLineKind.LF;
+                this.statusBar1.Panels[3].Text = "LF";
             }
             else
             {
-                js.NewLine = LorlaTra.NewLineKind.CRLF;
-                this.es.Panels[3].Text = "CRLF";
+                lorlaTra1.NewLine = LorlaTra.NewLineKind.CRLF;
+                this.statusBar1.Panels[3].Text = "CRLF";
             }
 
             //行ジャンプ開始方法
@@ -558,63 +558,63 @@ namespace Dalvalor
             // gives None.
             if (s == "0")
             {
-                js.HighLight = LorlaTra.HighlightStyle.FillBack;
+                lorlaTra1.HighLight = LorlaTra.HighlightStyle.FillBack;
             }
             else if (s == "1")
             {
-                js.HighLight = LorlaTra.HighlightStyle.UnderLine;
+                lorlaTra1.HighLight = LorlaTra.HighlightStyle.UnderLine;
             }
             else
             {
-                js.HighLight = LorlaTra.HighlightStyle.None;
+                lorlaTra1.HighLight = LorlaTra.HighlightStyle.None;
             }
 
             //自動インデント
             s = ReadConfig("AutoIndent", "0", "FirstEditor");
-            js.AutoIndent = (s == "1");
+            lorlaTra1.AutoIndent = (s == "1");
 
             //改行コードの表示
             s = ReadConfig("NewLine", "0", "Show");
-            js.NewLineMark = (s == "1");
+            lorlaTra1.NewLineMark = (s == "1");
 
             //EOFマークの表示
             s = ReadConfig("EOF", "0", "Show");
-            js.EOFMark = (s == "1");
+            lorlaTra1.EOFMark = (s == "1");
 
             //タブマークの表示
             s = ReadConfig("Tab", "1", "Show");
-            js.TabMark = (s == "1");
+            lorlaTra1.TabMark = (s == "1");
 
             //モード表示
             s = ReadConfig("Mode", "0", "Show");
-            js.ShowSyntaxString = (s == "1");
+            lorlaTra1.ShowSyntaxString = (s == "1");
 
             s = ReadConfig("Hankaku", "0", "Show");
-            js.SpaceMark = (s == "1");
+            lorlaTra1.SpaceMark = (s == "1");
 
             s = ReadConfig("Zenkaku", "0", "Show");
-            js.ZenkakuMark = (s == "1");
+            lorlaTra1.ZenkakuMark = (s == "1");
 
             //タブサイズ
             s = ReadConfig("TabSize", "4", "FirstEditor");
-            js.TabSpace = int.Parse(s);
+            lorlaTra1.TabSpace = int.Parse(s);
             //キャレットの形状
             s = ReadConfig("BRIEF", "0", "FirstEditor");
             if (s == "1")
             {
-                js.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
+                lorlaTra1.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
             }
             else
             {
-                js.EditorCaretShape = LorlaTra.CaretShape.Vertical;
+                lorlaTra1.EditorCaretShape = LorlaTra.CaretShape.Vertical;
             }
             //ソフトタブ固定
             s = ReadConfig("SoftTab", "0", "FirstEditor");
-            js.SoftTab = (s == "1");
+            lorlaTra1.SoftTab = (s == "1");
 
             //ホームキーを先頭に移動
             s = ReadConfig("HomeKeyFirst", "0", "FirstEditor");
-            js.HomeGoFirst = (s == "1");
+            lorlaTra1.HomeGoFirst = (s == "1");
 
             //ソフトウェア
             s = ReadConfig("SqlUSE", "0", "FirstEditor");
@@ -622,19 +622,19 @@ namespace Dalvalor
             // PostgreSQL.
             if (s == "0")
             {
-                js.SQL = LorlaTra.SqlIs.Oracle;
+                lorlaTra1.SQL = LorlaTra.SqlIs.Oracle;
             }
             else if (s == "1")
             {
-                js.SQL = LorlaTra.SqlIs.SqlServer;
+                lorlaTra1.SQL = LorlaTra.SqlIs.SqlServer;
             }
             else if (s == "2")
             {
-                js.SQL = LorlaTra.SqlIs.DB2;
+                lorlaTra1.SQL = LorlaTra.SqlIs.DB2;
             }
             else
             {
-                js.SQL = LorlaTra.SqlIs.PostgreSQL;
+                lorlaTra1.SQL = LorlaTra.SqlIs.PostgreSQL;
             }
 
             //マウスホイールで移動する行数
@@ -645,7 +645,7 @@ namespace Dalvalor
             {
                 s = "4";
             }
-            js.WheelLines = byte.Parse(s);
+            lorlaTra1.WheelLines = byte.Parse(s);
 
             //PageUpPageDownの動作
             s = ReadConfig("AutoOnePage", "0", "PageUpDownLine");
@@ -655,31 +655,31 @@ namespace Dalvalor
             // page wins over half a page, and half a page wins over the custom count.
             if (s == "0" && s1 == "0" && s2 == "0")
             {
-                js.AutoCalcLines = true;
-                js.HalfPage = false;
+                lorlaTra1.AutoCalcLines = true;
+                lorlaTra1.HalfPage = false;
             }
             else if (s == "1")
             {
-                js.AutoCalcLines = true;
-                js.HalfPage = false;
+                lorlaTra1.AutoCalcLines = true;
+                lorlaTra1.HalfPage = false;
             }
             else if (s1 == "1")
             {
-                js.AutoCalcLines = true;
-                js.HalfPage = true;
+                lorlaTra1.AutoCalcLines = true;
+                lorlaTra1.HalfPage = true;
             }
             else
             {
-                js.AutoCalcLines = false;
+                lorlaTra1.AutoCalcLines = false;
                 // A custom line count must be between 4 and 100, which fits in a byte; outside
                 // that range it becomes 4.
                 if ((int.Parse(s2) >= 4 && int.Parse(s2) <= 100))
                 {
-                    js.PageUpDownLines = byte.Parse(s2);
+                    lorlaTra1.PageUpDownLines = byte.Parse(s2);
                 }
                 else
                 {
-                    js.PageUpDownLines = 4;
+                    lorlaTra1.PageUpDownLines = 4;
                 }
             }
 
@@ -695,12 +695,12 @@ namespace Dalvalor
                 {
                     x = 60000;
                 }
-                this.ks.Interval = x;
-                this.ks.Enabled = true;
+                this.timer2.Interval = x;
+                this.timer2.Enabled = true;
             }
             else
             {
-                this.ks.Enabled = false;
+                this.timer2.Enabled = false;
             }
 
             //マクロ言語
@@ -708,18 +708,18 @@ namespace Dalvalor
             if (s == "0")
             {
                 // The macro language setting becomes 0 for "0" and 1 for any other value.
-                this.el = 0;
+                this.macroLanguage = 0;
             }
             else
             {
-                this.el = 1;
+                this.macroLanguage = 1;
             }
             //コード補助ワード取得時間
             s = ReadConfig("Use", "0", "CodeAssistant");
             if (s == "1")
             {
                 s1 = ReadConfig("WaitingTime", "1.0", "CodeAssistant");
-                js.ShowWordListTime = int.Parse(s1);
+                lorlaTra1.ShowWordListTime = int.Parse(s1);
             }
             //検索語履歴
             ArrayList ary = new ArrayList();
@@ -734,7 +734,7 @@ namespace Dalvalor
                 string[] saTmp;
                 saTmp = new string[ary.Count];
                 ary.CopyTo(saTmp);
-                js.FindWordList = saTmp;
+                lorlaTra1.FindWordList = saTmp;
             }
             //置換語履歴
             ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\ReplaceWords", out ary);
@@ -747,22 +747,22 @@ namespace Dalvalor
                 string[] saTmp;
                 saTmp = new string[ary.Count];
                 ary.CopyTo(saTmp);
-                js.ReplaceWordList = saTmp;
+                lorlaTra1.ReplaceWordList = saTmp;
             }
 
             //その他
             s = ReadConfig("UseShortFileName", "0", "FirstEditor");
             // Any value other than "1" turns the short-file-name option off.
-            this.ei = (s == "1");
+            this.titleShowsFileNameOnly = (s == "1");
 
             TitlePrefix();
             SetText(true);
 
             // The code template is created after all editor settings are applied, unless the Insert
             // menu has already built it (mnuInsert_Click).
-            if (eh == null)
+            if (codeTemplate == null)
             {
-                eh = new CodeTemplate(mnuInsert, js);
+                codeTemplate = new CodeTemplate(mnuInsert, lorlaTra1);
             }
 
             // Only the first .mexe file returned from the StartUp folder is run. GetFiles throws
@@ -801,7 +801,7 @@ namespace Dalvalor
                 {
                     // Clears the reload flag and reports the macro path when loading or running
                     // the macro fails.
-                    this.ee = false;
+                    this.openParametersPending = false;
                     MessageBox.Show(this, "マクロ：" + s3 + "\n" + "の実行時、エラーが発生しました", "1Editor");
                 }
             }
@@ -813,9 +813,9 @@ namespace Dalvalor
         /// </summary>
         private void mnuInsert_Click(object sender, EventArgs e)
         {
-            if (eh == null)
+            if (codeTemplate == null)
             {
-                eh = new CodeTemplate(mnuInsert, js);
+                codeTemplate = new CodeTemplate(mnuInsert, lorlaTra1);
             }
         }
 
@@ -823,37 +823,37 @@ namespace Dalvalor
         {
             // Centres the progress bar over status panel 1, both across and up and down within the
             // status bar.
-            this.he.Location = new Point(es.Panels[0].Width + (es.Panels[1].Width - this.he.Width) / 2, this.es.Top + (this.es.Height - (this.he.Height)) / 2);
+            this.progressBar1.Location = new Point(statusBar1.Panels[0].Width + (statusBar1.Panels[1].Width - this.progressBar1.Width) / 2, this.statusBar1.Top + (this.statusBar1.Height - (this.progressBar1.Height)) / 2);
         }
 
         private void lorlaTra1_WriteFile(object sender, LorlaTra.WriteFileEventArgs e)
         {
-            this.he.Minimum = 0;
+            this.progressBar1.Minimum = 0;
             // Maximum is set before Value so that the new value is checked against the new range.
-            this.he.Maximum = e.LineCount;
-            this.he.Value = e.CurrentLineNumber;
+            this.progressBar1.Maximum = e.LineCount;
+            this.progressBar1.Value = e.CurrentLineNumber;
         }
 
         private void lorlaTra1_ReadFile(object sender, LorlaTra.ReadFileEventArgs e)
         {
-            this.he.Minimum = 0;
+            this.progressBar1.Minimum = 0;
             // Same order as when writing: Maximum first, then Value.
-            this.he.Maximum = e.LineCount;
-            this.he.Value = e.CurrentLineNumber;
+            this.progressBar1.Maximum = e.LineCount;
+            this.progressBar1.Value = e.CurrentLineNumber;
         }
 
         private void mnuSaveAs_Click(object sender, System.EventArgs e)
         {
             try
             {
-                this.kf.Filter = EditorConst.FileFilter;
+                this.saveFileDialog1.Filter = EditorConst.FileFilter;
                 // The filter index is taken from the current file type so the dialog opens on the
                 // matching filter.
-                this.kf.FilterIndex = EditorIndex();
-                if (this.kf.ShowDialog() == DialogResult.OK)
+                this.saveFileDialog1.FilterIndex = EditorIndex();
+                if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    js.FileName = this.kf.FileName;
-                    js.SaveFile(false);
+                    lorlaTra1.FileName = this.saveFileDialog1.FileName;
+                    lorlaTra1.SaveFile(false);
                     SetText(true);
                     // Recent files are updated the same way as at startup: newest first, no
                     // duplicates, at most 20 allowed.
@@ -868,7 +868,7 @@ namespace Dalvalor
                         ArrayList aList = new ArrayList();
                         ArrayList list1;
                         ReadFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", out list1);
-                        aList.Add(js.FileName);
+                        aList.Add(lorlaTra1.FileName);
                         for (int i = 0; i < list1.Count; i++)
                         {
                             if (!(aList.Contains(list1[i].ToString())))
@@ -887,15 +887,15 @@ namespace Dalvalor
 
         private void mnuSpaceMark_Click(object sender, System.EventArgs e)
         {
-            if (js.SpaceMark == true)
+            if (lorlaTra1.SpaceMark == true)
             {
-                js.SpaceMark = false;
+                lorlaTra1.SpaceMark = false;
             }
             else
             {
-                js.SpaceMark = true;
+                lorlaTra1.SpaceMark = true;
             }
-            this.mnuSpaceMark.Checked = js.SpaceMark;
+            this.mnuSpaceMark.Checked = lorlaTra1.SpaceMark;
         }
 
         private void mnuFullScreen_Click(object sender, System.EventArgs e)
@@ -914,7 +914,7 @@ namespace Dalvalor
                 stb = new WinForm(this);
                 stb.Owner = this;
                 stb.Show();
-                js.Invalidate();
+                lorlaTra1.Invalidate();
                 this.Activate();
             }
             else
@@ -934,22 +934,22 @@ namespace Dalvalor
 
         private void mnuRedo_Click(object sender, System.EventArgs e)
         {
-            js.Redo();
+            lorlaTra1.Redo();
         }
 
         private void mnuAppendCopy_Click(object sender, System.EventArgs e)
         {
-            js.CopyAddToClipboard(true);
+            lorlaTra1.CopyAddToClipboard(true);
         }
 
         private void mnuAppendCut_Click(object sender, System.EventArgs e)
         {
-            js.CutAddToClipboard(true);
+            lorlaTra1.CutAddToClipboard(true);
         }
 
         private void miAddMark_Click(object sender, System.EventArgs e)
         {
-            js.AddBookmark(2);
+            lorlaTra1.AddBookmark(2);
         }
 
         private void mnuNewPlain_Click(object sender, System.EventArgs e)
@@ -958,21 +958,21 @@ namespace Dalvalor
             {
                 // Only modified text prompts for saving. Choosing No or cancelling the dialog
                 // still starts a new file.
-                if (js.Modified)
+                if (lorlaTra1.Modified)
                 {
                     if (MessageBox.Show("変更した内容を保存しますか？", "1Editor", MessageBoxButtons.YesNo,
                       MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        this.kf.Filter = EditorConst.FileFilter;
-                        this.kf.FilterIndex = EditorIndex();
-                        if (this.kf.ShowDialog() == DialogResult.OK)
+                        this.saveFileDialog1.Filter = EditorConst.FileFilter;
+                        this.saveFileDialog1.FilterIndex = EditorIndex();
+                        if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
-                            js.FileName = this.kf.FileName;
-                            js.SaveFile(false);
+                            lorlaTra1.FileName = this.saveFileDialog1.FileName;
+                            lorlaTra1.SaveFile(false);
                         }
                     }
                 }
-                js.NewFile(false);
+                lorlaTra1.NewFile(false);
                 SetText(true);
                 // A new file is writable, so the read-only toolbar button is released.
                 this.tbbReadOnly.Pushed = false;
@@ -990,29 +990,29 @@ namespace Dalvalor
             // A LineNumber of -1 means no line was chosen, so no jump happens.
             if (frmJump.LineNumber != -1)
             {
-                js.JumpTo(frmJump.LineNumber, 0);
+                lorlaTra1.JumpTo(frmJump.LineNumber, 0);
             }
             frmJump.Dispose();
         }
 
         private void mnuFindNext_Click(object sender, System.EventArgs e)
         {
-            js.FindForWard();
+            lorlaTra1.FindForWard();
         }
 
         private void mnuFindPrev_Click(object sender, System.EventArgs e)
         {
-            js.FindBackWard();
+            lorlaTra1.FindBackWard();
         }
 
         private void mnuBookmarkToggle_Click(object sender, System.EventArgs e)
         {
-            js.AddBookmark(js.CurrentLine);
+            lorlaTra1.AddBookmark(lorlaTra1.CurrentLine);
         }
 
         private void mnuBookmarkClear_Click(object sender, System.EventArgs e)
         {
-            js.ClearBookmark();
+            lorlaTra1.ClearBookmark();
         }
 
         private void mnuBookmarkList_Click(object sender, System.EventArgs e)
@@ -1025,43 +1025,43 @@ namespace Dalvalor
 
         private void mnuIndentSelection_Click(object sender, System.EventArgs e)
         {
-            js.doIndent();
+            lorlaTra1.doIndent();
         }
 
         private void mnuUnindentSelection_Click(object sender, System.EventArgs e)
         {
-            js.UnIndent();
+            lorlaTra1.UnIndent();
         }
 
         private void mnuCommentSelection_Click(object sender, System.EventArgs e)
         {
-            js.toComment();
+            lorlaTra1.toComment();
         }
 
         private void mnuUncommentSelection_Click(object sender, System.EventArgs e)
         {
-            js.UnComment();
+            lorlaTra1.UnComment();
         }
 
         private void mnuReadOnly_Click(object sender, System.EventArgs e)
         {
             // Toggles read-only mode. The icons and menu text then show the action that the next
             // click will perform.
-            js.ReadOnly = (js.ReadOnly == true) ? false : true;
-            if (js.ReadOnly == true)
+            lorlaTra1.ReadOnly = (lorlaTra1.ReadOnly == true) ? false : true;
+            if (lorlaTra1.ReadOnly == true)
             {//書き込み禁止
-                this.eo = this.io.Images[102];
-                this.ep = this.io.Images[104];
+                this.bookmarkIcon = this.imageList1.Images[102];
+                this.insertScriptIcon = this.imageList1.Images[104];
                 this.mnuReadOnly.Text = "書き込み可能にする(&O)";
             }
             else
             {//書き込み可能
-                this.eo = this.io.Images[63];
-                this.ep = this.io.Images[65];
+                this.bookmarkIcon = this.imageList1.Images[63];
+                this.insertScriptIcon = this.imageList1.Images[65];
                 this.mnuReadOnly.Text = "書き込み禁止にする(&O)";
             }
             // Keeps the toolbar button pressed while the file is read-only.
-            tbbReadOnly.Pushed = js.ReadOnly;
+            tbbReadOnly.Pushed = lorlaTra1.ReadOnly;
         }
 
         private void mnuTabSpace_Click(object sender, System.EventArgs e)

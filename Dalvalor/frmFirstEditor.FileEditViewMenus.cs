@@ -279,12 +279,12 @@ namespace Dalvalor {
 		}
 		internal void SetText(bool SelText){
 			// An empty FileName means an unsaved new document, shown with the "untitled" caption.
-			// Otherwise ei (short title) picks the full path or the bare file name, e.g. "C:\src\a.cs"
+			// Otherwise titleShowsFileNameOnly picks the full path or the bare file name, e.g. "C:\src\a.cs"
 			// becomes "a.cs".
 			if (FileName == "") {
 				this.Text = "無題" + EditorConst.TitleText;
 			}
-			else if (!ei) {
+			else if (!titleShowsFileNameOnly) {
 				this.Text = FileName + EditorConst.TitleText;
 			}
 			else {
@@ -544,7 +544,7 @@ namespace Dalvalor {
 		/// </summary>
 		private void frmFirstEditor_Load(object sender, System.EventArgs e) {
 			LoadToolBar ();
-			this.ee = true ;
+			this.openParametersPending = true ;
 			timer1.Enabled = true ;
 		}
 

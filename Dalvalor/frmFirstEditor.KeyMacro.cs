@@ -56,10 +56,10 @@ namespace Dalvalor
 		{
 			// The timer is disabled first so the deferred work runs once per arming.
 			timer1.Enabled = false;
-			if (ee)
+			if (openParametersPending)
 			{
 				// The flag is cleared before OpenParameters runs, so a request raised during it arms a new run.
-				ee = false;
+				openParametersPending = false;
 				try
 				{
 					this.Cursor = Cursors.WaitCursor;

@@ -34,13 +34,13 @@ namespace Dalvalor
         /// </summary>
         public void SetKeyDownEvent(EditorKeyDownEventHandler a)
         {
-            this.js.EditorKeyDown -= a;
-            this.js.EditorKeyDown += a;
+            this.lorlaTra1.EditorKeyDown -= a;
+            this.lorlaTra1.EditorKeyDown += a;
         }
 
         public void ResetKeyDownEvent(EditorKeyDownEventHandler a)
         {
-            this.js.EditorKeyDown -= a;
+            this.lorlaTra1.EditorKeyDown -= a;
         }
 
         /// <summary>
@@ -49,54 +49,54 @@ namespace Dalvalor
         /// </summary>
         public void SetKeyPressEvent(EditorKeyPressEventHandler a)
         {
-            this.js.EditorKeyPress -= a;
-            this.js.EditorKeyPress += a;
+            this.lorlaTra1.EditorKeyPress -= a;
+            this.lorlaTra1.EditorKeyPress += a;
         }
 
         public void ResetKeyPressEvent(EditorKeyPressEventHandler a)
         {
-            this.js.EditorKeyPress -= a;
+            this.lorlaTra1.EditorKeyPress -= a;
         }
 
         public void DoEditorKeyDown()
         {
-            this.js.DoKeyDown();
+            this.lorlaTra1.DoKeyDown();
         }
 
         public void DoEditorKeyPress()
         {
-            this.js.DoKeyPress();
+            this.lorlaTra1.DoKeyPress();
         }
 
         public void DoEditorKeyUp()
         {
-            this.js.DoKeyUp();
+            this.lorlaTra1.DoKeyUp();
         }
 
         public void SetShiftDown()
         {
-            this.js.SetShiftDown();
+            this.lorlaTra1.SetShiftDown();
         }
 
         public void ResetShiftDown()
         {
-            this.js.ResetShiftDown();
+            this.lorlaTra1.ResetShiftDown();
         }
 
         public void InitSelect()
         {
-            this.js.InitSelect();
+            this.lorlaTra1.InitSelect();
         }
 
         public ContextMenu EditorContextMenu
         {
             get
             {
-                return this.js.ContextMenu;
+                return this.lorlaTra1.ContextMenu;
             }
             set
             {
-                this.js.ContextMenu = value;
+                this.lorlaTra1.ContextMenu = value;
             }
         }
 
@@ -108,23 +108,23 @@ namespace Dalvalor
         {
             get
             {
-                return this.ek;
+                return this.keyStates;
             }
             set
             {
-                this.ek = value;
+                this.keyStates = value;
                 switch (value)
                 {
                     case KeyStates.Normal:
-                        this.js.EditorKeyDown -= new EditorKeyDownEventHandler(this.ViModeKeyDown);
-                        this.js.EditorKeyPress -= new EditorKeyPressEventHandler(this.ViModeKeyPress);
+                        this.lorlaTra1.EditorKeyDown -= new EditorKeyDownEventHandler(this.ViModeKeyDown);
+                        this.lorlaTra1.EditorKeyPress -= new EditorKeyPressEventHandler(this.ViModeKeyPress);
                         return;
 
                     // Unlike the Set methods above, this adds without removing first. Each
                     // assignment of VI therefore attaches one more copy of each vi handler.
                     case KeyStates.VI:
-                        this.js.EditorKeyDown += new EditorKeyDownEventHandler(this.ViModeKeyDown);
-                        this.js.EditorKeyPress += new EditorKeyPressEventHandler(this.ViModeKeyPress);
+                        this.lorlaTra1.EditorKeyDown += new EditorKeyDownEventHandler(this.ViModeKeyDown);
+                        this.lorlaTra1.EditorKeyPress += new EditorKeyPressEventHandler(this.ViModeKeyPress);
                         return;
                 }
             }
@@ -188,7 +188,7 @@ namespace Dalvalor
         /// </summary>
         private void mnuSyntaxPostgre_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.PostgreSQL;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.PostgreSQL;
             String Color = "";
 
             // The stored value is a signed ARGB integer. The default "-1" is 0xFFFFFFFF, which
@@ -196,14 +196,14 @@ namespace Dalvalor
             // throw, and nothing here catches it.
             Color = ReadConfig("PgColor", "-1", "Comment");
             // One setting colours both multi-line and single-line comments.
-            js.PostgreMultiCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.PostgreSingleCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PostgreMultiCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PostgreSingleCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PgColor", "-1", "Keyword1");
-            js.PostgreKeyWord1Color = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PostgreKeyWord1Color = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PgColor", "-1", "Keyword2");
-            js.PostgreFuncKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PostgreFuncKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PgColor", "-1", "QuotedStr");
-            js.PostgreSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PostgreSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             // The style setting is a comma-separated list such as "Bold, Italic", which gives Bold
             // | Italic. Tokens are trimmed, matching is case-sensitive, and unknown tokens are
@@ -211,7 +211,7 @@ namespace Dalvalor
             String Style = ReadConfig("PgStyle", "Regular", "Keyword1");
             // Resetting to Regular first stops flags from an earlier selection of this syntax from
             // piling up across calls.
-            js.PostgreKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.PostgreKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -220,21 +220,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PostgreKeyWordStyle = js.PostgreKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.PostgreKeyWordStyle = lorlaTra1.PostgreKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PostgreKeyWordStyle = js.PostgreKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.PostgreKeyWordStyle = lorlaTra1.PostgreKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PostgreKeyWordStyle = js.PostgreKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.PostgreKeyWordStyle = lorlaTra1.PostgreKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("PgStyle", "Regular", "Keyword2");
-            js.PostgreFuncWordStyle = FontStyle.Regular;
+            lorlaTra1.PostgreFuncWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -243,15 +243,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PostgreFuncWordStyle = js.PostgreFuncWordStyle | FontStyle.Bold;
+                        lorlaTra1.PostgreFuncWordStyle = lorlaTra1.PostgreFuncWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PostgreFuncWordStyle = js.PostgreFuncWordStyle | FontStyle.Italic;
+                        lorlaTra1.PostgreFuncWordStyle = lorlaTra1.PostgreFuncWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PostgreFuncWordStyle = js.PostgreFuncWordStyle | FontStyle.Underline;
+                        lorlaTra1.PostgreFuncWordStyle = lorlaTra1.PostgreFuncWordStyle | FontStyle.Underline;
                     }
                 }
             }
@@ -263,15 +263,15 @@ namespace Dalvalor
         /// </summary>
         private void mnuSyntaxBat_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Bat;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.Bat;
             String Color = ReadConfig("BatColor", "-1", "Comment");
-            js.BatSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.BatSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("BatColor", "-1", "Keyword");
-            js.BatKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.BatKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
 
             String Style = ReadConfig("BatStyle", "Regular", "Keyword");
-            js.BatKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.BatKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -280,15 +280,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.BatKeyWordStyle = js.BatKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.BatKeyWordStyle = lorlaTra1.BatKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.BatKeyWordStyle = js.BatKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.BatKeyWordStyle = lorlaTra1.BatKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.BatKeyWordStyle = js.BatKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.BatKeyWordStyle = lorlaTra1.BatKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
@@ -296,20 +296,20 @@ namespace Dalvalor
 
         private void mnuSyntaxVBScript_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.VBScript;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.VBScript;
             String Color = "";
 
             Color = ReadConfig("VBSColor", "-1", "Comment");
-            js.VBScriptSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.VBScriptSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("VBSColor", "-1", "Keyword1");
-            js.VBScriptKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.VBScriptKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("VBSColor", "-1", "Keyword2");
-            js.VBScriptKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.VBScriptKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("VBSColor", "-1", "QuotedStr");
-            js.VBScriptDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.VBScriptDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             String Style = ReadConfig("VBSStyle", "Regular", "Keyword1");
-            js.VBScriptKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.VBScriptKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -318,21 +318,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.VBScriptKeyWordStyle = js.VBScriptKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.VBScriptKeyWordStyle = lorlaTra1.VBScriptKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.VBScriptKeyWordStyle = js.VBScriptKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.VBScriptKeyWordStyle = lorlaTra1.VBScriptKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.VBScriptKeyWordStyle = js.VBScriptKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.VBScriptKeyWordStyle = lorlaTra1.VBScriptKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("VBSStyle", "Regular", "Keyword2");
-            js.VBScriptKeyWordStyle2 = FontStyle.Regular;
+            lorlaTra1.VBScriptKeyWordStyle2 = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -341,15 +341,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.VBScriptKeyWordStyle2 = js.VBScriptKeyWordStyle2 | FontStyle.Bold;
+                        lorlaTra1.VBScriptKeyWordStyle2 = lorlaTra1.VBScriptKeyWordStyle2 | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.VBScriptKeyWordStyle2 = js.VBScriptKeyWordStyle2 | FontStyle.Italic;
+                        lorlaTra1.VBScriptKeyWordStyle2 = lorlaTra1.VBScriptKeyWordStyle2 | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.VBScriptKeyWordStyle2 = js.VBScriptKeyWordStyle2 | FontStyle.Underline;
+                        lorlaTra1.VBScriptKeyWordStyle2 = lorlaTra1.VBScriptKeyWordStyle2 | FontStyle.Underline;
                     }
                 }
             }
@@ -357,25 +357,25 @@ namespace Dalvalor
 
         private void mnuSyntaxJavaScript_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaScript;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaScript;
             String Color = "";
 
             Color = ReadConfig("JSColor", "-1", "Comment");
 
             // The comment colour applies to both JavaScript comment kinds, and the quoted-string
             // colour below applies to both quote kinds.
-            js.JavaScriptMultiLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.JavaScriptSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptMultiLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("JSColor", "-1", "Keyword1");
-            js.JavaScriptKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("JSColor", "-1", "Keyword2");
-            js.JavaScriptOBJKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptOBJKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("JSColor", "-1", "QuotedStr");
-            js.JavaScriptDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.JavaScriptSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.JavaScriptSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             String Style = ReadConfig("JSStyle", "Regular", "Keyword1");
-            js.JavaScriptKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.JavaScriptKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -384,21 +384,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.JavaScriptKeyWordStyle = js.JavaScriptKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.JavaScriptKeyWordStyle = lorlaTra1.JavaScriptKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.JavaScriptKeyWordStyle = js.JavaScriptKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.JavaScriptKeyWordStyle = lorlaTra1.JavaScriptKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.JavaScriptKeyWordStyle = js.JavaScriptKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.JavaScriptKeyWordStyle = lorlaTra1.JavaScriptKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("JSStyle", "Regular", "Keyword2");
-            js.JavaScriptOBJKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.JavaScriptOBJKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -407,15 +407,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.JavaScriptOBJKeyWordStyle = js.JavaScriptOBJKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.JavaScriptOBJKeyWordStyle = lorlaTra1.JavaScriptOBJKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.JavaScriptOBJKeyWordStyle = js.JavaScriptOBJKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.JavaScriptOBJKeyWordStyle = lorlaTra1.JavaScriptOBJKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.JavaScriptOBJKeyWordStyle = js.JavaScriptOBJKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.JavaScriptOBJKeyWordStyle = lorlaTra1.JavaScriptOBJKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
@@ -423,22 +423,22 @@ namespace Dalvalor
 
         private void mnuSyntaxPerl_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Perl;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.Perl;
             String Color;
 
             Color = ReadConfig("PerColor", "-1", "Comment");
-            js.PerlSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PerlSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PerColor", "-1", "Keyword1");
-            js.PerlKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PerlKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PerColor", "-1", "Keyword2");
-            js.PerlKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PerlKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PerColor", "-1", "QuotedStr");
             // The quoted-string colour is shared by double and single quotes.
-            js.PerlDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.PerlSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PerlDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PerlSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             String Style = ReadConfig("PerStyle", "Regular", "Keyword1");
-            js.PerlKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.PerlKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -447,21 +447,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PerlKeyWordStyle = js.PerlKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.PerlKeyWordStyle = lorlaTra1.PerlKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PerlKeyWordStyle = js.PerlKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.PerlKeyWordStyle = lorlaTra1.PerlKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PerlKeyWordStyle = js.PerlKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.PerlKeyWordStyle = lorlaTra1.PerlKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("PerStyle", "Regular", "Keyword2");
-            js.PerlKeyWordStyle2 = FontStyle.Regular;
+            lorlaTra1.PerlKeyWordStyle2 = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -470,15 +470,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PerlKeyWordStyle2 = js.PerlKeyWordStyle2 | FontStyle.Bold;
+                        lorlaTra1.PerlKeyWordStyle2 = lorlaTra1.PerlKeyWordStyle2 | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PerlKeyWordStyle2 = js.PerlKeyWordStyle2 | FontStyle.Italic;
+                        lorlaTra1.PerlKeyWordStyle2 = lorlaTra1.PerlKeyWordStyle2 | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PerlKeyWordStyle2 = js.PerlKeyWordStyle2 | FontStyle.Underline;
+                        lorlaTra1.PerlKeyWordStyle2 = lorlaTra1.PerlKeyWordStyle2 | FontStyle.Underline;
                     }
                 }
             }
@@ -487,21 +487,21 @@ namespace Dalvalor
 
         private void mnuSyntaxRuby_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Ruby;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.Ruby;
             String Color;
 
             Color = ReadConfig("RColor", "-1", "Comment");
-            js.RubySingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.RubySingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("RColor", "-1", "Keyword1");
-            js.RubyKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.RubyKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("RColor", "-1", "Keyword2");
-            js.RubyKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.RubyKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("RColor", "-1", "QuotedStr");
-            js.RubyDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.RubySingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.RubyDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.RubySingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             String Style = ReadConfig("RStyle", "Regular", "Keyword1");
-            js.RubyKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.RubyKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -510,21 +510,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.RubyKeyWordStyle = js.RubyKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.RubyKeyWordStyle = lorlaTra1.RubyKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.RubyKeyWordStyle = js.RubyKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.RubyKeyWordStyle = lorlaTra1.RubyKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.RubyKeyWordStyle = js.RubyKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.RubyKeyWordStyle = lorlaTra1.RubyKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("RStyle", "Regular", "Keyword2");
-            js.RubyKeyWordStyle2 = FontStyle.Regular;
+            lorlaTra1.RubyKeyWordStyle2 = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -533,15 +533,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.RubyKeyWordStyle2 = js.RubyKeyWordStyle2 | FontStyle.Bold;
+                        lorlaTra1.RubyKeyWordStyle2 = lorlaTra1.RubyKeyWordStyle2 | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.RubyKeyWordStyle2 = js.RubyKeyWordStyle2 | FontStyle.Italic;
+                        lorlaTra1.RubyKeyWordStyle2 = lorlaTra1.RubyKeyWordStyle2 | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.RubyKeyWordStyle2 = js.RubyKeyWordStyle2 | FontStyle.Underline;
+                        lorlaTra1.RubyKeyWordStyle2 = lorlaTra1.RubyKeyWordStyle2 | FontStyle.Underline;
                     }
                 }
             }
@@ -550,21 +550,21 @@ namespace Dalvalor
 
         private void mnuSyntaxPython_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Python;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.Python;
             String Color;
 
             Color = ReadConfig("PyColor", "-1", "Comment");
-            js.PythonSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PythonSingleLineCommentColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PyColor", "-1", "Keyword1");
-            js.PythonKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PythonKeyWordColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PyColor", "-1", "Keyword2");
-            js.PythonKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PythonKeyWordColor2 = System.Drawing.Color.FromArgb(Int32.Parse(Color));
             Color = ReadConfig("PyColor", "-1", "QuotedStr");
-            js.PythonDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
-            js.PythonSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PythonDoubleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
+            lorlaTra1.PythonSingleQuoteColor = System.Drawing.Color.FromArgb(Int32.Parse(Color));
 
             String Style = ReadConfig("PyStyle", "Regular", "Keyword1");
-            js.PythonKeyWordStyle = FontStyle.Regular;
+            lorlaTra1.PythonKeyWordStyle = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -573,21 +573,21 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PythonKeyWordStyle = js.PythonKeyWordStyle | FontStyle.Bold;
+                        lorlaTra1.PythonKeyWordStyle = lorlaTra1.PythonKeyWordStyle | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PythonKeyWordStyle = js.PythonKeyWordStyle | FontStyle.Italic;
+                        lorlaTra1.PythonKeyWordStyle = lorlaTra1.PythonKeyWordStyle | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PythonKeyWordStyle = js.PythonKeyWordStyle | FontStyle.Underline;
+                        lorlaTra1.PythonKeyWordStyle = lorlaTra1.PythonKeyWordStyle | FontStyle.Underline;
                     }
                 }
             }
 
             Style = ReadConfig("PyStyle", "Regular", "Keyword2");
-            js.PythonKeyWordStyle2 = FontStyle.Regular;
+            lorlaTra1.PythonKeyWordStyle2 = FontStyle.Regular;
             if (Style != "Regular")
             {
                 String[] Split;
@@ -596,15 +596,15 @@ namespace Dalvalor
                 {
                     if (Ay.Trim() == "Bold")
                     {
-                        js.PythonKeyWordStyle2 = js.PythonKeyWordStyle2 | FontStyle.Bold;
+                        lorlaTra1.PythonKeyWordStyle2 = lorlaTra1.PythonKeyWordStyle2 | FontStyle.Bold;
                     }
                     else if (Ay.Trim() == "Italic")
                     {
-                        js.PythonKeyWordStyle2 = js.PythonKeyWordStyle2 | FontStyle.Italic;
+                        lorlaTra1.PythonKeyWordStyle2 = lorlaTra1.PythonKeyWordStyle2 | FontStyle.Italic;
                     }
                     else if (Ay.Trim() == "Underline")
                     {
-                        js.PythonKeyWordStyle2 = js.PythonKeyWordStyle2 | FontStyle.Underline;
+                        lorlaTra1.PythonKeyWordStyle2 = lorlaTra1.PythonKeyWordStyle2 | FontStyle.Underline;
                     }
                 }
             }
@@ -617,12 +617,12 @@ namespace Dalvalor
         /// </summary>
         private void mnuSyntaxJsp_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaServerPages;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.JavaServerPages;
         }
 
         private void mnuSyntaxAsp_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.ActiveServerPages;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.ActiveServerPages;
         }
 
         private void miReserved1_Click(object sender, EventArgs e)
@@ -642,17 +642,17 @@ namespace Dalvalor
         /// </summary>
         private void mnuGotoTop_Click(object sender, EventArgs e)
         {
-            js.JumpTo(1, 0);
+            lorlaTra1.JumpTo(1, 0);
         }
 
         private void mnuGotoEnd_Click(object sender, EventArgs e)
         {
-            js.JumpTo(js.LineCount, 0);
+            lorlaTra1.JumpTo(lorlaTra1.LineCount, 0);
         }
 
         private void mnuNumbering_Click(object sender, EventArgs e)
         {
-            js.PutNumbers();
+            lorlaTra1.PutNumbers();
         }
 
         private void mnuModeVi_Click(object sender, EventArgs e)
@@ -663,7 +663,7 @@ namespace Dalvalor
         private void mnuMacroRunSource_Click(object sender, EventArgs e)
         {
             IMacro AyImacro = null;
-            frmMacroEditor.RunMacroSource(js.Text, this, AyImacro, js.FileName, null, el);
+            frmMacroEditor.RunMacroSource(lorlaTra1.Text, this, AyImacro, lorlaTra1.FileName, null, macroLanguage);
         }
 
         private void mnuMacroRegister_Click(object sender, EventArgs e)
@@ -683,9 +683,9 @@ namespace Dalvalor
         /// </summary>
         private void mnuFile_Popup(object sender, EventArgs e)
         {
-            fc.Enabled = true;
-            fc.Text = "開き直す(&R)";
-            this.fc.MenuItems.Clear();
+            mnuReopen.Enabled = true;
+            mnuReopen.Text = "開き直す(&R)";
+            this.mnuReopen.MenuItems.Clear();
             // The setting is the number of recent files to show, defaulting to 10. Zero or a
             // negative value disables the menu. A value that is not an integer makes Int32.Parse
             // throw.
@@ -697,8 +697,8 @@ namespace Dalvalor
                 ReadFile(Path.GetDirectoryName(Application.ExecutablePath) + @"\" + "save" + @"\" + "RecentFiles", out gid);
                 if (gid.Count == 0)
                 {
-                    fc.Enabled = false;
-                    fc.Text = "開き直す(&R)なし";
+                    mnuReopen.Enabled = false;
+                    mnuReopen.Text = "開き直す(&R)なし";
                     return;
                 }
                 // The array holds 20 entries, so the count is capped at 20 below to stay within
@@ -717,24 +717,24 @@ namespace Dalvalor
                     parent_child[i].OwnerDraw = true;
                     parent_child[i].DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
                     parent_child[i].Click += new EventHandler(this.miRecentFile_Click);
-                    this.fc.MenuItems.Add(parent_child[i]);
+                    this.mnuReopen.MenuItems.Add(parent_child[i]);
                 }
                 MenuItem parent = new MenuItem();
                 // A Text of "-" makes a Windows Forms menu item draw as a separator.
                 parent.Text = "-";
-                this.fc.MenuItems.Add(parent);
+                this.mnuReopen.MenuItems.Add(parent);
                 MenuItem parent_1 = new MenuItem();
                 parent_1.Text = "履歴クリア(&C)";
                 parent_1.MeasureItem += new MeasureItemEventHandler(this.MenuItem_MeasureItem);
                 parent_1.OwnerDraw = true;
                 parent_1.DrawItem += new DrawItemEventHandler(this.MenuItem_DrawItem);
                 parent_1.Click += new EventHandler(this.miClearRecent_Click);
-                this.fc.MenuItems.Add(parent_1);
+                this.mnuReopen.MenuItems.Add(parent_1);
             }
             else
             {
-                fc.Enabled = false;
-                fc.Text = "開き直す(&R)なし";
+                mnuReopen.Enabled = false;
+                mnuReopen.Text = "開き直す(&R)なし";
                 return;
             }
         }
@@ -747,25 +747,25 @@ namespace Dalvalor
             string filename = (sender as MenuItem).Text;
             // Unsaved changes are offered for saving before the current buffer is replaced.
             // Answering No discards them.
-            if (js.Modified == true)
+            if (lorlaTra1.Modified == true)
             {
                 if (MessageBox.Show("変更した内容を保存しますか？", "1Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    this.kf.Filter = "テキストファイル (*.txt)|*.txt|すべて (*.*)|*.*";
+                    this.saveFileDialog1.Filter = "テキストファイル (*.txt)|*.txt|すべて (*.*)|*.*";
                     // An empty FileName means the buffer has never been saved, so a path is asked
                     // for first. Cancelling the dialog skips the save and still opens the chosen
                     // file.
-                    if (js.FileName == "")
+                    if (lorlaTra1.FileName == "")
                     {
-                        if (this.kf.ShowDialog() == DialogResult.OK)
+                        if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
-                            js.FileName = this.kf.FileName;
+                            lorlaTra1.FileName = this.saveFileDialog1.FileName;
                             // A failure while saving to a newly chosen path is ignored, and the
                             // open still goes ahead. Saving to an existing path is not wrapped
                             // here, so its failure reaches the outer catch.
                             try
                             {
-                                js.SaveFile(false);
+                                lorlaTra1.SaveFile(false);
                             }
                             catch (Exception)
                             {
@@ -774,20 +774,20 @@ namespace Dalvalor
                     }
                     else
                     {
-                        js.SaveFile(false);
+                        lorlaTra1.SaveFile(false);
                     }
                 }
             }
             try
             {
-                js.FileName = filename;
-                js.OpenFile(false, "");
+                lorlaTra1.FileName = filename;
+                lorlaTra1.OpenFile(false, "");
                 this.ProofOfConcepts();
                 this.SetText(true);
-                this.tbbReadOnly.Pushed = js.ReadOnly;
-                bool enabled = this.ks.Enabled;
-                this.ks.Enabled = false;
-                this.ks.Enabled = enabled;
+                this.tbbReadOnly.Pushed = lorlaTra1.ReadOnly;
+                bool enabled = this.timer2.Enabled;
+                this.timer2.Enabled = false;
+                this.timer2.Enabled = enabled;
                 // After a successful open, the history is rewritten with this file first and the
                 // older entries after it, with duplicates dropped. For example, opening b with
                 // history [a, b, c] gives [b, a, c].
@@ -828,7 +828,7 @@ namespace Dalvalor
         private void mnuProperties_Click(object sender, EventArgs e)
         {
             Property f = new Property();
-            f.tbFile.Text = js.FileName;
+            f.tbFile.Text = lorlaTra1.FileName;
             f.ShowDialog(this);
         }
         private void mnuImport_Click(object sender, EventArgs e)
@@ -839,8 +839,8 @@ namespace Dalvalor
 
         private void mnuDeleteLine_Click(object sender, EventArgs e)
         {
-            js.DeleteLine(js.CurrentLine - 1);
-            js.DeleteLine(js.CurrentLine - 1); //ここ２回必要。
+            lorlaTra1.DeleteLine(lorlaTra1.CurrentLine - 1);
+            lorlaTra1.DeleteLine(lorlaTra1.CurrentLine - 1); //ここ２回必要。
         }
 
         /// <summary>
@@ -849,9 +849,9 @@ namespace Dalvalor
         /// </summary>
         private void mnuDuplicateLine_Click(object sender, EventArgs e)
         {
-            string s = js.GetLine(js.CurrentLine - 1);
-            js.InsertLine(js.CurrentLine);
-            js.PasteText(s);
+            string s = lorlaTra1.GetLine(lorlaTra1.CurrentLine - 1);
+            lorlaTra1.InsertLine(lorlaTra1.CurrentLine);
+            lorlaTra1.PasteText(s);
         }
     }
 }

@@ -23,10 +23,10 @@ namespace Dalvalor
 			appath=ReadConfig("Custom","","AutoSave");
 			// There is no file name and no backup folder, so there is nowhere to write and nothing
 			// is saved.
-			if((this.axEditor1.FileName=="")&&(appath==""))
+			if((this.lorlaTra1.FileName=="")&&(appath==""))
 			{
 				return;
-			}else if((this.axEditor1.FileName=="")&&(appath!=""))
+			}else if((this.lorlaTra1.FileName=="")&&(appath!=""))
 			{
 				DirectoryInfo di=new DirectoryInfo(appath);
 				if(di.Exists==false)
@@ -60,7 +60,7 @@ namespace Dalvalor
 
 					filepath=appath+"\\Untitled.bak10";
 				}	
-			}else if((this.axEditor1.FileName!="")&&(appath!=""))
+			}else if((this.lorlaTra1.FileName!="")&&(appath!=""))
 			{
 				DirectoryInfo di=new DirectoryInfo(appath);
 				if(di.Exists==false)
@@ -70,8 +70,8 @@ namespace Dalvalor
 
 				// Takes only the file name without its folder, so backups of files from different
 				// folders that share a name fill the same ten slots.
-				int a=this.axEditor1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
-				string file=this.axEditor1.FileName.Substring(a+1,this.axEditor1.FileName.Length-a-1);	
+				int a=this.lorlaTra1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+				string file=this.lorlaTra1.FileName.Substring(a+1,this.lorlaTra1.FileName.Length-a-1);	
 
 				for(int i=1;i<=10;i++)
 				{
@@ -97,7 +97,7 @@ namespace Dalvalor
 					filepath=appath+"\\"+file+".bak10";
 				}
 							
-			}else if((this.axEditor1.FileName!="")&&(appath==""))
+			}else if((this.lorlaTra1.FileName!="")&&(appath==""))
 			{
 				// With no backup folder set, the MKDir setting chooses where backups go: "0" puts
 				// them next to the file, and any other value puts them in an AutoSave subfolder
@@ -108,33 +108,33 @@ namespace Dalvalor
 				{
 					for(int i=1;i<=10;i++)
 					{
-						if(File.Exists(this.axEditor1.FileName+".bak"+i.ToString())==false)
+						if(File.Exists(this.lorlaTra1.FileName+".bak"+i.ToString())==false)
 						{
-							filepath=this.axEditor1.FileName+".bak"+i.ToString();
+							filepath=this.lorlaTra1.FileName+".bak"+i.ToString();
 							break;
 						}
 					}
 
 					if(filepath=="")
 					{
-						File.Delete(this.axEditor1.FileName+".bak1");
+						File.Delete(this.lorlaTra1.FileName+".bak1");
 						for(int i=2;i<=10;i++)
 						{
-							if(File.Exists(this.axEditor1.FileName+".bak"+i.ToString()))
+							if(File.Exists(this.lorlaTra1.FileName+".bak"+i.ToString()))
 							{
-								File.Copy(this.axEditor1.FileName+".bak"+i.ToString(),this.axEditor1.FileName+".bak"+(i-1).ToString(),true);
-								File.Delete(this.axEditor1.FileName+".bak"+i.ToString());
+								File.Copy(this.lorlaTra1.FileName+".bak"+i.ToString(),this.lorlaTra1.FileName+".bak"+(i-1).ToString(),true);
+								File.Delete(this.lorlaTra1.FileName+".bak"+i.ToString());
 							}
 						}
 
-						filepath=this.axEditor1.FileName+".bak10";
+						filepath=this.lorlaTra1.FileName+".bak10";
 					}
 
 				}else
 				{
-					int a=this.axEditor1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
-					string file=this.axEditor1.FileName.Substring(a+1,this.axEditor1.FileName.Length-a-1);
-					string path=this.axEditor1.FileName.Substring(0,a+1);
+					int a=this.lorlaTra1.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+					string file=this.lorlaTra1.FileName.Substring(a+1,this.lorlaTra1.FileName.Length-a-1);
+					string path=this.lorlaTra1.FileName.Substring(0,a+1);
 				
 					DirectoryInfo di=new DirectoryInfo(path+"AutoSave");
 					if(di.Exists==false)
@@ -180,25 +180,25 @@ namespace Dalvalor
 			string encoding="";
 			// The writer's encoding follows the document's, and any kind not listed here falls
 			// back to euc-jp.
-			if(axEditor1.Encoding==0)
+			if(lorlaTra1.Encoding==0)
 			{
 				encoding="Shift_JIS";
-			}else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.JIS)
+			}else if(lorlaTra1.Encoding==Dalvalor.LorlaTra.EncodingKind.JIS)
 			{
 				encoding="iso-2022-jp";
-			}else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE)
+			}else if(lorlaTra1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE)
 			{
 				encoding="Unicode";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF7)
+			else if(lorlaTra1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF7)
 			{
 				encoding="utf-7";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF8)
+			else if(lorlaTra1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_UTF8)
 			{
 				encoding="utf-8";
 			}
-			else if(axEditor1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN)
+			else if(lorlaTra1.Encoding==Dalvalor.LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN)
 			{
 				encoding="unicodeFFFE";//ReverseUnicode
 			}
@@ -208,10 +208,10 @@ namespace Dalvalor
 			}
 			
 			string enter="";
-			if(axEditor1.NewLine==0)
+			if(lorlaTra1.NewLine==0)
 			{
 				enter="\r\n";
-			}else if(axEditor1.NewLine==Dalvalor.LorlaTra.NewLineKind.LF)
+			}else if(lorlaTra1.NewLine==Dalvalor.LorlaTra.NewLineKind.LF)
 			{
 				enter="\n";
 			}else
@@ -222,13 +222,13 @@ namespace Dalvalor
 			StreamWriter sw=new StreamWriter(filepath,false,System.Text.Encoding.GetEncoding(encoding));
 			// A line break goes after every line except the last, so the saved copy does not gain
 			// an extra line break at the end.
-			for(int i=0;i<axEditor1.Lines.Length-1;i++)
+			for(int i=0;i<lorlaTra1.Lines.Length-1;i++)
 			{
-				sw.Write(axEditor1.Lines[i]+enter);
+				sw.Write(lorlaTra1.Lines[i]+enter);
 			}
 			
 			//最後の改行は字が残るので、廃棄
-			sw.Write(axEditor1.Lines[axEditor1.Lines.Length-1]);
+			sw.Write(lorlaTra1.Lines[lorlaTra1.Lines.Length-1]);
 			
 			
 			sw.Close();
@@ -264,7 +264,7 @@ namespace Dalvalor
 			// The file just opened goes first and any earlier entry for it is skipped, so the list
 			// stays free of duplicates with the newest file at the top. The list is never cut to
 			// the number set above.
-			alstNew.Add(this.axEditor1.FileName);
+			alstNew.Add(this.lorlaTra1.FileName);
 
 			for(int i=0;i<alstMRUFile.Count;i++)
 			{
@@ -284,28 +284,28 @@ namespace Dalvalor
 		{
 			try
 			{
-				if(this.axEditor1.Modified)
+				if(this.lorlaTra1.Modified)
 				{
 					DialogResult result=MessageBox.Show(this,"変更した内容を保存しますか？","1Editor",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
 					if(result==DialogResult.Yes)
 					{
 						// An untitled document is saved through the save dialog. If the user
 						// cancels, the old content is not saved.
-						if(this.axEditor1.FileName=="")
+						if(this.lorlaTra1.FileName=="")
 						{
 							saveFileDialog1.Filter=EditorConst.FileFilter;
 							saveFileDialog1.FilterIndex=EditorIndex();
 							if(saveFileDialog1.ShowDialog()==DialogResult.OK)
 							{
-								this.axEditor1.FileName=saveFileDialog1.FileName;
-								this.axEditor1.SaveFile(false);
+								this.lorlaTra1.FileName=saveFileDialog1.FileName;
+								this.lorlaTra1.SaveFile(false);
 								// NewFile runs after saving so the editor is cleared before the
 								// dropped file loads.
-								this.axEditor1.NewFile(false);
+								this.lorlaTra1.NewFile(false);
 							}
 						}else
 						{
-							this.axEditor1.SaveFile(false);
+							this.lorlaTra1.SaveFile(false);
 						}
 					}
 				}
@@ -317,8 +317,8 @@ namespace Dalvalor
 
 		private void mnuConvertCharCode_Click(object sender, System.EventArgs e)
 		{
-			frmConvert fc=new frmConvert(this);
-			fc.ShowDialog(this);			
+			frmConvert mnuReopen=new frmConvert(this);
+			mnuReopen.ShowDialog(this);			
 		}
 		
 		//ツールメニュー
@@ -415,7 +415,7 @@ namespace Dalvalor
 				// arguments.
 				if(a=="1")
 				{
-					p.StartInfo.Arguments+=" \""+this.axEditor1.FileName+"\"";
+					p.StartInfo.Arguments+=" \""+this.lorlaTra1.FileName+"\"";
 				}
 				
 				a=ale[3].ToString().Substring(10,ale[3].ToString().Length-10);
@@ -491,13 +491,13 @@ namespace Dalvalor
 						try
 						{
 							ofrm.Owner=this;
-							ofrm.txtText.Text=logStr;
+							ofrm.richTextOutput_Err.Text=logStr;
 							ofrm.Show();
 						}catch(Exception)
 						{
 							ofrm=new frmOutputErr();
 							ofrm.Owner=this;
-							ofrm.txtText.Text=logStr;
+							ofrm.richTextOutput_Err.Text=logStr;
 							ofrm.Show();
 						}
 
@@ -822,7 +822,7 @@ namespace Dalvalor
 		private void mnuQuoteCopy_Click(object sender, System.EventArgs e)
 		{
 			// Nothing is copied when there is no selection, so the clipboard keeps what it had.
-			if(axEditor1.SelectedText.Length==0)
+			if(lorlaTra1.SelectedText.Length==0)
 			{
 				return;
 			}
@@ -830,7 +830,7 @@ namespace Dalvalor
 			// Line breaks are normalised by removing CR and splitting on LF. Each line gets "> "
 			// in front, lines are joined with CRLF, and no line break is added after the last
 			// line.
-			string strrs=axEditor1.SelectedText.Replace("\r","");
+			string strrs=lorlaTra1.SelectedText.Replace("\r","");
 			
 			string[] strEnt=strrs.Split("\n".ToCharArray());
 			
@@ -874,12 +874,12 @@ namespace Dalvalor
 		{
 			try
 			{
-				this.axEditor1.FileName=path;
-				this.axEditor1.OpenFile(false,"");
+				this.lorlaTra1.FileName=path;
+				this.lorlaTra1.OpenFile(false,"");
 				this.ProofOfConcepts();
 				this.SetText(true);
 
-				tbbReadOnly.Pushed=axEditor1.ReadOnly;
+				tbbReadOnly.Pushed=lorlaTra1.ReadOnly;
 			
 				bool oldChanged=toolBar1.Enabled;
 				toolBar1.Enabled=false;
@@ -900,7 +900,7 @@ namespace Dalvalor
 					ArrayList alstNew=new ArrayList();
 					ReadFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\RecentFiles",out alstMRUFile);
 
-					alstNew.Add(this.axEditor1.FileName);
+					alstNew.Add(this.lorlaTra1.FileName);
 
 					for(int i=0;i<alstMRUFile.Count;i++)
 					{

@@ -27,7 +27,7 @@ namespace Dalvalor
 
 		public int MacroEditorCount = 0;
 		public int MacroEditorMax = 100;
-		private KeyStates ek;
+		private KeyStates keyStates;
 		/// <summary>
 		/// Held as a byte, so values run from 0 to 255. Adding more than 256 themes would wrap
 		/// around.
@@ -42,19 +42,19 @@ namespace Dalvalor
 		/// </summary>
 		private Size newsize = new Size();
 		// 显示设置
-		private Image eo = Dalvalor.My.Resources.Resources.m_ico_BookMarked.ToBitmap();
-		private Image ep = Dalvalor.My.Resources.Resources.m_ico_InsertScript.ToBitmap();
+		private Image bookmarkIcon = Dalvalor.My.Resources.Resources.m_ico_BookMarked.ToBitmap();
+		private Image insertScriptIcon = Dalvalor.My.Resources.Resources.m_ico_InsertScript.ToBitmap();
 		// 功能设置
 		public WinForm stb;
 		public bool SavePosition = false;
 		// OpenParameters を次の timer1 の Tick で実行する
-		private bool ee = false;
+		private bool openParametersPending = false;
 		// マクロ言語（0: C#, 1: VB）
-		internal byte el = 0;
+		internal byte macroLanguage = 0;
 		// タイトルにファイル名だけを表示する
-		internal bool ei = false;
+		internal bool titleShowsFileNameOnly = false;
 		// 挿入メニューのコードテンプレート
-		private CodeTemplates.CodeTemplate eh;
+		private CodeTemplates.CodeTemplate codeTemplate;
 		private System.ComponentModel.IContainer components;
 		internal System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
@@ -347,15 +347,6 @@ namespace Dalvalor
 		}
 		#endregion
 		#region The names the other files give the same controls
-		private Dalvalor.LorlaTra.LorlaTra js { get { return lorlaTra1; } }
-		private Dalvalor.LorlaTra.LorlaTra axEditor1 { get { return lorlaTra1; } }
-		private System.Windows.Forms.StatusBar es { get { return statusBar1; } }
-		private System.Windows.Forms.ProgressBar he { get { return progressBar1; } }
-		private System.Windows.Forms.ToolBar kw { get { return toolBar1; } }
-		private System.Windows.Forms.ImageList io { get { return imageList1; } }
-		private System.Windows.Forms.SaveFileDialog kf { get { return saveFileDialog1; } }
-		private System.Windows.Forms.Timer ks { get { return timer2; } }
-		private System.Windows.Forms.MenuItem fc { get { return mnuReopen; } }
 		internal System.Windows.Forms.MainMenu EditorMenu { get { return mainMenu1; } }
 		#endregion
 		#region Destructor

@@ -205,16 +205,16 @@ namespace Dalvalor
 															if (this.listSyurui.SelectedIndex == 1)
 															{
 																// Each branch writes the config key first, then
-																// gives wn.EditorComp and lorlaTra1 the same value
+																// gives mainForm.EditorComp and lorlaTra1 the same value
 																// so both stay in step.
 																frmFirstEditor.WriteConfig("PStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.OracleKeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.OracleKeyWordStyle = fontStyle;
 																this.lorlaTra1.OracleKeyWordStyle = fontStyle;
 															}
 															else if (this.listSyurui.SelectedIndex == 2)
 															{
 																frmFirstEditor.WriteConfig("PStyle", fontStyle.ToString().Trim(), "Keyword2");
-																this.wn.EditorComp.OracleFuncWordStyle = fontStyle;
+																this.mainForm.EditorComp.OracleFuncWordStyle = fontStyle;
 																this.lorlaTra1.OracleFuncWordStyle = fontStyle;
 																return;
 															}
@@ -224,13 +224,13 @@ namespace Dalvalor
 															if (this.listSyurui.SelectedIndex == 1)
 															{
 																frmFirstEditor.WriteConfig("VBSStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.VBScriptKeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.VBScriptKeyWordStyle = fontStyle;
 																this.lorlaTra1.VBScriptKeyWordStyle = fontStyle;
 															}
 															else if (this.listSyurui.SelectedIndex == 2)
 															{
 																frmFirstEditor.WriteConfig("VBSStyle", fontStyle.ToString().Trim(), "Keyword2");
-																this.wn.EditorComp.VBScriptKeyWordStyle2 = fontStyle;
+																this.mainForm.EditorComp.VBScriptKeyWordStyle2 = fontStyle;
 																this.lorlaTra1.VBScriptKeyWordStyle2 = fontStyle;
 																return;
 															}
@@ -240,13 +240,13 @@ namespace Dalvalor
 															if (this.listSyurui.SelectedIndex == 1)
 															{
 																frmFirstEditor.WriteConfig("HStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.HTMLKeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.HTMLKeyWordStyle = fontStyle;
 																this.lorlaTra1.HTMLKeyWordStyle = fontStyle;
 															}
 															else if (this.listSyurui.SelectedIndex == 2)
 															{
 																frmFirstEditor.WriteConfig("HStyle", fontStyle.ToString().Trim(), "Keyword2");
-																this.wn.EditorComp.HTMLKeyWordStyle2 = fontStyle;
+																this.mainForm.EditorComp.HTMLKeyWordStyle2 = fontStyle;
 																this.lorlaTra1.HTMLKeyWordStyle2 = fontStyle;
 																return;
 															}
@@ -256,13 +256,13 @@ namespace Dalvalor
 															if (this.listSyurui.SelectedIndex == 1)
 															{
 																frmFirstEditor.WriteConfig("PgStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.PostgreKeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.PostgreKeyWordStyle = fontStyle;
 																this.lorlaTra1.PostgreKeyWordStyle = fontStyle;
 															}
 															else if (this.listSyurui.SelectedIndex == 2)
 															{
 																frmFirstEditor.WriteConfig("PgStyle", fontStyle.ToString().Trim(), "Keyword2");
-																this.wn.EditorComp.PostgreFuncWordStyle = fontStyle;
+																this.mainForm.EditorComp.PostgreFuncWordStyle = fontStyle;
 																this.lorlaTra1.PostgreFuncWordStyle = fontStyle;
 																return;
 															}
@@ -272,13 +272,13 @@ namespace Dalvalor
 															if (this.listSyurui.SelectedIndex == 1)
 															{
 																frmFirstEditor.WriteConfig("PerStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.PerlKeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.PerlKeyWordStyle = fontStyle;
 																this.lorlaTra1.PerlKeyWordStyle = fontStyle;
 															}
 															else if (this.listSyurui.SelectedIndex == 2)
 															{
 																frmFirstEditor.WriteConfig("PerStyle", fontStyle.ToString().Trim(), "Keyword2");
-																this.wn.EditorComp.PerlKeyWordStyle2 = fontStyle;
+																this.mainForm.EditorComp.PerlKeyWordStyle2 = fontStyle;
 																this.lorlaTra1.PerlKeyWordStyle2 = fontStyle;
 															}
 														}
@@ -289,7 +289,7 @@ namespace Dalvalor
 																// DB2 handles only index 1. Any other index leaves
 																// its style untouched.
 																frmFirstEditor.WriteConfig("DStyle", fontStyle.ToString().Trim(), "Keyword1");
-																this.wn.EditorComp.DB2KeyWordStyle = fontStyle;
+																this.mainForm.EditorComp.DB2KeyWordStyle = fontStyle;
 																this.lorlaTra1.DB2KeyWordStyle = fontStyle;
 															}
 														}
@@ -299,19 +299,19 @@ namespace Dalvalor
 														if (this.listSyurui.SelectedIndex == 1)
 														{
 															frmFirstEditor.WriteConfig("TStyle", fontStyle.ToString().Trim(), "Keyword1");
-															this.wn.EditorComp.SQLServerKeyWordStyle = fontStyle;
+															this.mainForm.EditorComp.SQLServerKeyWordStyle = fontStyle;
 															this.lorlaTra1.SQLServerKeyWordStyle = fontStyle;
 														}
 														else if (this.listSyurui.SelectedIndex == 2)
 														{
 															frmFirstEditor.WriteConfig("TStyle", fontStyle.ToString().Trim(), "Keyword2");
-															this.wn.EditorComp.SQLServerKeyWordStyle2 = fontStyle;
+															this.mainForm.EditorComp.SQLServerKeyWordStyle2 = fontStyle;
 															this.lorlaTra1.SQLServerKeyWordStyle2 = fontStyle;
 														}
 														else if (this.listSyurui.SelectedIndex == 3)
 														{
 															frmFirstEditor.WriteConfig("TStyle", fontStyle.ToString().Trim(), "Keyword3");
-															this.wn.EditorComp.SQLServerFuncWordStyle = fontStyle;
+															this.mainForm.EditorComp.SQLServerFuncWordStyle = fontStyle;
 															this.lorlaTra1.SQLServerFuncWordStyle = fontStyle;
 															return;
 														}
@@ -323,7 +323,7 @@ namespace Dalvalor
 													// COBOL, C#) ignore listSyurui and always write the
 													// plain "Keyword" entry.
 													frmFirstEditor.WriteConfig("CSStyle", fontStyle.ToString().Trim(), "Keyword");
-													this.wn.EditorComp.CSharpKeyWordStyle = fontStyle;
+													this.mainForm.EditorComp.CSharpKeyWordStyle = fontStyle;
 													this.lorlaTra1.CSharpKeyWordStyle = fontStyle;
 												}
 											}
@@ -335,19 +335,19 @@ namespace Dalvalor
 												if (this.listSyurui.SelectedIndex == 1)
 												{
 													frmFirstEditor.WriteConfig("CStyle", fontStyle.ToString().Trim(), "Prepro");
-													this.wn.EditorComp.CPreProKeyWordStyle = fontStyle;
+													this.mainForm.EditorComp.CPreProKeyWordStyle = fontStyle;
 													this.lorlaTra1.CPreProKeyWordStyle = fontStyle;
 												}
 												else if (this.listSyurui.SelectedIndex == 2)
 												{
 													frmFirstEditor.WriteConfig("CStyle", fontStyle.ToString().Trim(), "Keyword1");
-													this.wn.EditorComp.CKeyWordStyle = fontStyle;
+													this.mainForm.EditorComp.CKeyWordStyle = fontStyle;
 													this.lorlaTra1.CKeyWordStyle = fontStyle;
 												}
 												else if (this.listSyurui.SelectedIndex == 3)
 												{
 													frmFirstEditor.WriteConfig("CStyle", fontStyle.ToString().Trim(), "Keyword2");
-													this.wn.EditorComp.CFuncKeyWordStyle = fontStyle;
+													this.mainForm.EditorComp.CFuncKeyWordStyle = fontStyle;
 													this.lorlaTra1.CFuncKeyWordStyle = fontStyle;
 													return;
 												}
@@ -358,13 +358,13 @@ namespace Dalvalor
 											if (this.listSyurui.SelectedIndex == 1)
 											{
 												frmFirstEditor.WriteConfig("PyStyle", fontStyle.ToString().Trim(), "Keyword1");
-												this.wn.EditorComp.PythonKeyWordStyle = fontStyle;
+												this.mainForm.EditorComp.PythonKeyWordStyle = fontStyle;
 												this.lorlaTra1.PythonKeyWordStyle = fontStyle;
 											}
 											else if (this.listSyurui.SelectedIndex == 2)
 											{
 												frmFirstEditor.WriteConfig("PyStyle", fontStyle.ToString().Trim(), "Keyword2");
-												this.wn.EditorComp.PythonKeyWordStyle2 = fontStyle;
+												this.mainForm.EditorComp.PythonKeyWordStyle2 = fontStyle;
 												this.lorlaTra1.PythonKeyWordStyle2 = fontStyle;
 												return;
 											}
@@ -375,13 +375,13 @@ namespace Dalvalor
 										if (this.listSyurui.SelectedIndex == 1)
 										{
 											frmFirstEditor.WriteConfig("RStyle", fontStyle.ToString().Trim(), "Keyword1");
-											this.wn.EditorComp.RubyKeyWordStyle = fontStyle;
+											this.mainForm.EditorComp.RubyKeyWordStyle = fontStyle;
 											this.lorlaTra1.RubyKeyWordStyle = fontStyle;
 										}
 										else if (this.listSyurui.SelectedIndex == 2)
 										{
 											frmFirstEditor.WriteConfig("RStyle", fontStyle.ToString().Trim(), "Keyword2");
-											this.wn.EditorComp.RubyKeyWordStyle2 = fontStyle;
+											this.mainForm.EditorComp.RubyKeyWordStyle2 = fontStyle;
 											this.lorlaTra1.RubyKeyWordStyle2 = fontStyle;
 											return;
 										}
@@ -392,13 +392,13 @@ namespace Dalvalor
 									if (this.listSyurui.SelectedIndex == 1)
 									{
 										frmFirstEditor.WriteConfig("JSStyle", fontStyle.ToString().Trim(), "Keyword1");
-										this.wn.EditorComp.JavaScriptKeyWordStyle = fontStyle;
+										this.mainForm.EditorComp.JavaScriptKeyWordStyle = fontStyle;
 										this.lorlaTra1.JavaScriptKeyWordStyle = fontStyle;
 									}
 									else if (this.listSyurui.SelectedIndex == 2)
 									{
 										frmFirstEditor.WriteConfig("JSStyle", fontStyle.ToString().Trim(), "Keyword2");
-										this.wn.EditorComp.JavaScriptOBJKeyWordStyle = fontStyle;
+										this.mainForm.EditorComp.JavaScriptOBJKeyWordStyle = fontStyle;
 										this.lorlaTra1.JavaScriptOBJKeyWordStyle = fontStyle;
 										return;
 									}
@@ -409,19 +409,19 @@ namespace Dalvalor
 								if (this.listSyurui.SelectedIndex == 1)
 								{
 									frmFirstEditor.WriteConfig("CppStyle", fontStyle.ToString().Trim(), "Prepro");
-									this.wn.EditorComp.CPPPreProKeyWordStyle = fontStyle;
+									this.mainForm.EditorComp.CPPPreProKeyWordStyle = fontStyle;
 									this.lorlaTra1.CPPPreProKeyWordStyle = fontStyle;
 								}
 								else if (this.listSyurui.SelectedIndex == 2)
 								{
 									frmFirstEditor.WriteConfig("CppStyle", fontStyle.ToString().Trim(), "Keyword1");
-									this.wn.EditorComp.CPPKeyWordStyle = fontStyle;
+									this.mainForm.EditorComp.CPPKeyWordStyle = fontStyle;
 									this.lorlaTra1.CPPKeyWordStyle = fontStyle;
 								}
 								else if (this.listSyurui.SelectedIndex == 3)
 								{
 									frmFirstEditor.WriteConfig("CppStyle", fontStyle.ToString().Trim(), "Keyword2");
-									this.wn.EditorComp.CPPMSKeyWordStyle = fontStyle;
+									this.mainForm.EditorComp.CPPMSKeyWordStyle = fontStyle;
 									this.lorlaTra1.CPPMSKeyWordStyle = fontStyle;
 									return;
 								}
@@ -430,28 +430,28 @@ namespace Dalvalor
 						else
 						{
 							frmFirstEditor.WriteConfig("CBLStyle", fontStyle.ToString().Trim(), "Keyword");
-							this.wn.EditorComp.CobolKeyWordStyle = fontStyle;
+							this.mainForm.EditorComp.CobolKeyWordStyle = fontStyle;
 							this.lorlaTra1.CobolKeyWordStyle = fontStyle;
 						}
 					}
 					else
 					{
 						frmFirstEditor.WriteConfig("BatStyle", fontStyle.ToString().Trim(), "Keyword");
-						this.wn.EditorComp.BatKeyWordStyle = fontStyle;
+						this.mainForm.EditorComp.BatKeyWordStyle = fontStyle;
 						this.lorlaTra1.BatKeyWordStyle = fontStyle;
 					}
 				}
 				else
 				{
 					frmFirstEditor.WriteConfig("VBStyle", fontStyle.ToString().Trim(), "Keyword");
-					this.wn.EditorComp.VBKeyWordStyle = fontStyle;
+					this.mainForm.EditorComp.VBKeyWordStyle = fontStyle;
 					this.lorlaTra1.VBKeyWordStyle = fontStyle;
 				}
 			}
 			else
 			{
 				frmFirstEditor.WriteConfig("JStyle", fontStyle.ToString().Trim(), "Keyword");
-				this.wn.EditorComp.JavaKeyWordStyle = fontStyle;
+				this.mainForm.EditorComp.JavaKeyWordStyle = fontStyle;
 				this.lorlaTra1.JavaKeyWordStyle = fontStyle;
 			}
 		}

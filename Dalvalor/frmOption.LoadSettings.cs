@@ -20,8 +20,8 @@ namespace Dalvalor {
 			string configValue= "";
 			string secondValue= "";
 			string thirdValue= "";
-			// The form icon is taken from image 77 of wn.imageList1.
-			base.Icon=System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(((System.Windows.Forms.ImageList) this.wn.imageList1).Images[77]).GetHicon());
+			// The form icon is taken from image 77 of mainForm.imageList1.
+			base.Icon=System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(((System.Windows.Forms.ImageList) this.mainForm.imageList1).Images[77]).GetHicon());
 			// Every page panel gets the same location (0xD0,0x38 = 208,56) and size (0x212 x 0x150
 			// = 530 x 336), so they overlap exactly in one rectangle.
 			System.Drawing.Size panelSize= new System.Drawing.Size(0x212, 0x150);

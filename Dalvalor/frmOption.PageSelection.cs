@@ -147,16 +147,16 @@ namespace Dalvalor
 			else if (e.Node.Text == "Java || J#")
 			{
 				// Every language page shares pnlForAllLang. Only the syntax, the category list and
-				// the sample text in edtSample differ.
-				edtSample.Syntax = Syntaxtype.Java;
+				// the sample text in lorlaTra1 differ.
+				lorlaTra1.Syntax = Syntaxtype.Java;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("プリプロセッサ");
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("プリプロセッサ");
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#if Dubug\n#endif\n// コメント \n/* コメント */\npublic class Class1\r\n{\r\n"
+				lorlaTra1.Text = "#if Dubug\n#endif\n// コメント \n/* コメント */\npublic class Class1\r\n{\r\n"
 					+ "\tprivate String fString = \"JAVA\";\r\n\tprivate char fchar = 'J';\r\n}\r\n";
 
 				// Each category is selected from the last index down to 0, and the handler is
@@ -164,447 +164,447 @@ namespace Dalvalor
 				// and the first one is left selected. The handler gets a null sender and null
 				// args. The starting index must be the item count minus one: four items here, so
 				// 3. A higher index throws ArgumentOutOfRangeException.
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Java の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "JavaScript")
 			{
-				edtSample.Syntax = Syntaxtype.JavaScript;
+				lorlaTra1.Syntax = Syntaxtype.JavaScript;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "// コメント\n/* コメント */\n"
+				lorlaTra1.Text = "// コメント\n/* コメント */\n"
 					+ "var c; c = 'a';\nvar i;\nfor(i=1; i<10; i++){\n\tdocument.write(\"test<br>\");\n}";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "JavaScript の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Ruby")
 			{
-				edtSample.Syntax = Syntaxtype.Ruby;
+				lorlaTra1.Syntax = Syntaxtype.Ruby;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "require 'ABC'\n# コメント\nclass ClassA\n"
+				lorlaTra1.Text = "require 'ABC'\n# コメント\nclass ClassA\n"
 					+ "  def initialize\n    @elemNames = {}\n  end\n"
 					+ "	print \"Hello World\"" 
 					+ "\nend";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Ruby の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Python")
 			{
-				edtSample.Syntax = Syntaxtype.Python;
+				lorlaTra1.Syntax = Syntaxtype.Python;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#コメント\nimport sys\n\nclass ClassA:\n\tdef __init__(self):\n"
+				lorlaTra1.Text = "#コメント\nimport sys\n\nclass ClassA:\n\tdef __init__(self):\n"
 					+ "\tself.elemNames = {}" 
 					+ "\n\tbool a\n\tprint \"Hello World\"";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Python の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Perl")
 			{
-				edtSample.Syntax = Syntaxtype.Perl;
+				lorlaTra1.Syntax = Syntaxtype.Perl;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#!/usr/local/bin/perl\n\nsub SubA {\n\t"
+				lorlaTra1.Text = "#!/usr/local/bin/perl\n\nsub SubA {\n\t"
 					+ "@xx = (\"aa\", \"bb\");" 
                     + "\n\t$c = 'c';\n\t$hel = \"Hello World\";\n\tprintf($hel);\n}";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Perl の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Visual Basic")
 			{
-				edtSample.Syntax = Syntaxtype.VisualBasic;
+				lorlaTra1.Syntax = Syntaxtype.VisualBasic;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "Class AAA\n\t' コメント\n"
+				lorlaTra1.Text = "Class AAA\n\t' コメント\n"
 					+ "	Public Function Method() As String" 
 					+ "\n		AAA = \"戻り値\"\n    End Function\nEnd Class\n";
 
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Visual Basic の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Bat")
 			{
-				edtSample.Syntax = Syntaxtype.Bat;
+				lorlaTra1.Syntax = Syntaxtype.Bat;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
 
-				edtSample.Text = "rem コメント\nSET VAR = \"あああ\"\n"
+				lorlaTra1.Text = "rem コメント\nSET VAR = \"あああ\"\n"
 					+ "IF %VAR% = \"\"\n	goto label1";
 
 				// Only two categories, so the walk starts at 1.
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "バッチ の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "COBOL")
 			{
-				edtSample.Syntax = Syntaxtype.Cobol;
+				lorlaTra1.Syntax = Syntaxtype.Cobol;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "* コメント\nIDENTIFICATION  DIVISION.\nPROGRAM-ID.     PRG1.\n"
+				lorlaTra1.Text = "* コメント\nIDENTIFICATION  DIVISION.\nPROGRAM-ID.     PRG1.\n"
 					+ "FILE-CONTROL.\n    SELECT file1 ASSIGN TO \"./file.dat\"\n";
 
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "COBOL の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Delphi")
 			{
-				edtSample.Syntax = Syntaxtype.Delphi;
+				lorlaTra1.Syntax = Syntaxtype.Delphi;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント＆コンパイラディレクテブ");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント＆コンパイラディレクテブ");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "{$APPTYPE CONSOLE}\n(*$DEFINE ABC*)\nprogram AAA;\nuses Windows,SysUtils;\nbegin\n"
+				lorlaTra1.Text = "{$APPTYPE CONSOLE}\n(*$DEFINE ABC*)\nprogram AAA;\nuses Windows,SysUtils;\nbegin\n"
 					+ "\t{ コメント }\n\t(* コメント *)\n\tWriteln('プログラム開始'); // コメント\nend.";
-				edtSample.CaretRight();
-				lstImportan.SelectedIndex = 2;
+				lorlaTra1.CaretRight();
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Delphi の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C++")
 			{
-				edtSample.Syntax = Syntaxtype.CPlus;
+				lorlaTra1.Syntax = Syntaxtype.CPlus;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("プリプロセッサ");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("プリプロセッサ");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#include <iostream> // コメント\nusing namespace std;\n/* コメント */\nint main(){\n"
+				lorlaTra1.Text = "#include <iostream> // コメント\nusing namespace std;\n/* コメント */\nint main(){\n"
 					+ "\tchar A = 'A';" 
 					+ "\n\tcout << \"Hello world.\" << endl;\n\treturn 0;\n}\nMicrosoft拡張類  __cdecl __sealed ...";
 
 				// Five categories here, so the walk starts at 4.
-				lstImportan.SelectedIndex = 4;
+				listSyurui.SelectedIndex = 4;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C++ の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C")
 			{
-				edtSample.Syntax = Syntaxtype.C;
+				lorlaTra1.Syntax = Syntaxtype.C;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("プリプロセッサ");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("プリプロセッサ");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#include <stdio.h> // コメント\n/* コメント */\nint main(){\n"
+				lorlaTra1.Text = "#include <stdio.h> // コメント\n/* コメント */\nint main(){\n"
 					+ "\tchar A = 'A';" 
 					+ "\n\tprintf(\"Hello world.\");\n\treturn 0;\n}\n";
 
-				lstImportan.SelectedIndex = 4;
+				listSyurui.SelectedIndex = 4;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "C#")
 			{
-				edtSample.Syntax = Syntaxtype.CSharp;
+				lorlaTra1.Syntax = Syntaxtype.CSharp;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("プリプロセッサ");
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("プリプロセッサ");
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "#if Dubug\n#endif\n// コメント \n/* コメント */\npublic class Class1\r\n{\r\n"
+				lorlaTra1.Text = "#if Dubug\n#endif\n// コメント \n/* コメント */\npublic class Class1\r\n{\r\n"
 					+ "\tprivate string fString = \"C#\";" 
 					+ "\r\n\tprivate char fchar = 'C';\r\n}\r\n";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "C# の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "Transact-SQL")
 			{
-				edtSample.Syntax = Syntaxtype.SQLServerSQL;
+				lorlaTra1.Syntax = Syntaxtype.SQLServerSQL;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("キーワード３");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("キーワード３");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\n"
+				lorlaTra1.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\n"
 					+ "FROM\r\n  AAA\r\nWHERE\r\n"
 					+ "  AAA.BB = 'test' AND AAA.C = 'TEST2'";
 
-				lstImportan.SelectedIndex = 4;
+				listSyurui.SelectedIndex = 4;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "Transact-SQL の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "PL/SQL")
 			{
-				edtSample.Syntax = Syntaxtype.OracleSQL;
+				lorlaTra1.Syntax = Syntaxtype.OracleSQL;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
+				lorlaTra1.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
 					+ "  AAA.BB = 'test' AND AAA.C = 'TEST2'";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "PL/SQL の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "VBScript")
 			{
-				edtSample.Syntax = Syntaxtype.VBScript;
+				lorlaTra1.Syntax = Syntaxtype.VBScript;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "Option Explicit 'コメント\nDim str, obj\nSet objWSH = CreateObject(\"WScript.Shell\")\nstr = InputBox(\"入力してください\")\n"
+				lorlaTra1.Text = "Option Explicit 'コメント\nDim str, obj\nSet objWSH = CreateObject(\"WScript.Shell\")\nstr = InputBox(\"入力してください\")\n"
 					+ "IF str <> \"\" Then\n\tMsgBox str\nEnd IF";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "VBScript の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "HTML")
 			{
-				edtSample.Syntax = Syntaxtype.HTML;
+				lorlaTra1.Syntax = Syntaxtype.HTML;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "<html>\n<!-- コメント -->\n"
+				lorlaTra1.Text = "<html>\n<!-- コメント -->\n"
 					+ "<body onload=\"Load\" style=\"\">\n"
                     + "Hello World\n</body>\n</html>";
-				edtSample.CaretRight();
-				lstImportan.SelectedIndex = 3;
+				lorlaTra1.CaretRight();
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "HTML の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "XML")
 			{
-				edtSample.Syntax = Syntaxtype.XML;
+				lorlaTra1.Syntax = Syntaxtype.XML;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "<?xml version=\"1.0\"?>\n<!-- コメント -->\n<Person Telephone=\"000000\">\n\t<Name>dalvalor</Name>\n</Person>";
-				edtSample.CaretRight();
-				lstImportan.SelectedIndex = 3;
+				lorlaTra1.Text = "<?xml version=\"1.0\"?>\n<!-- コメント -->\n<Person Telephone=\"000000\">\n\t<Name>dalvalor</Name>\n</Person>";
+				lorlaTra1.CaretRight();
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "XML の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "PostgreSQL")
 			{
-				edtSample.Syntax = Syntaxtype.PostgreSQL;
+				lorlaTra1.Syntax = Syntaxtype.PostgreSQL;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード１");
-				lstImportan.Items.Add("キーワード２");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード１");
+				listSyurui.Items.Add("キーワード２");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
+				lorlaTra1.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
 					+ "  AAA.BB = 'test' AND AAA.C = 'TEST2'";
 
-				lstImportan.SelectedIndex = 3;
+				listSyurui.SelectedIndex = 3;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "PostgreSQL の設定";
 				pnlForAllLang.Visible = true;
 			}
 			else if (e.Node.Text == "DB2")
 			{
-				edtSample.Syntax = Syntaxtype.DB2;
+				lorlaTra1.Syntax = Syntaxtype.DB2;
 
-				lstImportan.Items.Clear();
-				lstImportan.Items.Add("コメント");
-				lstImportan.Items.Add("キーワード");
-				lstImportan.Items.Add("囲まれた文字");
+				listSyurui.Items.Clear();
+				listSyurui.Items.Add("コメント");
+				listSyurui.Items.Add("キーワード");
+				listSyurui.Items.Add("囲まれた文字");
 
-				edtSample.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
+				lorlaTra1.Text = "/* コメント */\r\n-- コメント\r\nSELECT\r\n  COUNT(*)\r\nFROM\r\n  AAA\r\nWHERE\r\n"
 					+ "  AAA.BB = 'test' AND AAA.C = 'TEST2'";
 
-				lstImportan.SelectedIndex = 2;
+				listSyurui.SelectedIndex = 2;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 1;
+				listSyurui.SelectedIndex = 1;
 				lstImportan_SelectedIndexChanged(null, null);
-				lstImportan.SelectedIndex = 0;
+				listSyurui.SelectedIndex = 0;
 				lstImportan_SelectedIndexChanged(null, null);
 				cnpms = "DB2 の設定";
 				pnlForAllLang.Visible = true;
@@ -650,8 +650,6 @@ namespace Dalvalor
 			}
 		}
 
-		private System.Windows.Forms.ListBox lstImportan { get { return this.listSyurui; } }
-		private Dalvalor.LorlaTra.LorlaTra edtSample { get { return this.lorlaTra1; } }
 
 		/// <summary>
 		/// The language pages call the element list's handler by this name.

@@ -23,13 +23,13 @@ namespace Dalvalor
                 // Stored and applied in thousandths, e.g. 1.5 becomes 1500. The int cast truncates
                 // any remainder.
                 Dalvalor.frmFirstEditor.WriteConfig("WaitingTime", ((double)this.txtAutoSS1.Value * 1000).ToString(), "CodeAssistant");
-                this.wn.EditorComp.ShowWordListTime = (int)((double)this.txtAutoSS1.Value * 1000);
-                this.wn.EditorComp.WordList = true;
+                this.mainForm.EditorComp.ShowWordListTime = (int)((double)this.txtAutoSS1.Value * 1000);
+                this.mainForm.EditorComp.WordList = true;
             }
             else
             {
                 useAssistant = "0";
-                this.wn.EditorComp.WordList = false;
+                this.mainForm.EditorComp.WordList = false;
             }
             // "Use" is written in both branches. WaitingTime is written only when enabled, so a
             // disabled assistant keeps its last time.
@@ -37,55 +37,55 @@ namespace Dalvalor
             // Colours come from each swatch's BackColor and are stored as signed ARGB integers,
             // e.g. opaque white is "-1".
             Dalvalor.frmFirstEditor.WriteConfig("ForeColor", this.btnColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.ForeColor = this.btnColor.BackColor;
+            this.mainForm.EditorComp.ForeColor = this.btnColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("SelectionColor", this.btnSelectionColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.SelectionColor = this.btnSelectionColor.BackColor;
+            this.mainForm.EditorComp.SelectionColor = this.btnSelectionColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("BackColor", this.btnBackColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.BackColor = this.btnBackColor.BackColor;
+            this.mainForm.EditorComp.BackColor = this.btnBackColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("LeftBarBack", this.btnLeftbarBack.BackColor.ToArgb().ToString(), "LeftBarColor");
-            this.wn.EditorComp.LeftbarColor = this.btnLeftbarBack.BackColor;
+            this.mainForm.EditorComp.LeftbarColor = this.btnLeftbarBack.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("LeftBarFore", this.btnLeftbarFore.BackColor.ToArgb().ToString(), "LeftBarColor");
-            this.wn.EditorComp.LeftBarStrColor = this.btnLeftbarFore.BackColor;
+            this.mainForm.EditorComp.LeftBarStrColor = this.btnLeftbarFore.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("RulerBack", this.btnRulerBack.BackColor.ToArgb().ToString(), "RulerColor");
-            this.wn.EditorComp.RulerColor = this.btnRulerBack.BackColor;
+            this.mainForm.EditorComp.RulerColor = this.btnRulerBack.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("RulerFore", this.btnRulerFore.BackColor.ToArgb().ToString(), "RulerColor");
             // All three ruler text colours take the single RulerFore colour, and only that one key
             // is stored.
-            this.wn.EditorComp.RulerStrColor1 = this.btnRulerFore.BackColor;
-            this.wn.EditorComp.RulerStrColor2 = this.btnRulerFore.BackColor;
-            this.wn.EditorComp.RulerStrColor3 = this.btnRulerFore.BackColor;
+            this.mainForm.EditorComp.RulerStrColor1 = this.btnRulerFore.BackColor;
+            this.mainForm.EditorComp.RulerStrColor2 = this.btnRulerFore.BackColor;
+            this.mainForm.EditorComp.RulerStrColor3 = this.btnRulerFore.BackColor;
             // "ModeColor" in "Show" is the colour used for the syntax string.
             Dalvalor.frmFirstEditor.WriteConfig("ModeColor", this.btnModeStrColor.BackColor.ToArgb().ToString(), "Show");
-            this.wn.EditorComp.SyntaxStringColor = this.btnModeStrColor.BackColor;
+            this.mainForm.EditorComp.SyntaxStringColor = this.btnModeStrColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("NewLineColor", this.btnNewLineColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.NewLineColor = this.btnNewLineColor.BackColor;
+            this.mainForm.EditorComp.NewLineColor = this.btnNewLineColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("HighlightColor", this.btnLineHighlightColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.HighlightColor = this.btnLineHighlightColor.BackColor;
+            this.mainForm.EditorComp.HighlightColor = this.btnLineHighlightColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("EofColor", this.btnEofColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.EofColor = this.btnEofColor.BackColor;
+            this.mainForm.EditorComp.EofColor = this.btnEofColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("TabColor", this.btnTabColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.TabColor = this.btnTabColor.BackColor;
+            this.mainForm.EditorComp.TabColor = this.btnTabColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("SpaceColor", this.btnSpaceColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.SpaceColor = this.btnSpaceColor.BackColor;
+            this.mainForm.EditorComp.SpaceColor = this.btnSpaceColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("ZenkakuColor", this.btnZenkakuColor.BackColor.ToArgb().ToString(), "FirstEditor");
-            this.wn.EditorComp.ZenkakuColor = this.btnZenkakuColor.BackColor;
+            this.mainForm.EditorComp.ZenkakuColor = this.btnZenkakuColor.BackColor;
             // Bracket colours use the keys "IN" and "Out" in the "Bracket" section.
             Dalvalor.frmFirstEditor.WriteConfig("IN", this.btnBracketInColor.BackColor.ToArgb().ToString(), "Bracket");
-            this.wn.EditorComp.BrakectInColor = this.btnBracketInColor.BackColor;
+            this.mainForm.EditorComp.BrakectInColor = this.btnBracketInColor.BackColor;
             Dalvalor.frmFirstEditor.WriteConfig("Out", this.btnBracketOutColor.BackColor.ToArgb().ToString(), "Bracket");
-            this.wn.EditorComp.BrakectOutColor = this.btnBracketOutColor.BackColor;
+            this.mainForm.EditorComp.BrakectOutColor = this.btnBracketOutColor.BackColor;
 
             // Only stored. The open editor is not changed here.
             Dalvalor.frmFirstEditor.WriteConfig("RecentFiles", this.textResentFiles.Value.ToString(), "FirstEditor");
 
             Dalvalor.frmFirstEditor.WriteConfig("TabSize", this.textTab.Value.ToString(), "FirstEditor");
-            this.wn.EditorComp.TabSpace = (int)this.textTab.Value;
+            this.mainForm.EditorComp.TabSpace = (int)this.textTab.Value;
             Dalvalor.frmFirstEditor.WriteConfig("Size", this.combFontSize.Text, "Font");
             Dalvalor.frmFirstEditor.WriteConfig("Name", this.combFont.Text, "Font");
             // int.Parse throws FormatException for a size such as "10.5" or an empty box. "Size"
             // and "Name" were already written just above, so the stored font can differ from the
             // applied one.
-            this.wn.EditorComp.EditorFont = new System.Drawing.Font(this.combFont.Text, (float)int.Parse(this.combFontSize.Text));
+            this.mainForm.EditorComp.EditorFont = new System.Drawing.Font(this.combFont.Text, (float)int.Parse(this.combFontSize.Text));
             if (this.checkBoxStatusbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("StatusBar", "1", "FirstEditor");
@@ -94,9 +94,9 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("StatusBar", "0", "FirstEditor");
             }
-            this.wn.statusBar1.Visible = this.checkBoxStatusbar.Checked;
+            this.mainForm.statusBar1.Visible = this.checkBoxStatusbar.Checked;
             // The size-grip mark is shown only while the status bar is hidden.
-            this.wn.EditorComp.SizeNWSEMark = !this.checkBoxStatusbar.Checked;
+            this.mainForm.EditorComp.SizeNWSEMark = !this.checkBoxStatusbar.Checked;
             if (this.checkBoxLeftbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "1", "FirstEditor");
@@ -105,7 +105,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("LeftBar", "0", "FirstEditor");
             }
-            this.wn.EditorComp.ShowLeftbar = this.checkBoxLeftbar.Checked;
+            this.mainForm.EditorComp.ShowLeftbar = this.checkBoxLeftbar.Checked;
             if (this.checkBoxToolbar.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("ToolBar", "1", "FirstEditor");
@@ -114,7 +114,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("ToolBar", "0", "FirstEditor");
             }
-            this.wn.toolBar1.Visible = this.checkBoxToolbar.Checked;
+            this.mainForm.toolBar1.Visible = this.checkBoxToolbar.Checked;
             if (this.checkBoxRuler.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Ruler", "1", "FirstEditor");
@@ -123,17 +123,17 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Ruler", "0", "FirstEditor");
             }
-            this.wn.EditorComp.ShowRuler = this.checkBoxRuler.Checked;
+            this.mainForm.EditorComp.ShowRuler = this.checkBoxRuler.Checked;
             // This key lives in the "Window" section, not "FirstEditor".
             if (this.checkBoxPositionSize.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SavePosition", "1", "Window");
-                this.wn.SavePosition = true;
+                this.mainForm.SavePosition = true;
             }
             else
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SavePosition", "0", "Window");
-                this.wn.SavePosition = false;
+                this.mainForm.SavePosition = false;
             }
             // The combo text is stored as is. Any text other than the six names, including empty,
             // is applied as ShiftJIS. Panel 2 gets a display label, so "UNICODE_UTF8" is stored
@@ -143,39 +143,39 @@ namespace Dalvalor
             if (this.combEncode.Text == "UNICODE")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE;
-                this.wn.statusBar1.Panels[2].Text = "Unicode";
+                this.mainForm.statusBar1.Panels[2].Text = "Unicode";
             }
             else if (this.combEncode.Text == "JIS")
             {
                 encoding = LorlaTra.EncodingKind.JIS;
-                this.wn.statusBar1.Panels[2].Text = "JIS";
+                this.mainForm.statusBar1.Panels[2].Text = "JIS";
             }
             else if (this.combEncode.Text == "EUC")
             {
                 encoding = LorlaTra.EncodingKind.EUC;
-                this.wn.statusBar1.Panels[2].Text = "EUC";
+                this.mainForm.statusBar1.Panels[2].Text = "EUC";
             }
             else if (this.combEncode.Text == "UNICODE_UTF7")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE_UTF7;
-                this.wn.statusBar1.Panels[2].Text = "UTF-7";
+                this.mainForm.statusBar1.Panels[2].Text = "UTF-7";
             }
             else if (this.combEncode.Text == "UNICODE_UTF8")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE_UTF8;
-                this.wn.statusBar1.Panels[2].Text = "UTF-8";
+                this.mainForm.statusBar1.Panels[2].Text = "UTF-8";
             }
             else if (this.combEncode.Text == "UNICODE_BIG_ENDIAN")
             {
                 encoding = LorlaTra.EncodingKind.UNICODE_BIG_ENDIAN;
-                this.wn.statusBar1.Panels[2].Text = "Unicode(B)";
+                this.mainForm.statusBar1.Panels[2].Text = "Unicode(B)";
             }
             else
             {
                 encoding = LorlaTra.EncodingKind.ShiftJIS;
-                this.wn.statusBar1.Panels[2].Text = "ShiftJIS";
+                this.mainForm.statusBar1.Panels[2].Text = "ShiftJIS";
             }
-            this.wn.EditorComp.Encoding = encoding;
+            this.mainForm.EditorComp.Encoding = encoding;
             // This "NewLine" key in "FirstEditor" holds the line-ending text. The "NewLine" key in
             // "Show" further down is the separate mark flag. Anything but "CR" or "LF" is applied
             // as CRLF.
@@ -184,33 +184,33 @@ namespace Dalvalor
             if (this.combNewLine.Text == "CR")
             {
                 newLine = LorlaTra.NewLineKind.CR;
-                this.wn.statusBar1.Panels[3].Text = "CR";
+                this.mainForm.statusBar1.Panels[3].Text = "CR";
             }
             else if (this.combNewLine.Text == "LF")
             {
                 newLine = LorlaTra.NewLineKind.LF;
-                this.wn.statusBar1.Panels[3].Text = "LF";
+                this.mainForm.statusBar1.Panels[3].Text = "LF";
             }
             else
             {
                 newLine = LorlaTra.NewLineKind.CRLF;
-                this.wn.statusBar1.Panels[3].Text = "CRLF";
+                this.mainForm.statusBar1.Panels[3].Text = "CRLF";
             }
-            this.wn.EditorComp.NewLine = newLine;
+            this.mainForm.EditorComp.NewLine = newLine;
             // The raw index is stored, so no selection is written as "-1". Only 0 and 1 pick a
             // colour. Every other index is applied as Normal.
             Dalvalor.frmFirstEditor.WriteConfig("Highlight", this.combLineStyle.SelectedIndex.ToString(), "FirstEditor");
             if (this.combLineStyle.SelectedIndex == 0)
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.FillBack;
+                this.mainForm.EditorComp.HighLight = LorlaTra.HighlightStyle.FillBack;
             }
             else if (this.combLineStyle.SelectedIndex == 1)
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.UnderLine;
+                this.mainForm.EditorComp.HighLight = LorlaTra.HighlightStyle.UnderLine;
             }
             else
             {
-                this.wn.EditorComp.HighLight = LorlaTra.HighlightStyle.None;
+                this.mainForm.EditorComp.HighLight = LorlaTra.HighlightStyle.None;
             }
             if (this.checkBoxAutoIndent.Checked)
             {
@@ -220,7 +220,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoIndent", "0", "FirstEditor");
             }
-            this.wn.EditorComp.AutoIndent = this.checkBoxAutoIndent.Checked;
+            this.mainForm.EditorComp.AutoIndent = this.checkBoxAutoIndent.Checked;
             if (this.checkBoxNewLine.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("NewLine", "1", "Show");
@@ -229,7 +229,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("NewLine", "0", "Show");
             }
-            this.wn.EditorComp.NewLineMark = this.checkBoxNewLine.Checked;
+            this.mainForm.EditorComp.NewLineMark = this.checkBoxNewLine.Checked;
             if (this.checkBoxEof.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("EOF", "1", "Show");
@@ -238,7 +238,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("EOF", "0", "Show");
             }
-            this.wn.EditorComp.EOFMark = this.checkBoxEof.Checked;
+            this.mainForm.EditorComp.EOFMark = this.checkBoxEof.Checked;
             if (this.checkBoxTab.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Tab", "1", "Show");
@@ -247,7 +247,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Tab", "0", "Show");
             }
-            this.wn.EditorComp.TabMark = this.checkBoxTab.Checked;
+            this.mainForm.EditorComp.TabMark = this.checkBoxTab.Checked;
             if (this.checkBoxShowMode.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Mode", "1", "Show");
@@ -256,7 +256,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Mode", "0", "Show");
             }
-            this.wn.EditorComp.ShowSyntaxString = this.checkBoxShowMode.Checked;
+            this.mainForm.EditorComp.ShowSyntaxString = this.checkBoxShowMode.Checked;
             if (this.checkBoxHankaku.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Hankaku", "1", "Show");
@@ -265,7 +265,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Hankaku", "0", "Show");
             }
-            this.wn.EditorComp.SpaceMark = this.checkBoxHankaku.Checked;
+            this.mainForm.EditorComp.SpaceMark = this.checkBoxHankaku.Checked;
             if (this.checkBoxZenkaku.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Zenkaku", "1", "Show");
@@ -274,17 +274,17 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Zenkaku", "0", "Show");
             }
-            this.wn.EditorComp.ZenkakuMark = this.checkBoxZenkaku.Checked;
+            this.mainForm.EditorComp.ZenkakuMark = this.checkBoxZenkaku.Checked;
             // The "BRIEF" key stores the caret choice: checked gives the Horizontal shape,
             // unchecked gives Vertical.
             if (this.checkBoxBRIEF.Checked)
             {
-                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
+                this.mainForm.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Horizontal;
                 Dalvalor.frmFirstEditor.WriteConfig("BRIEF", "1", "FirstEditor");
             }
             else
             {
-                this.wn.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Vertical;
+                this.mainForm.EditorComp.EditorCaretShape = LorlaTra.CaretShape.Vertical;
                 Dalvalor.frmFirstEditor.WriteConfig("BRIEF", "0", "FirstEditor");
             }
             Dalvalor.frmFirstEditor.WriteConfig("BinPath", this.txtMacroBinPath.Text, "Macro");
@@ -312,7 +312,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SoftTab", "0", "FirstEditor");
             }
-            this.wn.EditorComp.SoftTab = this.checkBoxSoftTab.Checked;
+            this.mainForm.EditorComp.SoftTab = this.checkBoxSoftTab.Checked;
             if (this.checkBoxHOMEKEYFIRST.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("HomeKeyFirst", "1", "FirstEditor");
@@ -321,7 +321,7 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("HomeKeyFirst", "0", "FirstEditor");
             }
-            this.wn.EditorComp.HomeGoFirst = this.checkBoxHOMEKEYFIRST.Checked;
+            this.mainForm.EditorComp.HomeGoFirst = this.checkBoxHOMEKEYFIRST.Checked;
             if (this.comboBoxSQLIS.SelectedIndex == -1)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("SqlUSE", "0", "FirstEditor");
@@ -334,22 +334,22 @@ namespace Dalvalor
             // selection, picks PostgreSQL, as the main form does when it reads SqlUSE.
             if (this.comboBoxSQLIS.SelectedIndex == 0)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.Oracle;
+                this.mainForm.EditorComp.SQL = LorlaTra.SqlIs.Oracle;
             }
             else if (this.comboBoxSQLIS.SelectedIndex == 1)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.SqlServer;
+                this.mainForm.EditorComp.SQL = LorlaTra.SqlIs.SqlServer;
             }
             else if (this.comboBoxSQLIS.SelectedIndex == 2)
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.DB2;
+                this.mainForm.EditorComp.SQL = LorlaTra.SqlIs.DB2;
             }
             else
             {
-                this.wn.EditorComp.SQL = LorlaTra.SqlIs.PostgreSQL;
+                this.mainForm.EditorComp.SQL = LorlaTra.SqlIs.PostgreSQL;
             }
             Dalvalor.frmFirstEditor.WriteConfig("WheelLine", this.txtWheelLine.Value.ToString(), "FirstEditor");
-            this.wn.EditorComp.WheelLines = (byte)this.txtWheelLine.Value;
+            this.mainForm.EditorComp.WheelLines = (byte)this.txtWheelLine.Value;
             // Exactly one paging mode is stored. "Custom" is written only in the custom branch, so
             // an earlier custom count survives switching to auto. HalfPage is left as it was in
             // that branch.
@@ -357,23 +357,23 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "1", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "0", "PageUpDownLine");
-                this.wn.EditorComp.AutoCalcLines = true;
-                this.wn.EditorComp.HalfPage = false;
+                this.mainForm.EditorComp.AutoCalcLines = true;
+                this.mainForm.EditorComp.HalfPage = false;
             }
             else if (this.radioHalfPage.Checked)
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "0", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "1", "PageUpDownLine");
-                this.wn.EditorComp.AutoCalcLines = true;
-                this.wn.EditorComp.HalfPage = true;
+                this.mainForm.EditorComp.AutoCalcLines = true;
+                this.mainForm.EditorComp.HalfPage = true;
             }
             else
             {
                 Dalvalor.frmFirstEditor.WriteConfig("AutoOnePage", "0", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("AutoHalfPage", "0", "PageUpDownLine");
                 Dalvalor.frmFirstEditor.WriteConfig("Custom", this.txtPageUpDownLine.Value.ToString(), "PageUpDownLine");
-                this.wn.EditorComp.AutoCalcLines = false;
-                this.wn.EditorComp.PageUpDownLines = (byte)this.txtPageUpDownLine.Value;
+                this.mainForm.EditorComp.AutoCalcLines = false;
+                this.mainForm.EditorComp.PageUpDownLines = (byte)this.txtPageUpDownLine.Value;
             }
             // When autosave is off, only "Yes" is written. SameFolder, MKDir, Custom and Interval
             // keep their earlier values.
@@ -404,17 +404,17 @@ namespace Dalvalor
                 Dalvalor.frmFirstEditor.WriteConfig("Interval", (this.ARGBInterval.Value * 60 * 1000).ToString(), "AutoSave");
                 // Disabling before the interval changes and re-enabling after restarts the
                 // countdown from the new interval.
-                this.wn.timer2.Enabled = false;
-                this.wn.timer2.Interval = (int)this.ARGBInterval.Value * 60 * 1000 ;
-                this.wn.timer2.Enabled = true;
+                this.mainForm.timer2.Enabled = false;
+                this.mainForm.timer2.Interval = (int)this.ARGBInterval.Value * 60 * 1000 ;
+                this.mainForm.timer2.Enabled = true;
             }
             else
             {
                 Dalvalor.frmFirstEditor.WriteConfig("Yes", "0", "AutoSave");
-                this.wn.timer2.Enabled = false;
+                this.mainForm.timer2.Enabled = false;
             }
             Dalvalor.frmFirstEditor.WriteConfig("MainEditorLang", this.combMacroLang.SelectedIndex.ToString(), "Macro");
-            this.wn.el = (byte)this.combMacroLang.SelectedIndex;
+            this.mainForm.macroLanguage = (byte)this.combMacroLang.SelectedIndex;
             // These macro flags share key names with the "FirstEditor" ones but go to the "Macro"
             // section. They are only stored, not applied to the open editor.
             if (this.checkBoxMEditorLeftbar.Checked)
@@ -459,9 +459,9 @@ namespace Dalvalor
             {
                 Dalvalor.frmFirstEditor.WriteConfig("UseShortFileName", "0", "FirstEditor");
             }
-            this.wn.ei = this.checkBoxShortFileName.Checked;
+            this.mainForm.titleShowsFileNameOnly = this.checkBoxShortFileName.Checked;
             // This runs only after every setting above has been stored and applied.
-            this.wn.SetText(true);
+            this.mainForm.SetText(true);
             base.Close();
         }
         private void btnCancel_Click(object sender, EventArgs e)

@@ -216,7 +216,7 @@ namespace Dalvalor
 			list.AddRange (文字登録済み一覧.Items);
 			// Saved to save\Toolbar beside the executable, not in a per-user folder.
 			frmFirstEditor.WtiteFile (System.IO.Path.GetDirectoryName (Application.ExecutablePath) + "\\save\\Toolbar" , list) ;
-			wn.LoadToolBar  ();
+			mainForm.LoadToolBar  ();
 			
 			MessageBox.Show (this,"設定しました" ,"1Editor") ;
 			

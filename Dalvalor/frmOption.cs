@@ -9,7 +9,7 @@ namespace Dalvalor
 		/// <summary>
 		/// This reference to the calling editor form is assigned only in the constructor.
 		/// </summary>
-		frmFirstEditor wn;
+		frmFirstEditor mainForm;
 
 		/// <summary>
 		/// Heading text of the current page, drawn on panel1. It starts as the first category;
@@ -225,7 +225,7 @@ namespace Dalvalor
 			this.lorlaTra1.LicenseKey = "/dFcd"+ "486._"+ "2345_BB_,"+ "L "; 
 			// The owning editor form is kept so the dialog can refer back to it. No null check is
 			// made, so a null argument is stored as it is.
-			this.wn = ff;
+			this.mainForm = ff;
 			// The tree built by InitializeComponent must have at least one root node with at least
 			// one child. Otherwise this indexer throws ArgumentOutOfRangeException and the dialog
 			// cannot be constructed. The stored node is the first child of the first root, not the

@@ -13,8 +13,6 @@ namespace Dalvalor
 		/// Internal so other forms in the assembly can write output into it.
 		/// </summary>
 		internal System.Windows.Forms.RichTextBox richTextOutput_Err;
-		// menuTool_Click の呼び名
-		internal System.Windows.Forms.RichTextBox txtText { get { return richTextOutput_Err; } }
 		/// <summary>
 		/// 必要なデザイナ変数です。
 		/// </summary>

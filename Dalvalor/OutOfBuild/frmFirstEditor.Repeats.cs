@@ -91,11 +91,11 @@ namespace Dalvalor
 		// frmFirstEditor.ApplySettings.cs: new file (built: mnuNewPlain_Click in frmFirstEditor.ApplySettings.cs).
         private void miNewFile_Click(object sender, System.EventArgs e)
         {
-            js.Clear(false);
-            js.ClearUndo();
+            lorlaTra1.Clear(false);
+            lorlaTra1.ClearUndo();
             // Setting this flag makes the next timer tick run OpenParameters again, so the saved
             // settings are reapplied to the new document.
-            this.ee = true;
+            this.openParametersPending = true;
             this.mk.Enabled = true;
         }
 		// frmFirstEditor.ApplySettings.cs: the delayed start tick (built: timer1_Tick in frmFirstEditor.KeyMacro.cs).
@@ -104,11 +104,11 @@ namespace Dalvalor
         /// </summary>
         private void timer1_Tick(object sender, System.EventArgs e)
         {
-            if (this.ee == true)
+            if (this.openParametersPending == true)
             {
                 // The flag is cleared before the work starts. A later tick, or an exception thrown
                 // during loading, then cannot start a second run.
-                this.ee = false;
+                this.openParametersPending = false;
                 try
                 {
                     this.Cursor = Cursors.WaitCursor;
@@ -130,12 +130,12 @@ namespace Dalvalor
         /// </summary>
         private void miSyntaxText_Click(object sender, EventArgs e)
         {
-            js.Syntax = Dalvalor.LorlaTra.Syntaxtype.Text;
+            lorlaTra1.Syntax = Dalvalor.LorlaTra.Syntaxtype.Text;
         }
 		// frmFirstEditor.SyntaxMenus.cs: a handler for an RPG syntax item that frmFirstEditor.Designer.cs does not create
 		// (and a Syntaxtype member that the editor control does not have).
     void SetlbRPG(System.Object sender, System.EventArgs e){
-      this.js.Syntax=Syntaxtype.RPG2;
+      this.lorlaTra1.Syntax=Syntaxtype.RPG2;
     }
 	}
 }

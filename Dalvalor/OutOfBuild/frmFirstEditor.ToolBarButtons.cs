@@ -103,7 +103,7 @@ namespace Dalvalor
 				tsbReadOnly_Click(null,null);
 				// The button's pressed state is read back from the editor, so it stays in step
 				// even if the toggle did not take effect.
-				tsbReadOnly.Pushed=axEditor1.ReadOnly;
+				tsbReadOnly.Pushed=lorlaTra1.ReadOnly;
 			}	else if(e.Button==this.tsbBracket)
 			{
 				//括弧入力
@@ -149,12 +149,12 @@ namespace Dalvalor
 			
 			// Only one of the three highlight items is ticked. Any style other than html or xml
 			// counts as text.
-			if(axEditor1.HighLight==Dalvalor.LorlaTra.HighlightStyle.html)
+			if(lorlaTra1.HighLight==Dalvalor.LorlaTra.HighlightStyle.html)
 			{
 				menuHighLightHtml.Checked=true;
 				menuHighLightHtml.RadioCheck=true;
 			}
-			else if(axEditor1.HighLight==Dalvalor.LorlaTra.HighlightStyle.xml)
+			else if(lorlaTra1.HighLight==Dalvalor.LorlaTra.HighlightStyle.xml)
 			{
 				menuHighLightXml.Checked=true;
 				menuHighLightXml.RadioCheck=true;
@@ -229,87 +229,87 @@ namespace Dalvalor
 			
 			// The user syntax leaves every item unticked. Any syntax not listed here ticks
 			// menuHighRight5.
-			if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.asp)
+			if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.asp)
 			{
 				menuHighRight8.Checked=true;
 				menuHighRight8.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.apa)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.apa)
 			{
 				menuHighRight9.Checked=true;
 				menuHighRight9.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.as_)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.as_)
 			{
 				menuHighRight14.Checked=true;
 				menuHighRight14.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.c)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.c)
 			{
 				menuHighRight15.Checked=true;
 				menuHighRight15.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.cpp)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.cpp)
 			{
 				menuHighRight2.Checked=true;
 				menuHighRight2.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.css)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.css)
 			{
 				menuHighRight16.Checked=true;
 				menuHighRight16.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chclassic)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chclassic)
 			{
 				menuHighRight11.Checked=true;
 				menuHighRight11.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chpro)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chpro)
 			{
 				menuHighRight12.Checked=true;
 				menuHighRight12.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chvsa)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.chvsa)
 			{
 				menuHighRight17.Checked=true;
 				menuHighRight17.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.htm)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.htm)
 			{
 				menuHighRight1.Checked=true;
 				menuHighRight1.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.vbs)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.vbs)
 			{
 				menuHighRight18.Checked=true;
 				menuHighRight18.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.java)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.java)
 			{
 				menuHighRight19.Checked=true;
 				menuHighRight19.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.lotus)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.lotus)
 			{
 				menuHighRight20.Checked=true;
 				menuHighRight20.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.mycss)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.mycss)
 			{
 				menuHighRight21.Checked=true;
 				menuHighRight21.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.none)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.none)
 			{
 				menuHighRight3.Checked=true;
 				menuHighRight3.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.perl)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.perl)
 			{
 				menuHighRight10.Checked=true;
 				menuHighRight10.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.php)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.php)
 			{
 				menuHighRight6.Checked=true;
 				menuHighRight6.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.shell)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.shell)
 			{
 				menuHighRight13.Checked=true;
 				menuHighRight13.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.sql)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.sql)
 			{
 				menuHighRight7.Checked=true;
 				menuHighRight7.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.xml)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.xml)
 			{
 				menuHighRight4.Checked=true;
 				menuHighRight4.RadioCheck=true;
-			}else if(axEditor1.Syntax==Dalvalor.LorlaTra.Syntaxtype.user)
+			}else if(lorlaTra1.Syntax==Dalvalor.LorlaTra.Syntaxtype.user)
 			{
 			}else
 			{
