@@ -153,36 +153,36 @@ namespace Dalvalor.LorlaTra
 		/// main text area.
 		/// </summary>
 		public Color RulerStrColor1 {
-			get { return rulerStrColor1; }
+			get { return rulerNumberColor; }
 			set {
-				if (rulerStrColor1 == value) {
+				if (rulerNumberColor == value) {
 					return;
 				}
-				rulerStrColor1 = value;
+				rulerNumberColor = value;
 				this.LeftEditor.Invalidate();
 			}
 		}
 
 
 		public Color RulerStrColor2 {
-			get { return rulerStrColor2; }
+			get { return rulerTickColor; }
 			set {
-				if (rulerStrColor2 == value) {
+				if (rulerTickColor == value) {
 					return;
 				}
-				rulerStrColor2 = value;
+				rulerTickColor = value;
 				this.LeftEditor.Invalidate();
 			}
 		}
 
 
 		public Color RulerStrColor3 {
-			get { return rulerStrColor3; }
+			get { return rulerCaretColor; }
 			set {
-				if (rulerStrColor3 == value) {
+				if (rulerCaretColor == value) {
 					return;
 				}
-				rulerStrColor3 = value;
+				rulerCaretColor = value;
 				this.LeftEditor.Invalidate();
 			}
 		}

@@ -449,13 +449,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return SqlSvrManyMultiCommentCol;
+				return sqlServerMultiCommentColor;
 			}
 			set
 			{
-				if(SqlSvrManyMultiCommentCol!=value)
+				if(sqlServerMultiCommentColor!=value)
 				{
-					SqlSvrManyMultiCommentCol=value;
+					sqlServerMultiCommentColor=value;
 					MainEditor.Invalidate();
 				}
 			}
@@ -892,13 +892,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return DB2MultiCommentCol;
+				return db2MultiCommentColor;
 			}
 			set
 			{
-				if(DB2MultiCommentCol!=value)
+				if(db2MultiCommentColor!=value)
 				{
-					DB2MultiCommentCol=value;
+					db2MultiCommentColor=value;
 					MainEditor.Invalidate();
 				}
 			}
@@ -1004,13 +1004,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return DelphiSingleLineCmtColor;
+				return delphiSingleLineCommentColor;
 			}
 			set
 			{
-				if(DelphiSingleLineCmtColor!=value)
+				if(delphiSingleLineCommentColor!=value)
 				{
-					DelphiSingleLineCmtColor=value;
+					delphiSingleLineCommentColor=value;
 					MainEditor.Invalidate();
 				}
 			}
@@ -1020,13 +1020,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return DelphiDblQuoteColor;
+				return delphiDoubleQuoteColor;
 			}
 			set
 			{
-				if(DelphiDblQuoteColor!=value)
+				if(delphiDoubleQuoteColor!=value)
 				{
-					DelphiDblQuoteColor=value;
+					delphiDoubleQuoteColor=value;
 					MainEditor.Invalidate();
 				}
 			}
@@ -1255,13 +1255,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return GacAllAssemblys;
+				return referencedAssemblies;
 			}
 			set
 			{
 				// The array is stored as given, not copied, so later changes by the caller are
 				// seen here.
-				GacAllAssemblys=value;
+				referencedAssemblies=value;
 			}
 		}
 
@@ -1285,7 +1285,7 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return BaseLineVisible;
+				return baseLineVisible;
 			}
 			set
 			{
@@ -1297,7 +1297,7 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return BaseLinePos;
+				return baseLinePos;
 			}
 			set
 			{
@@ -1305,7 +1305,7 @@ namespace Dalvalor.LorlaTra
 				// without an error, and the old position stays.
 				if(value>=60 && value<=100)
 				{
-					BaseLinePos=value;
+					baseLinePos=value;
 
 					// The pixel position is the measured width of value copies of "a". For
 					// example, 80 gives the width of 80 "a" characters in the current font.
@@ -1314,7 +1314,7 @@ namespace Dalvalor.LorlaTra
 					{
 						BaseLineString+="a";
 					}
-					BaseLine=GetTextWidth(BaseLineString,0);
+					baseLineX=GetTextWidth(BaseLineString,0);
 					MainEditor.Invalidate();
 				}
 			}
@@ -1393,11 +1393,11 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return FindWordArray;
+				return findWords;
 			}
 			set
 			{
-				FindWordArray=value;
+				findWords=value;
 			}
 		}
 
@@ -1405,11 +1405,11 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return ReplaceWordArray;
+				return replaceWords;
 			}
 			set
 			{
-				ReplaceWordArray=value;
+				replaceWords=value;
 			}
 		}
 
@@ -1500,30 +1500,30 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return Newlinekind;
+				return newLineKind;
 			}
 			set
 			{
-				if(Newlinekind!=value)
+				if(newLineKind!=value)
 				{
-					Newlinekind=value;
+					newLineKind=value;
 
 					// CRLF, CR and anything else map to "\r\n", "\r" and "\n". The code is handed
 					// on to the document.
-					if(Newlinekind==NewLineKind.CRLF)
+					if(newLineKind==NewLineKind.CRLF)
 					{
-						NewLineCode="\r\n";
+						newLineString="\r\n";
 					}
-					else if(Newlinekind==NewLineKind.CR)
+					else if(newLineKind==NewLineKind.CR)
 					{
-						NewLineCode="\r";
+						newLineString="\r";
 					}
 					else
 					{
-						NewLineCode="\n";
+						newLineString="\n";
 					}
 
-					document.NewLineCode=NewLineCode;
+					document.NewLineCode=newLineString;
 				}
 			}
 		}
@@ -1532,54 +1532,54 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return FileEncoding;
+				return encodingKind;
 			}
 			set
 			{
-				if(FileEncoding!=value)
+				if(encodingKind!=value)
 				{
-					FileEncoding=value;
+					encodingKind=value;
 
 					// Each encoding is mapped to its web name, which the document uses. Any value
 					// not listed here falls back to "euc-jp".
-					if(FileEncoding==EncodingKind.ShiftJIS)
+					if(encodingKind==EncodingKind.ShiftJIS)
 					{
-						EncodeWeb="Shift_JIS";
+						encodingName="Shift_JIS";
 					}
-					else if(FileEncoding==EncodingKind.JIS)
+					else if(encodingKind==EncodingKind.JIS)
 					{
-						EncodeWeb="iso-2022-jp";
+						encodingName="iso-2022-jp";
 					}
-					else if(FileEncoding==EncodingKind.UNICODE)
+					else if(encodingKind==EncodingKind.UNICODE)
 					{
-						EncodeWeb="Unicode";
+						encodingName="Unicode";
 					}
-					else if(FileEncoding==EncodingKind.UNICODE_UTF7)
+					else if(encodingKind==EncodingKind.UNICODE_UTF7)
 					{
-						EncodeWeb="utf-7";
+						encodingName="utf-7";
 					}
-					else if(FileEncoding==EncodingKind.UNICODE_UTF8)
+					else if(encodingKind==EncodingKind.UNICODE_UTF8)
 					{
-						EncodeWeb="utf-8";
+						encodingName="utf-8";
 					}
-					else if(FileEncoding==EncodingKind.UNICODE_BIG_ENDIAN)
+					else if(encodingKind==EncodingKind.UNICODE_BIG_ENDIAN)
 					{
-						EncodeWeb="unicodeFFFE";
+						encodingName="unicodeFFFE";
 					}
 					else
 					{
-						EncodeWeb="euc-jp";
+						encodingName="euc-jp";
 					}
 
-					document.EncodeWeb=EncodeWeb;
+					document.EncodeWeb=encodingName;
 				}
 			}
 		}
 
 		public bool ReloadFileWhenChanged
 		{
-			get{ return FileReloadState;}
-			set{ FileReloadState=value;}
+			get{ return isWatchingFile;}
+			set{ isWatchingFile=value;}
 		}
 
 		[Browsable(false)]
@@ -1887,13 +1887,13 @@ namespace Dalvalor.LorlaTra
 		{
 			get
 			{
-				return _AutoIndent;
+				return autoIndent;
 			}
 			set
 			{
-				if(_AutoIndent!=value)
+				if(autoIndent!=value)
 				{
-					_AutoIndent=value;
+					autoIndent=value;
 
 					// Undo records depend on the indenting behaviour in force when they were made,
 					// so switching it clears the history.

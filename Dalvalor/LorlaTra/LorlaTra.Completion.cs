@@ -26,7 +26,7 @@ namespace Dalvalor.LorlaTra {
 				// Column 100 (i == 99) is left out of both the number and the "+" branches, so it
 				// gets a "-" tick.
 				if ((i+1)%10==0 && i!=99) {	//10の倍数
-					g.DrawString(ColumnNumber.ToString(),font,new SolidBrush(RulerNumberColor),(GutterEditor.Width- horizontalScrollBar.Value
+					g.DrawString(ColumnNumber.ToString(),font,new SolidBrush(rulerNumberColor),(GutterEditor.Width- horizontalScrollBar.Value
 																								+CloumnLength-WordLength/2+1),1);
 					// Only the tens digit is drawn: 1 at column 10, 2 at column 20, through 9 at
 					// column 90.
@@ -34,10 +34,10 @@ namespace Dalvalor.LorlaTra {
 				} else {
 					if ((i+1)%5==0 && i!=99) {	//5の倍数
 						//"+"
-						g.DrawString("+",font,new SolidBrush(RulerTickColor),GutterEditor.Width- horizontalScrollBar.Value+CloumnLength-MeasureTextWidth("A",0)/2+1,2);
+						g.DrawString("+",font,new SolidBrush(rulerTickColor),GutterEditor.Width- horizontalScrollBar.Value+CloumnLength-MeasureTextWidth("A",0)/2+1,2);
 					} else {
 						//"-"
-						g.DrawString("-",font,new SolidBrush(RulerTickColor),GutterEditor.Width- horizontalScrollBar.Value+CloumnLength-WordLength/2+1,2);
+						g.DrawString("-",font,new SolidBrush(rulerTickColor),GutterEditor.Width- horizontalScrollBar.Value+CloumnLength-WordLength/2+1,2);
 					}
 				}
 				ColumnBarString="";
@@ -75,7 +75,7 @@ namespace Dalvalor.LorlaTra {
 									,document.Font.Height+4),
 					new Point(GutterEditor.Width- horizontalScrollBar.Value+
 									CloumnLength+WordLength-1,document.Font.Height+4)};
-				g.FillPolygon(new SolidBrush(RulerCaretColor),p);
+				g.FillPolygon(new SolidBrush(rulerCaretColor),p);
 			}
 			// The Font is created on every paint, so it is disposed here. The SolidBrush objects
 			// above are not disposed.
@@ -94,7 +94,7 @@ namespace Dalvalor.LorlaTra {
 		private void CheckFileChanged(object sender, EventArgs e) {
 			// Polled by RefreshTimer. Any difference in last-write time counts as a change,
 			// including an earlier time.
-			if (oldTimeStamp != new FileInfo(filePath).LastWriteTime) {	//ファイルの更新をタイマーが確認
+			if (lastWriteTime != new FileInfo(filePath).LastWriteTime) {	//ファイルの更新をタイマーが確認
 				// The timer is stopped while the modal prompt is open, so the next tick cannot
 				// raise a second prompt.
 				RefreshTimer.Enabled=false;
@@ -155,7 +155,7 @@ namespace Dalvalor.LorlaTra {
 					GutterEditor.Invalidate();
 				}
 				//ファイルの更新時刻を取得
-				oldTimeStamp=new FileInfo(filePath).LastWriteTime;
+				lastWriteTime=new FileInfo(filePath).LastWriteTime;
 				RefreshTimer.Enabled=true;
 			}
 		}
@@ -209,29 +209,29 @@ namespace Dalvalor.LorlaTra {
 			} else {
 				suggestionPanel.Cursor=Cursors.Default;
 			}
-			if (e.Button==MouseButtons.Left && Resizeflag) {
-				// The new size is the size at mouse-down (pnt) plus how far the pointer has moved
-				// since the down point (down).
-				suggestionPanel.Width=(pnt.X+(e.X-down.X));
-				suggestionPanel.Height = (pnt.Y + (e.Y - down.Y));
+			if (e.Button==MouseButtons.Left && isResizingList) {
+				// The new size is the size at mouse-down (lastMousePoint) plus how far the pointer
+				// has moved since the down point (mouseDownPoint).
+				suggestionPanel.Width=(lastMousePoint.X+(e.X-mouseDownPoint.X));
+				suggestionPanel.Height = (lastMousePoint.Y + (e.Y - mouseDownPoint.Y));
 				// Width and height are each kept within 50 to 300. Hitting either limit ends the
 				// drag, so the user has to grab the grip again.
 				if (suggestionPanel.Width<50) {	//横の大きさに対して最小を設定
 					suggestionPanel.Width=50;
-					Resizeflag=false;
+					isResizingList=false;
 					suggestionPanel.Cursor=Cursors.Default;
 				} else if (suggestionPanel.Width>300) {	//横の大きさに対して最大を設定
 					suggestionPanel.Width=300;
-					Resizeflag=false;
+					isResizingList=false;
 					suggestionPanel.Cursor=Cursors.Default;
 				}
 				if ((suggestionPanel.Height)<50) {
 					suggestionPanel.Height=50;	//最小サイズを固定値で設定
-					Resizeflag=false;
+					isResizingList=false;
 					suggestionPanel.Cursor=Cursors.Default;
 				} else if ((suggestionPanel.Height)>300) {
 					suggestionPanel.Height=300;	//最大サイズを固定値で設定
-					Resizeflag=false;
+					isResizingList=false;
 					suggestionPanel.Cursor=Cursors.Default;
 				}
 			}
@@ -243,7 +243,7 @@ namespace Dalvalor.LorlaTra {
 
 		//マウスボタンが離されたとき
 		private void EndPopupResize(object sender, MouseEventArgs e) {
-			Resizeflag=false;
+			isResizingList=false;
 		}
 
 		//マウスポインタが重なった時
@@ -254,7 +254,7 @@ namespace Dalvalor.LorlaTra {
 		//座標と行数で候補リストを表示する
 		void ShowCompletionList(int x,int y) {
 			// Shows word completion for the text being typed before the caret. The list is the
-			// entries of InitCalcHintWordSet whose start matches that text, ignoring case.
+			// entries of suggestionItems whose start matches that text, ignoring case.
 			ArrayList C = new ArrayList();	//文字列格納用の配列
             
 			string w = null;
@@ -307,7 +307,7 @@ namespace Dalvalor.LorlaTra {
 				return;
 			}
 			//候補リストから前方一致する単語を集める
-			for (int i = 0; i < InitCalcHintWordSet.Count; i++) {
+			for (int i = 0; i < suggestionItems.Count; i++) {
 				// IsCompletionVisible is set to false just above, so this break can only fire if
 				// the flag is set again while the loop runs.
 				if (IsCompletionVisible) {
@@ -317,8 +317,8 @@ namespace Dalvalor.LorlaTra {
 				// Words shorter than the prefix make Substring throw. The exception is swallowed,
 				// so those words are skipped.
 				try {
-					if (InitCalcHintWordSet[i].ToString().Substring(0,w.Length).ToLower().Equals(w.ToLower())) {
-						C.Add(InitCalcHintWordSet[i]);
+					if (suggestionItems[i].ToString().Substring(0,w.Length).ToLower().Equals(w.ToLower())) {
+						C.Add(suggestionItems[i]);
 				}
 				} catch (Exception) {
 				}
@@ -350,7 +350,7 @@ namespace Dalvalor.LorlaTra {
 
 		//座標と行数で参照型のメンバの候補を表示する
 		void ShowMemberList(int x,int y) {
-			// Member completion. Each CCInformation entry that starts with "qualifier." adds its
+			// Member completion. Each completionWords entry that starts with "qualifier." adds its
 			// next segment up to the following "." or the end of the entry. Reflected members of
 			// the type are then added as well.
 			if (Syntax ==Syntaxtype.None) {
@@ -359,39 +359,39 @@ namespace Dalvalor.LorlaTra {
 
 			CompletionListBox.Items.Clear();			//イベント起動の度に初期化
 
-			if (CCInformation==null || CCInformation.Length == 0) {	//CCInformationが空のとき
+			if (completionWords==null || completionWords.Length == 0) {	//completionWordsが空のとき
 				return;
 			}
 
-			//CCInformationが空でないとき
-			if (CCInformation!=null) {
+			//completionWordsが空でないとき
+			if (completionWords!=null) {
 				// For "System.IO." with the caret after the final dot, str is "System.IO." and an
 				// entry "System.IO.File.Open" adds "File".
 				string str=this.GetQualifierPrefix();	//入力途中の文字列の最後の"."を含む部分を取る(これが参照型)
                 int cnt = 0;
-				for (int i=0;i<CCInformation.Length;i++) {	//CCInformation内の検索
-					//入力文字列を含むとき(str.Length<=CCinformation[i].Length)
-					//and入力途中の文字列と型名称が一致した(str=CCInformation[i].Substring(0,str.Length)つまり(CCInformation[i]=str.abc)参照型に続く文字列を部分一致検索)
-					if (str.Length<=CCInformation[i].Length &&	str ==CCInformation[i].Substring(0,str.Length)) {
+				for (int i=0;i<completionWords.Length;i++) {	//completionWords内の検索
+					//入力文字列を含むとき(str.Length<=completionWords[i].Length)
+					//and入力途中の文字列と型名称が一致した(str=completionWords[i].Substring(0,str.Length)つまり(completionWords[i]=str.abc)参照型に続く文字列を部分一致検索)
+					if (str.Length<=completionWords[i].Length &&	str ==completionWords[i].Substring(0,str.Length)) {
 						cnt=1;
 						while (true) {
 							// cnt starts at 1, so a segment is always at least one character. This
 							// also skips a "." that comes right after the qualifier.
-							if (str.Length+cnt >= CCInformation[i].Length) break;//参照型に続くデリミタの位置を送る
+							if (str.Length+cnt >= completionWords[i].Length) break;//参照型に続くデリミタの位置を送る
 							//or参照型の後ろに"."が"ある"
-							if (CCInformation[i].Substring(str.Length+cnt,1)=="."){
+							if (completionWords[i].Substring(str.Length+cnt,1)=="."){
                                 break;
                             }
 							cnt++;
 						}
 						//参照型に続く名称をリストボックスに表示
-						if (!CompletionListBox.Items.Contains(CCInformation[i].Substring(str.Length,cnt))) {
-							CompletionListBox.Items.Add(CCInformation[i].Substring(str.Length,cnt));
+						if (!CompletionListBox.Items.Contains(completionWords[i].Substring(str.Length,cnt))) {
+							CompletionListBox.Items.Add(completionWords[i].Substring(str.Length,cnt));
 						}
 					}
 				}
 				//型のメソッドやフィールドを候補に追加
-				Reflect.GetTypeOnly(TCinBox,str,CompletionListBox);
+				Reflect.GetTypeOnly(referencedAssemblies,str,CompletionListBox);
 			}
 
 			//候補が無ければおわり
@@ -399,12 +399,12 @@ namespace Dalvalor.LorlaTra {
 				return;
 			}
 			CompletionListBox.Sorted=true;
-			CCandICMenu.Location = new Point(x + GutterEditor.Width - horizontalScrollBar.Value, y);
+			completionPanel.Location = new Point(x + GutterEditor.Width - horizontalScrollBar.Value, y);
 			// Resets the typed filter text and its cursor, which FilterListOnKeyPress and
 			// OnListKeyDown then maintain.
-			StrPictureICText="";
-			StrPictureICMoji=0;
-			CCandICMenu.Visible=true;
+			completionPrefix="";
+			completionPrefixCursor=0;
+			completionPanel.Visible=true;
 			CompletionListBox.Focus();
 		}
 
@@ -441,23 +441,23 @@ namespace Dalvalor.LorlaTra {
 				return;
 			}
 			//単語の候補も参照型の候補も使わないとき
-			if (!isCodeCompletionICInformationUsed && !referencing) {
+			if (!wordListEnabled && !memberListEnabled) {
 					return;
 			}
 			// While the member list is open, the word list is not shown over it.
-			if (CCandICMenu.Visible) {
+			if (completionPanel.Visible) {
 				return;
 			}
 
 			// A "." just before the caret takes priority. Word completion is tried only when it is
 			// absent.
-			if (caretColumn>0 && referencing && document.Lines[caretLine-1].ToString().Substring(caretColumn-1,1)=="."){
+			if (caretColumn>0 && memberListEnabled && document.Lines[caretLine-1].ToString().Substring(caretColumn-1,1)=="."){
 				//参照型のメンバを表示
 				ShowMemberList(caretLocation.X, caretLocation.Y + document.LabelHeight);
 			}
 
 			//単語の候補を使用
-			else if(isCodeCompletionICInformationUsed){
+			else if(wordListEnabled){
 					ShowCompletionList(caretLocation.X, caretLocation.Y + document.LabelHeight);
 				}
 	    }
@@ -737,19 +737,19 @@ namespace Dalvalor.LorlaTra {
 						CommitListSelection(null,null);
 					} else {
 						//候補を閉じてエディタに戻す
-						CCandICMenu.Visible=false;
+						completionPanel.Visible=false;
 						MainEditor.Focus();
 						HandleKeyDown2(null,new KeyEventArgs(e.KeyCode));
 					}
 				} else if (e.KeyCode == Keys.Delete) {
 					// Delete removes the character at the filter cursor, then reselects the first
 					// case-insensitive prefix match.
-					if (StrPictureICMoji<StrPictureICText.Length) {
-						StrPictureICText=StrPictureICText.Substring(0,StrPictureICMoji).ToString()+StrPictureICText.Substring(StrPictureICMoji+1,StrPictureICText.Length-StrPictureICMoji-1).ToString();
+					if (completionPrefixCursor<completionPrefix.Length) {
+						completionPrefix=completionPrefix.Substring(0,completionPrefixCursor).ToString()+completionPrefix.Substring(completionPrefixCursor+1,completionPrefix.Length-completionPrefixCursor-1).ToString();
 					}
 					CompletionListBox.ClearSelected();
 					for (int i=0;i<CompletionListBox.Items.Count;i++) {
-						if (CompletionListBox.Items[i].ToString().Length>=StrPictureICText.Length && StrPictureICText.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,StrPictureICText.Length).ToLower()) {
+						if (CompletionListBox.Items[i].ToString().Length>=completionPrefix.Length && completionPrefix.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,completionPrefix.Length).ToLower()) {
 							CompletionListBox.SelectedIndex=i;
 							break;
 						}
@@ -761,19 +761,19 @@ namespace Dalvalor.LorlaTra {
 				if (e.KeyCode ==Keys.Left) {
 					// Moving the filter cursor past either end of the typed text closes the list.
 					// The key is still passed to the editor, which moves the caret too.
-					StrPictureICMoji--;
-					if (StrPictureICMoji<0) {
-						CCandICMenu.Visible=false;
+					completionPrefixCursor--;
+					if (completionPrefixCursor<0) {
+						completionPanel.Visible=false;
 						MainEditor.Focus();
 					}
 				} else if (e.KeyCode ==Keys.Right) {
-					StrPictureICMoji++;
-					if (StrPictureICMoji>StrPictureICText.Length) {
-						CCandICMenu.Visible=false;
+					completionPrefixCursor++;
+					if (completionPrefixCursor>completionPrefix.Length) {
+						completionPanel.Visible=false;
 						MainEditor.Focus();
 					}
 				} else if (e.KeyCode ==Keys.Space) {
-					CCandICMenu.Visible=false;
+					completionPanel.Visible=false;
 					MainEditor.Focus();
 				}
 				HandleKeyDown2(null,new KeyEventArgs(e.KeyCode));
@@ -791,7 +791,7 @@ namespace Dalvalor.LorlaTra {
 			}
 				//.を候補表示中に挿入するとき
 			if (e.KeyChar == '.') {
-				CCandICMenu.Visible=false;
+				completionPanel.Visible=false;
 				MainEditor.Focus();
 				OnKeyPress(null,new KeyPressEventArgs(e.KeyChar));
 				e.Handled=true;
@@ -800,39 +800,39 @@ namespace Dalvalor.LorlaTra {
 			if (e.KeyChar==(char) 8) {	//BackSpaceで文字を削除
 				// Backspace with no filter text before the cursor closes the list without passing the
 				// key on.
-				if (StrPictureICText=="" || StrPictureICMoji<=0) {	//削除する文字がないとき
-					CCandICMenu.Visible=false;
+				if (completionPrefix=="" || completionPrefixCursor<=0) {	//削除する文字がないとき
+					completionPanel.Visible=false;
 					MainEditor.Focus();
 					return;
 				}
 				//カーソル位置の前の文字を削除
-				if (StrPictureICMoji ==StrPictureICText.Length) {
-					StrPictureICText=StrPictureICText.Remove(StrPictureICText.Length-1,1);
+				if (completionPrefixCursor ==completionPrefix.Length) {
+					completionPrefix=completionPrefix.Remove(completionPrefix.Length-1,1);
 				} else {
-					StrPictureICText=StrPictureICText.Substring(0,StrPictureICMoji-1).ToString()+StrPictureICText.Substring(StrPictureICMoji,StrPictureICText.Length-StrPictureICMoji).ToString();
+					completionPrefix=completionPrefix.Substring(0,completionPrefixCursor-1).ToString()+completionPrefix.Substring(completionPrefixCursor,completionPrefix.Length-completionPrefixCursor).ToString();
 				}
-				StrPictureICMoji--;
+				completionPrefixCursor--;
 				CompletionListBox.ClearSelected();
 				// を含む選択
 				for (int i=0;i<CompletionListBox.Items.Count;i++) {
-					if (CompletionListBox.Items[i].ToString().Length>=StrPictureICText.Length && StrPictureICText.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,StrPictureICText.Length).ToLower()) {
+					if (CompletionListBox.Items[i].ToString().Length>=completionPrefix.Length && completionPrefix.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,completionPrefix.Length).ToLower()) {
 						CompletionListBox.SelectedIndex=i;
 						break;
 					}
 				}
 			} else {	//その他の文字は入力
-				if (StrPictureICMoji ==StrPictureICText.Length) {
-					StrPictureICText+=e.KeyChar.ToString();
+				if (completionPrefixCursor ==completionPrefix.Length) {
+					completionPrefix+=e.KeyChar.ToString();
 				} else {
-					StrPictureICText=StrPictureICText.Substring(0,StrPictureICMoji).ToString()+e.KeyChar.ToString()+StrPictureICText.Substring(StrPictureICMoji,StrPictureICText.Length-StrPictureICMoji).ToString();
+					completionPrefix=completionPrefix.Substring(0,completionPrefixCursor).ToString()+e.KeyChar.ToString()+completionPrefix.Substring(completionPrefixCursor,completionPrefix.Length-completionPrefixCursor).ToString();
 				}
-				StrPictureICMoji++;
+				completionPrefixCursor++;
 			}
 
 			CompletionListBox.ClearSelected();
-			//リストからStrPictureICTextの文字列を含む候補を選択
+			//リストからcompletionPrefixの文字列を含む候補を選択
 			for (int i=0;i<CompletionListBox.Items.Count;i++) {
-				if (CompletionListBox.Items[i].ToString().Length>=StrPictureICText.Length && StrPictureICText.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,StrPictureICText.Length).ToLower()) {
+				if (CompletionListBox.Items[i].ToString().Length>=completionPrefix.Length && completionPrefix.ToLower() ==CompletionListBox.Items[i].ToString().Substring(0,completionPrefix.Length).ToLower()) {
 					CompletionListBox.SelectedIndex=i;
 					break;
 				}
@@ -858,12 +858,12 @@ namespace Dalvalor.LorlaTra {
 				anchorLine2=caretLine;
 				// Selects the typed filter text on the caret line, so the chosen member replaces
 				// it.
-				anchorColumn=caretColumn-StrPictureICText.Length;
+				anchorColumn=caretColumn-completionPrefix.Length;
 				selectionStartLine=caretLine;
-				selectionStartColumn=caretColumn-StrPictureICText.Length;
+				selectionStartColumn=caretColumn-completionPrefix.Length;
 				selectionEndColumn=caretColumn;
 
-				CCandICMenu.Visible=false;
+				completionPanel.Visible=false;
 				MainEditor.Focus();
 
 				//メインウィンドウにテキスト挿入
@@ -902,10 +902,10 @@ namespace Dalvalor.LorlaTra {
 		
 		//メンバ候補が描かれるとき
 		private void PaintListSizeGrip(object sender, PaintEventArgs e) {
-			Graphics g = CCandICMenu.CreateGraphics();
-			g.Clear(CCandICMenu.BackColor);
-			ControlPaint.DrawBorder3D(g,CCandICMenu.ClientRectangle, Border3DStyle.Raised);
-			ControlPaint.DrawSizeGrip(g, Color.MediumPurple, CCandICMenu.ClientSize.Width - 16, CCandICMenu.ClientSize.Height - 16, 16, 16);
+			Graphics g = completionPanel.CreateGraphics();
+			g.Clear(completionPanel.BackColor);
+			ControlPaint.DrawBorder3D(g,completionPanel.ClientRectangle, Border3DStyle.Raised);
+			ControlPaint.DrawSizeGrip(g, Color.MediumPurple, completionPanel.ClientSize.Width - 16, completionPanel.ClientSize.Height - 16, 16, 16);
 			g.Dispose();
 		}
 		
@@ -916,47 +916,47 @@ namespace Dalvalor.LorlaTra {
 		//メンバ候補の大きさを変えるとき
 		private void ResizeListOnMouseMove(object sender, MouseEventArgs e) {
 			//右端ならサイズ変更カーソル
-			if (e.X>=CCandICMenu.Width-16) {
-				CCandICMenu.Cursor=Cursors.SizeNWSE;
+			if (e.X>=completionPanel.Width-16) {
+				completionPanel.Cursor=Cursors.SizeNWSE;
 			} else {
-				CCandICMenu.Cursor=Cursors.Default;
+				completionPanel.Cursor=Cursors.Default;
 			}
 
 			//大きさの最大／最小値を設定
-			if (e.Button==MouseButtons.Left && Resizeflag) {
+			if (e.Button==MouseButtons.Left && isResizingList) {
 				// Same 50 to 300 limits and drag handling as ResizePopupOnMouseMove, applied to
 				// the member list.
-				CCandICMenu.Width=(pnt.X+(e.X-down.X));
-				CCandICMenu.Height = (pnt.Y + (e.Y - down.Y));
-				if (CCandICMenu.Width<50) {
-					CCandICMenu.Width=50;
-					Resizeflag=false;
-					CCandICMenu.Cursor=Cursors.Default;
-				} else if (CCandICMenu.Width>300) {
-					CCandICMenu.Width=300;
-					Resizeflag=false;
-					CCandICMenu.Cursor=Cursors.Default;
+				completionPanel.Width=(lastMousePoint.X+(e.X-mouseDownPoint.X));
+				completionPanel.Height = (lastMousePoint.Y + (e.Y - mouseDownPoint.Y));
+				if (completionPanel.Width<50) {
+					completionPanel.Width=50;
+					isResizingList=false;
+					completionPanel.Cursor=Cursors.Default;
+				} else if (completionPanel.Width>300) {
+					completionPanel.Width=300;
+					isResizingList=false;
+					completionPanel.Cursor=Cursors.Default;
 				}
-				if (CCandICMenu.Height<50) {
-					CCandICMenu.Height=50;
-					Resizeflag=false;
-					CCandICMenu.Cursor=Cursors.Default;
-				} else if (CCandICMenu.Height>300) {
-					CCandICMenu.Height=300;
-					Resizeflag=false;
-					CCandICMenu.Cursor=Cursors.Default;
+				if (completionPanel.Height<50) {
+					completionPanel.Height=50;
+					isResizingList=false;
+					completionPanel.Cursor=Cursors.Default;
+				} else if (completionPanel.Height>300) {
+					completionPanel.Height=300;
+					isResizingList=false;
+					completionPanel.Cursor=Cursors.Default;
 				}
 			}
 		}
 		
 		//マウスボタンが離されたとき
 		private void EndListResize(object sender, MouseEventArgs e) {
-			Resizeflag=false;
+			isResizingList=false;
 		}
 		
 		//マウスポインタが重なったとき
 		private void ResetListCursor(object sender, MouseEventArgs e) {
-			CCandICMenu.Cursor=Cursors.Default;
+			completionPanel.Cursor=Cursors.Default;
 		}
 
 		private void OnEmptyPaint(object sender, PaintEventArgs e) {

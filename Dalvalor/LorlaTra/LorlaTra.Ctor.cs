@@ -39,7 +39,7 @@ namespace Dalvalor.LorlaTra
 			newLineString = "\r\n";
 			document.NewLineCode = newLineString;
 			wheelStepLines = 3;
-			wheelStepColumns = 4;
+			pageUpDownLines = 4;
 			findText = "";
 			completionPrefix = "";
 			placeholderText = "";

@@ -1103,7 +1103,7 @@ namespace Dalvalor.LorlaTra
         //ネームスペースのロード
         public void LoadNamespaces()
         {
-            namespaceTable = Reflect.GetNameSpaces(namespaceSource);
+            completionWords = Reflect.GetNameSpaces(referencedAssemblies);
         }
 
         //キャレットの位置から一文字を単純に取得

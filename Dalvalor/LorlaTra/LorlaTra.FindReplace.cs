@@ -72,22 +72,22 @@ namespace Dalvalor.LorlaTra
 		{
 			FindOption findOp = FindOption.None;
 			
-			if((FindOption_ & CaseMask) == FindOption.CareCase)
+			if((findOption & CaseMask) == FindOption.CareCase)
 				findOp |= FindOption.CareCase;
-			if((FindOption_ & RegexMask) == FindOption.RegularExpression)
+			if((findOption & RegexMask) == FindOption.RegularExpression)
 				findOp |= FindOption.RegularExpression;
-			if((FindOption_ & WordMask) == FindOption.WordOnly)
+			if((findOption & WordMask) == FindOption.WordOnly)
 				findOp |= FindOption.WordOnly;
 
-			FindOption_ = findOp;
+			findOption = findOp;
 
-			Find(m_LastFindStr , FindOption_);
+			Find(findText , findOption);
 		}
 
 		public void FindBackWard()
 		{
-			FindOption_ |= FindOption.Backward;
-			Find(m_LastFindStr , FindOption_);
+			findOption |= FindOption.Backward;
+			Find(findText , findOption);
 		}
 
 		public void Find(string FindStr , FindOption fo)
@@ -117,8 +117,8 @@ namespace Dalvalor.LorlaTra
 				IsCompletionVisible = false;
 				MainEditor.Focus();
 			}
-			FindOption_ = fo;
-			m_LastFindStr = findstr;
+			findOption = fo;
+			findText = findstr;
 			if(findstr == "")
 				return false;
 			if(this.Text == "")
@@ -142,9 +142,9 @@ namespace Dalvalor.LorlaTra
 			// Backward search treats caretColumn as the exclusive end of the text still to
 			// examine, so a match ending exactly at the caret is found and the match just
 			// selected, which has the caret at its start, is skipped.
-			if((FindOption_ & DirectionMask) == FindOption.Backward)
+			if((findOption & DirectionMask) == FindOption.Backward)
 			{
-				if((FindOption_ & RegexMask) == FindOption.RegularExpression )
+				if((findOption & RegexMask) == FindOption.RegularExpression )
 				{
 					iStart = caretColumn;
 					while(1 <= searchLineNumber)
@@ -153,7 +153,7 @@ namespace Dalvalor.LorlaTra
 						{
 							Match matche = null;
 							Regex findRe;
-							if((FindOption_ & CaseMask) == FindOption.CareCase )
+							if((findOption & CaseMask) == FindOption.CareCase )
 								findRe = new Regex(findstr);
 							else
 								findRe = new Regex(findstr ,RegexOptions.IgnoreCase);
@@ -177,7 +177,7 @@ namespace Dalvalor.LorlaTra
 								iResult = 0;
 								// The whole-word check is skipped when the match covers the entire
 								// line, because then there are no neighbouring characters to test.
-								if((FindOption_ & WordMask)  == FindOption.WordOnly && iResult == 0
+								if((findOption & WordMask)  == FindOption.WordOnly && iResult == 0
 									&& matche.Value.Length != document[searchLineNumber-1].ToString().Length)
 								{
 									wordOnlyStr = "";
@@ -265,7 +265,7 @@ namespace Dalvalor.LorlaTra
 						if(iStart-findstr.Length >=0)
 						{
 							outstr =document[searchLineNumber-1].ToString().Substring(iStart-findstr.Length,findstr.Length);
-							if((FindOption_ & CaseMask) == FindOption.CareCase)
+							if((findOption & CaseMask) == FindOption.CareCase)
 							{
 								// string.Compare returns 0 only for equal text; any other result,
 								// or the marker 99, means no match at this position.
@@ -275,7 +275,7 @@ namespace Dalvalor.LorlaTra
 							{
 								iResult=String.Compare(findstr , outstr ,true);
 							}
-							if((FindOption_ & WordMask)  == FindOption.WordOnly && iResult == 0
+							if((findOption & WordMask)  == FindOption.WordOnly && iResult == 0
 								&& findstr.Length != document[searchLineNumber-1].ToString().Length)
 							{
 								wordOnlyStr = "";
@@ -345,7 +345,7 @@ namespace Dalvalor.LorlaTra
 					}
 				}
 			}
-			else if((FindOption_ & RegexMask) == FindOption.RegularExpression )
+			else if((findOption & RegexMask) == FindOption.RegularExpression )
 			{
 				// Forward search starts at the caret, which a previous forward hit leaves at the
 				// match end, so repeated calls advance through the document.
@@ -356,7 +356,7 @@ namespace Dalvalor.LorlaTra
 					{
 						Match matche = null;
 						Regex findRe;
-						if((FindOption_ & CaseMask) == FindOption.CareCase )
+						if((findOption & CaseMask) == FindOption.CareCase )
 							findRe = new Regex(findstr);
 						else
 							findRe = new Regex(findstr ,RegexOptions.IgnoreCase);
@@ -380,7 +380,7 @@ namespace Dalvalor.LorlaTra
 								iResult = 0;
 							}
 
-							if((FindOption_ & WordMask)  == FindOption.WordOnly && iResult == 0
+							if((findOption & WordMask)  == FindOption.WordOnly && iResult == 0
 								&& matche.Value.Length != document[searchLineNumber-1].ToString().Length)
 							{
 								wordOnlyStr = "";
@@ -463,7 +463,7 @@ namespace Dalvalor.LorlaTra
 					if(iStart + findstr.Length <= document[searchLineNumber-1].ToString().Length)
 					{
 						outstr =document[searchLineNumber-1].ToString().Substring(iStart , findstr.Length);
-						if((FindOption_ & CaseMask) == FindOption.CareCase)
+						if((findOption & CaseMask) == FindOption.CareCase)
 						{
 							iResult=string.Compare(findstr , outstr , false);
 						}
@@ -471,7 +471,7 @@ namespace Dalvalor.LorlaTra
 						{
 							iResult=String.Compare(findstr , outstr ,true);
 						}
-						if((FindOption_ & WordMask)  == FindOption.WordOnly && iResult == 0
+						if((findOption & WordMask)  == FindOption.WordOnly && iResult == 0
 							&& findstr.Length != document[searchLineNumber-1].ToString().Length)
 						{
 							wordOnlyStr = "";
@@ -783,20 +783,20 @@ namespace Dalvalor.LorlaTra
 		{
 			try
 			{
-				m_SearchReplaceDlg.Owner = this.ParentForm;
-				m_SearchReplaceDlg.SetFindStr(m_FindStr);
-				m_SearchReplaceDlg.SetReplaceStr(m_ReplaceStr);
-				m_SearchReplaceDlg.StartPosition = FormStartPosition.CenterParent;
-				m_SearchReplaceDlg.Show();
+				findDialog.Owner = this.ParentForm;
+				findDialog.SetFindStr(findWords);
+				findDialog.SetReplaceStr(replaceWords);
+				findDialog.StartPosition = FormStartPosition.CenterParent;
+				findDialog.Show();
 			}
 			catch(Exception)
 			{
-				m_SearchReplaceDlg = new EditorFileState(this);
-				m_SearchReplaceDlg.Owner = this.ParentForm;
-				m_SearchReplaceDlg.SetFindStr(m_FindStr);
-				m_SearchReplaceDlg.SetReplaceStr(m_ReplaceStr);
-				m_SearchReplaceDlg.StartPosition = FormStartPosition.CenterParent;
-				m_SearchReplaceDlg.Show();
+				findDialog = new EditorFileState(this);
+				findDialog.Owner = this.ParentForm;
+				findDialog.SetFindStr(findWords);
+				findDialog.SetReplaceStr(replaceWords);
+				findDialog.StartPosition = FormStartPosition.CenterParent;
+				findDialog.Show();
 			}
 		}
 
@@ -868,11 +868,11 @@ namespace Dalvalor.LorlaTra
 				{
 					throw;
 				}
-				if(m_fileWatch)
+				if(isWatchingFile)
 				{
 					// The file's write time is recorded so the refresh timer can compare against
 					// it later.
-					m_ForeDate = new System.IO.FileInfo(filePath).LastWriteTime;
+					lastWriteTime = new System.IO.FileInfo(filePath).LastWriteTime;
 					if(RefreshTimer.Enabled == false)
 					{
 						RefreshTimer.Enabled = true;
@@ -880,7 +880,7 @@ namespace Dalvalor.LorlaTra
 				}
 			}
 			// The syntax is picked from the extension of filePath, and the comparison is
-			// case-sensitive, so ".JAVA" falls through to None. A .sql file with an m_sqlIs value
+			// case-sensitive, so ".JAVA" falls through to None. A .sql file with an sqlDialect value
 			// not listed here keeps the previous syntax.
 			string extStr = "";
 			extStr = System.IO.Path.GetExtension(filePath);
@@ -958,22 +958,22 @@ namespace Dalvalor.LorlaTra
 				}
 				else if(extStr == ".sql")
 				{
-					if(m_sqlIs == SqlIs.SqlServer)
+					if(sqlDialect == SqlIs.SqlServer)
 					{
 						Syntax = Syntaxtype.SQLServerSQL;
 						placeholderText="Transact-SQL";
 					}
-					else if(m_sqlIs == SqlIs.Oracle)
+					else if(sqlDialect == SqlIs.Oracle)
 					{
 						Syntax = Syntaxtype.OracleSQL;
 						placeholderText="PL/SQL";
 					}
-					else if(m_sqlIs == SqlIs.DB2)
+					else if(sqlDialect == SqlIs.DB2)
 					{
 						Syntax = Syntaxtype.DB2;
 						placeholderText="DB2";
 					}
-					else if(m_sqlIs == SqlIs.PostgreSQL)
+					else if(sqlDialect == SqlIs.PostgreSQL)
 					{
 						Syntax = Syntaxtype.PostgreSQL;
 						placeholderText="PostgreSQL";
@@ -1041,12 +1041,12 @@ namespace Dalvalor.LorlaTra
 			if(ShowDialog)
 			{
 				IsKeyHandled = false;
-				if(m_svfDlg.ShowDialog() == DialogResult.OK)
+				if(saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					// The timer is paused during the write so the control's own save is not
 					// treated as an outside change. It is restarted after the new write time is
 					// recorded.
-					if(m_fileWatch)
+					if(isWatchingFile)
 					{
 						RefreshTimer.Enabled = false;
 					}
@@ -1056,7 +1056,7 @@ namespace Dalvalor.LorlaTra
 						{
 							BeforeWriteFile2(this);
 						}
-						document.SaveToFile(m_svfDlg.FileName , WriteFile2);
+						document.SaveToFile(saveFileDialog.FileName , WriteFile2);
 						if(AfterWriteFile2 != null)
 						{
 							AfterWriteFile2(this);
@@ -1068,10 +1068,10 @@ namespace Dalvalor.LorlaTra
 						// type and stack are dropped.
 						throw new Exception(e.Message);
 					}
-					filePath = m_svfDlg.FileName;
-					if(m_fileWatch)
+					filePath = saveFileDialog.FileName;
+					if(isWatchingFile)
 					{
-						m_ForeDate = new System.IO.FileInfo(filePath).LastWriteTime;
+						lastWriteTime = new System.IO.FileInfo(filePath).LastWriteTime;
 						if(RefreshTimer.Enabled == false)
 						{
 							RefreshTimer.Enabled = true;
@@ -1091,7 +1091,7 @@ namespace Dalvalor.LorlaTra
 					throw new Exception("ファイル名が設定されていません");
 				try
 				{
-					if(m_fileWatch)
+					if(isWatchingFile)
 					{
 						RefreshTimer.Enabled = false;
 					}
@@ -1104,9 +1104,9 @@ namespace Dalvalor.LorlaTra
 					{
 						AfterWriteFile2(this);
 					}
-					if(m_fileWatch)
+					if(isWatchingFile)
 					{
-						m_ForeDate = new System.IO.FileInfo(filePath).LastWriteTime;
+						lastWriteTime = new System.IO.FileInfo(filePath).LastWriteTime;
 						if(RefreshTimer.Enabled == false)
 						{
 							RefreshTimer.Enabled = true;
@@ -1194,22 +1194,22 @@ namespace Dalvalor.LorlaTra
 				}
 				else if(extStr == ".sql")
 				{
-					if(m_sqlIs == SqlIs.SqlServer)
+					if(sqlDialect == SqlIs.SqlServer)
 					{
 						Syntax = Syntaxtype.SQLServerSQL;
 						placeholderText="Transact-SQL";
 					}
-					else if(m_sqlIs == SqlIs.Oracle)
+					else if(sqlDialect == SqlIs.Oracle)
 					{
 						Syntax = Syntaxtype.OracleSQL;
 						placeholderText="PL/SQL";
 					}
-					else if(m_sqlIs == SqlIs.DB2)
+					else if(sqlDialect == SqlIs.DB2)
 					{
 						Syntax = Syntaxtype.DB2;
 						placeholderText="DB2";
 					}
-					else if(m_sqlIs == SqlIs.PostgreSQL)
+					else if(sqlDialect == SqlIs.PostgreSQL)
 					{
 						Syntax = Syntaxtype.PostgreSQL;
 						placeholderText="PostgreSQL";

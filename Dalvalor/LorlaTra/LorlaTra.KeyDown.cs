@@ -29,8 +29,9 @@ namespace Dalvalor.LorlaTra
 			int pageLines, step;
 			// PageUp scrolls one line at a time and raises OnVerticalScroll for each step, so
 			// every listener sees each line change instead of one large jump. The number of lines
-			// is cw, or the visible row count, or half of it when both cx and cy are set. For
-			// example, a box 400 pixels high with 20-pixel rows gives 20 lines, or 10 when halved.
+			// is pageUpDownLines, or the visible row count, or half of it when both autoCalcLines
+			// and halfPage are set. For example, a box 400 pixels high with 20-pixel rows gives 20
+			// lines, or 10 when halved.
 			if (e.KeyCode == Keys.PageUp) //Pg up
 			{
 
@@ -38,11 +39,11 @@ namespace Dalvalor.LorlaTra
 
 				if (verticalScrollBar.Enabled)
 				{
-					pageLines = cw;
+					pageLines = pageUpDownLines;
 
-					if (cx)
+					if (autoCalcLines)
 					{
-						if (cy)
+						if (halfPage)
 						{
 							pageLines = MainEditor.Height / document.LabelHeight / 2;
 						}
@@ -91,11 +92,11 @@ namespace Dalvalor.LorlaTra
 
 				if (verticalScrollBar.Enabled)
 				{
-					pageDownLines = cw;
+					pageDownLines = pageUpDownLines;
 
-					if (cx)
+					if (autoCalcLines)
 					{
-						if (cy)
+						if (halfPage)
 						{
 							pageDownLines = MainEditor.Height / document.LabelHeight / 2;
 						}
@@ -130,14 +131,14 @@ namespace Dalvalor.LorlaTra
 
 			// ctrl key is pressed
 			bool scrolled = false;
-			// Pressing Ctrl alone sets hr and puts back the normal cursor while dragging. This
-			// happens before the internal-scroll check, so it runs even while scrolling is in
+			// Pressing Ctrl alone sets ctrlKeyHeld and puts back the normal cursor while dragging.
+			// This happens before the internal-scroll check, so it runs even while scrolling is in
 			// progress.
 			if (e.KeyCode == Keys.ControlKey)
 			{
 				if (!isReadOnly)
 				{
-					hr = 1;
+					ctrlKeyHeld = 1;
 
 					if (IsDragging)
 					{
@@ -267,7 +268,7 @@ namespace Dalvalor.LorlaTra
 			HideCaret(MainEditor.Handle);
 
 			// Shift key starts a selection at the caret
-			if (e.KeyCode == Keys.ShiftKey && !suggestionPanel.Visible && !iv.Visible)
+			if (e.KeyCode == Keys.ShiftKey && !suggestionPanel.Visible && !completionPanel.Visible)
 			{
 				IsReadOnlyOverride = true;
 				if (!hasSelection)
@@ -317,7 +318,7 @@ namespace Dalvalor.LorlaTra
 							else if (caretColumn == document.Lines[caretLine - 1].ToString().Length)
 							{
 								editHistory.a("LAST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
-								if (hi)
+								if (autoIndent)
 								{
 									// Substring(indentLength, 1) needs the line to be non-empty.
 									// This branch is only reached with caretColumn greater than 0
@@ -353,7 +354,7 @@ namespace Dalvalor.LorlaTra
 
 								caretLine += 1;
 								caretRow += 1;
-								if (hi)
+								if (autoIndent)
 								{
 									while (leftPart.Substring(indentLength, 1) == "\t" || leftPart.Substring(indentLength, 1) == " ")
 									{
@@ -694,7 +695,7 @@ namespace Dalvalor.LorlaTra
 
 						selectionStartLine = caretLine;
 
-						if (ct)
+						if (homeGoesToFirstColumn)
 						{
 							selectionEndColumn = caretColumn;
 							caretColumn = 0;
@@ -765,7 +766,7 @@ namespace Dalvalor.LorlaTra
 							}
 						}
 					}
-					else if (ct)
+					else if (homeGoesToFirstColumn)
 					{
 						caretColumn = 0;
 						lastColumn = 0;
@@ -777,9 +778,9 @@ namespace Dalvalor.LorlaTra
 						int indentEnd = 0;
 						int homeLineLength = document.Lines[caretLine - 1].ToString().Length;
 
-						// Without ct, Home goes to the first non-blank character. If the caret is
-						// already there, or the line is only blanks, it goes to column 0 instead,
-						// so pressing Home again switches between the two.
+						// Without homeGoesToFirstColumn, Home goes to the first non-blank character.
+						// If the caret is already there, or the line is only blanks, it goes to
+						// column 0 instead, so pressing Home again switches between the two.
 						while (indentEnd < homeLineLength)
 						{
 							if (document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != " " && document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != "\u3000" && document.Lines[caretLine - 1].ToString().Substring(indentEnd, 1) != "\t")

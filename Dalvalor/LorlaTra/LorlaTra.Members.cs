@@ -502,7 +502,7 @@ namespace Dalvalor.LorlaTra
 			{
 				lastMousePoint = new Point(suggestionPanel.Width, suggestionPanel.Height);
 				mouseDownPoint = new Point(e.X, e.Y);
-				pointerFlag = true;
+				isResizingList = true;
 			}
 		}
 
@@ -515,7 +515,7 @@ namespace Dalvalor.LorlaTra
 			{
 				lastMousePoint = new Point(completionPanel.Width, completionPanel.Height);
 				mouseDownPoint = new Point(e.X, e.Y);
-				pointerFlag = true;
+				isResizingList = true;
 			}
 		}
 		#endregion

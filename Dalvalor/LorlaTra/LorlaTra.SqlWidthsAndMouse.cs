@@ -806,9 +806,9 @@ namespace Dalvalor.LorlaTra
 			}
 			else if (e.KeyCode == Keys.ControlKey)
 			{
-				// Releasing Control clears arrowFlag. If a drag is in progress, the drag cursor is
+				// Releasing Control clears ctrlKeyHeld. If a drag is in progress, the drag cursor is
 				// restored.
-				arrowFlag = 0;
+				ctrlKeyHeld = 0;
 
 				if (IsDragging)
 				{

@@ -12,16 +12,16 @@ namespace Dalvalor.LorlaTra {
 		#endregion
 		#region パブリック メソッド
 		public Syntaxtype Syntax {
-			get { return st; }
+			get { return syntaxType; }
 			set {
 				// Setting the same language again returns here. Tokenizing, the word list and the
 				// caret are left untouched.
-				if(st == value) { return; }
-				st = value;
-				tokenizer.InitializeLanguage(st);
+				if(syntaxType == value) { return; }
+				syntaxType = value;
+				tokenizer.InitializeLanguage(syntaxType);
 				// The word list is cleared before and after the popup is hidden. Either way it
 				// starts empty before the branch below fills it.
-				words.Clear();
+				suggestionItems.Clear();
 				// The document keeps its own copy of the language; Settoken below tokenizes with
 				// it.
 				document.Syntax = value;
@@ -34,16 +34,16 @@ namespace Dalvalor.LorlaTra {
 					IsCompletionVisible = false;
 					MainEditor.Focus();
 				}
-				words.Clear();
+				suggestionItems.Clear();
 				// Each branch sets three things together: the line renderer, the matching width
 				// measurer and the language label. A new language must set all three, or drawing
 				// and caret placement fall out of step.
-				if(st == Syntaxtype.Java) {
+				if(syntaxType == Syntaxtype.Java) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine2);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureMarkupWidth);
 					placeholderText = "Java";
-					words.AddRange(tokenizer.JavaKeywordArray());
-				} else if(st == Syntaxtype.Cobol) {
+					suggestionItems.AddRange(tokenizer.JavaKeywordArray());
+				} else if(syntaxType == Syntaxtype.Cobol) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine3);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStringLiteralWidth);
 					placeholderText = "COBOL";
@@ -51,482 +51,482 @@ namespace Dalvalor.LorlaTra {
 					// arrays appears once. Each check scans the list, so the merge grows
 					// quadratically with list size.
 					for(int i = 0; i < tokenizer.CobolSpecialNameArray().Length; i++) {
-						if(!words.Contains(tokenizer.CobolSpecialNameArray()[i])) {
-							words.Add(tokenizer.CobolSpecialNameArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CobolSpecialNameArray()[i])) {
+							suggestionItems.Add(tokenizer.CobolSpecialNameArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.CobolReservedArray().Length; i++) {
-						if(!words.Contains(tokenizer.CobolReservedArray()[i])) {
-							words.Add(tokenizer.CobolReservedArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CobolReservedArray()[i])) {
+							suggestionItems.Add(tokenizer.CobolReservedArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.C) {
+				} else if(syntaxType == Syntaxtype.C) {
 					CaretposChangeHandlerState = new LineRenderer(DrawMarkedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBlocks);
 					placeholderText = "C";
 					for(int i = 0; i < tokenizer.CKeywordArray().Length; i++) {
-						if(!words.Contains(tokenizer.CKeywordArray()[i])) {
-							words.Add(tokenizer.CKeywordArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CKeywordArray()[i])) {
+							suggestionItems.Add(tokenizer.CKeywordArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.CPreprocessorArray().Length; i++) {
-						if(!words.Contains(tokenizer.CPreprocessorArray()[i])) {
-							words.Add(tokenizer.CPreprocessorArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CPreprocessorArray()[i])) {
+							suggestionItems.Add(tokenizer.CPreprocessorArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.CLibraryArray().Length; i++) {
-						if(!words.Contains(tokenizer.CLibraryArray()[i])) {
-							words.Add(tokenizer.CLibraryArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CLibraryArray()[i])) {
+							suggestionItems.Add(tokenizer.CLibraryArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.JavaScript) {
+				} else if(syntaxType == Syntaxtype.JavaScript) {
 					CaretposChangeHandlerState = new LineRenderer(DrawStyledText);
 					// JavaScript, HTML, XML, Python, JSP and ASP add no completion words, so the
 					// list stays empty for them.
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(DocumentModel);
 					placeholderText = "JavaScript";
-				} else if(st == Syntaxtype.CPlus) {
+				} else if(syntaxType == Syntaxtype.CPlus) {
 					CaretposChangeHandlerState = new LineRenderer(DrawHighlightedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureSyntaxWidth);
 					placeholderText = "C++";
 					for(int i = 0; i < tokenizer.CppKeywords().Length; i++) {
-						if(!words.Contains(tokenizer.CppKeywords()[i])) {
-							words.Add(tokenizer.CppKeywords()[i]);
+						if(!suggestionItems.Contains(tokenizer.CppKeywords()[i])) {
+							suggestionItems.Add(tokenizer.CppKeywords()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.CppMsKeywordArray().Length; i++) {
-						if(!words.Contains(tokenizer.CppMsKeywordArray()[i])) {
-							words.Add(tokenizer.CppMsKeywordArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CppMsKeywordArray()[i])) {
+							suggestionItems.Add(tokenizer.CppMsKeywordArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.CppPreprocessorArray().Length; i++) {
-						if(!words.Contains(tokenizer.CppPreprocessorArray()[i])) {
-							words.Add(tokenizer.CppPreprocessorArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.CppPreprocessorArray()[i])) {
+							suggestionItems.Add(tokenizer.CppPreprocessorArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.HTML) {
+				} else if(syntaxType == Syntaxtype.HTML) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTaggedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithSymbols);
 					placeholderText = "HTML";
-				} else if(st == Syntaxtype.XML) {
+				} else if(syntaxType == Syntaxtype.XML) {
 					CaretposChangeHandlerState = new LineRenderer(DrawMarkedText2);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "XML";
-				} else if(st == Syntaxtype.VisualBasic) {
+				} else if(syntaxType == Syntaxtype.VisualBasic) {
 					CaretposChangeHandlerState = new LineRenderer(DrawCodeLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStyledWidth);
 					placeholderText = "Visual Basic";
-					words.AddRange(tokenizer.VbKeywordArray());
-				} else if(st == Syntaxtype.VBScript) {
+					suggestionItems.AddRange(tokenizer.VbKeywordArray());
+				} else if(syntaxType == Syntaxtype.VBScript) {
 					CaretposChangeHandlerState = new LineRenderer(DrawKakko);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth2);
 					placeholderText = "VBScript";
-					words.AddRange(tokenizer.VbScriptKeywordArray());
-					words.AddRange(tokenizer.VbScriptFunctionArray());
-				} else if(st == Syntaxtype.Perl) {
+					suggestionItems.AddRange(tokenizer.VbScriptKeywordArray());
+					suggestionItems.AddRange(tokenizer.VbScriptFunctionArray());
+				} else if(syntaxType == Syntaxtype.Perl) {
 					CaretposChangeHandlerState = new LineRenderer(DrawMarkedText);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithItalics);
 					placeholderText = "Perl";
-					words.AddRange(tokenizer.PerlKeywordArray());
-					words.AddRange(tokenizer.PerlFunctionArray());
-				} else if(st == Syntaxtype.Python) {
+					suggestionItems.AddRange(tokenizer.PerlKeywordArray());
+					suggestionItems.AddRange(tokenizer.PerlFunctionArray());
+				} else if(syntaxType == Syntaxtype.Python) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTokenizedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBoldMarks);
 					placeholderText = "Python";
-				} else if(st == Syntaxtype.Ruby) {
+				} else if(syntaxType == Syntaxtype.Ruby) {
 					CaretposChangeHandlerState = new LineRenderer(DrawFormattedLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithUnderlines);
 					placeholderText = "Ruby";
-					words.AddRange(tokenizer.RubyKeywordArray());
-					words.AddRange(tokenizer.RubyBuiltinArray());
-				} else if(st == Syntaxtype.Bat) {
+					suggestionItems.AddRange(tokenizer.RubyKeywordArray());
+					suggestionItems.AddRange(tokenizer.RubyBuiltinArray());
+				} else if(syntaxType == Syntaxtype.Bat) {
 					CaretposChangeHandlerState = new LineRenderer(DrawCommentLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth);
 					placeholderText = "BAT";
-					words.AddRange(tokenizer.BatchCommandArray());
-				} else if(st == Syntaxtype.CSharp) {
+					suggestionItems.AddRange(tokenizer.BatchCommandArray());
+				} else if(syntaxType == Syntaxtype.CSharp) {
 					CaretposChangeHandlerState = new LineRenderer(DrawSourceLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasurePreprocessorWidth);
 					placeholderText = "C#";
-					words.AddRange(tokenizer.CSharpKeywordArray());
-				} else if(st == Syntaxtype.SQLServerSQL) {
+					suggestionItems.AddRange(tokenizer.CSharpKeywordArray());
+				} else if(syntaxType == Syntaxtype.SQLServerSQL) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTokenLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureKeywordWidth);
 					placeholderText = "Transact-SQL";
-					// SQLKind is set only by the four SQL branches. Other languages leave it as it
+					// sqlDialect is set only by the four SQL branches. Other languages leave it as it
 					// was.
-					SQLKind = SqlIs.SqlServer;
+					sqlDialect = SqlIs.SqlServer;
 					// The SQL Server lists are added without a duplicate check. A word found in
 					// more than one of these arrays shows up more than once.
 					for(int i = 0; i < tokenizer.SqlServerFunctionArray().Length; i++) {
-						words.Add(tokenizer.SqlServerFunctionArray()[i]);
+						suggestionItems.Add(tokenizer.SqlServerFunctionArray()[i]);
 					}
 					for(int i = 0; i < tokenizer.SqlServerOperatorArray().Length; i++) {
-						words.Add(tokenizer.SqlServerOperatorArray()[i]);
+						suggestionItems.Add(tokenizer.SqlServerOperatorArray()[i]);
 					}
 					for(int i = 0; i < tokenizer.SqlServerKeywordArray().Length; i++) {
-						words.Add(tokenizer.SqlServerKeywordArray()[i]);
+						suggestionItems.Add(tokenizer.SqlServerKeywordArray()[i]);
 					}
-				} else if(st == Syntaxtype.DB2) {
+				} else if(syntaxType == Syntaxtype.DB2) {
 					CaretposChangeHandlerState = new LineRenderer(PaintLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthPlain);
 					placeholderText = "DB2";
-					SQLKind = SqlIs.DB2;
+					sqlDialect = SqlIs.DB2;
 					for(int i = 0; i < tokenizer.Db2ReservedArray().Length; i++) {
-						if(!words.Contains(tokenizer.Db2ReservedArray()[i])) {
-							words.Add(tokenizer.Db2ReservedArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.Db2ReservedArray()[i])) {
+							suggestionItems.Add(tokenizer.Db2ReservedArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.Db2KeywordArray().Length; i++) {
-						if(!words.Contains(tokenizer.Db2KeywordArray()[i])) {
-							words.Add(tokenizer.Db2KeywordArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.Db2KeywordArray()[i])) {
+							suggestionItems.Add(tokenizer.Db2KeywordArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.PostgreSQL) {
+				} else if(syntaxType == Syntaxtype.PostgreSQL) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine5);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthAlt);
 					placeholderText = "PostgreSQL";
-					SQLKind = SqlIs.PostgreSQL;
+					sqlDialect = SqlIs.PostgreSQL;
 					for(int i = 0; i < tokenizer.PostgresKeywordArray().Length; i++) {
-						if(!words.Contains(tokenizer.PostgresKeywordArray()[i])) {
-							words.Add(tokenizer.PostgresKeywordArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.PostgresKeywordArray()[i])) {
+							suggestionItems.Add(tokenizer.PostgresKeywordArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.PostgresFunctionArray().Length; i++) {
-						if(!words.Contains(tokenizer.PostgresFunctionArray()[i])) {
-							words.Add(tokenizer.PostgresFunctionArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.PostgresFunctionArray()[i])) {
+							suggestionItems.Add(tokenizer.PostgresFunctionArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.OracleSQL) {
+				} else if(syntaxType == Syntaxtype.OracleSQL) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine4);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidth);
 					placeholderText = "PL/SQL";
-					SQLKind = SqlIs.Oracle;
+					sqlDialect = SqlIs.Oracle;
 					for(int i = 0; i < tokenizer.OracleKeywordArray().Length; i++) {
-						if(!words.Contains(tokenizer.OracleKeywordArray()[i])) {
-							words.Add(tokenizer.OracleKeywordArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.OracleKeywordArray()[i])) {
+							suggestionItems.Add(tokenizer.OracleKeywordArray()[i]);
 						}
 					}
 					for(int i = 0; i < tokenizer.OracleFunctionArray().Length; i++) {
-						if(!words.Contains(tokenizer.OracleFunctionArray()[i])) {
-							words.Add(tokenizer.OracleFunctionArray()[i]);
+						if(!suggestionItems.Contains(tokenizer.OracleFunctionArray()[i])) {
+							suggestionItems.Add(tokenizer.OracleFunctionArray()[i]);
 						}
 					}
-				} else if(st == Syntaxtype.JavaServerPages) {
+				} else if(syntaxType == Syntaxtype.JavaServerPages) {
 					CaretposChangeHandlerState = new LineRenderer(DrawLine6);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "JSP";
-				} else if(st == Syntaxtype.ActiveServerPages) {
+				} else if(syntaxType == Syntaxtype.ActiveServerPages) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTokens);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "ASP";
-				} else if(st == Syntaxtype.Delphi) {
+				} else if(syntaxType == Syntaxtype.Delphi) {
 					CaretposChangeHandlerState = new LineRenderer(DrawTextLine);
 					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "Delphi";
 					// Delphi words are added without a duplicate check. Entries repeated below,
 					// such as StrUpper, appear twice in the sorted list.
 					for(int i = 0; i < tokenizer.SplitDelphiKeywords().Length; i++) {
-						words.Add(tokenizer.SplitDelphiKeywords()[i]);
+						suggestionItems.Add(tokenizer.SplitDelphiKeywords()[i]);
 					}
-					words.Add("Self");
-					words.Add("Class Var");
-					words.Add("strict private");
-					words.Add("strict protected");
-					words.Add("Exception");
-					words.Add("Break");
-					words.Add("Exit");
-					words.Add("Continue");
-					words.Add("{$A}");
-					words.Add("{$ALIGN}");
-					words.Add("{$APPTYPE GUI}");
-					words.Add("{$APPTYPE CONSOLE}");
-					words.Add("{$C}");
-					words.Add("{$ASSERTIONS}");
-					words.Add("{$B}");
-					words.Add("{$BOOLEVAL}");
-					words.Add("{$LIBPREFIX ''}");
-					words.Add("{$LIBSUFFIX ''}");
-					words.Add("{$LIBVERSION ''}");
-					words.Add("{$D}");
-					words.Add("{$DEBUGINFO}");
-					words.Add("{$DEFINE}");
-					words.Add("{$DENYPACKAGEUNIT}");
-					words.Add("{$DESCRIPTION ''}");
-					words.Add("{$DESIGNONLY}");
-					words.Add("{$ELSE}");
-					words.Add("{$ELSEIF}");
-					words.Add("{$ENDIF}");
-					words.Add("{$E}");
-					words.Add("{$EXTENSION}");
-					words.Add("{$ObjExportAll}");
-					words.Add("{$X}");
-					words.Add("{$EXTENDEDSYNTAX}");
-					words.Add("{$EXTERNALSYM}");
-					words.Add("{$HINTS}");
-					words.Add("{$HPPEMIT ''}");
-					words.Add("{$IF}");
-					words.Add("{$IFDEF}");
-					words.Add("{$IFEND}");
-					words.Add("{$IFNDEF}");
-					words.Add("{$IFOPT}");
-					words.Add("{$IMAGEBASE}");
-					words.Add("{$IMPLICITBUILD}");
-					words.Add("{$G}");
-					words.Add("{$IMPORTEDDATA}");
-					words.Add("{$I}");
-					words.Add("{$INCLUDE}");
-					words.Add("{$IOCHECKS}");
-					words.Add("{$L}");
-					words.Add("{$LINK}");
-					words.Add("{$L}");
-					words.Add("{$LOCALSYMBOLS}");
-					words.Add("{$MESSAGE HINT ''}");
-					words.Add("{$MESSAGE WARN ''}");
-					words.Add("{$MESSAGE ERROR ''}");
-					words.Add("{$MESSAGE FATAL ''}");
-					words.Add("{$Z}");
-					words.Add("{$MINENUMSIZE}");
-					words.Add("{$NODEFINE}");
-					words.Add("{$NOINCLUDE}");
-					words.Add("{$P}");
-					words.Add("{$OPENSTRINGS}");
-					words.Add("{$O}");
-					words.Add("{$OPTIMIZATION}");
-					words.Add("{$Q}");
-					words.Add("{$OVERFLOWCHECKS}");
-					words.Add("{$U}");
-					words.Add("{$SAFEDIVIDE}");
-					words.Add("{$R}");
-					words.Add("{$RANGECHECKS}");
-					words.Add("{$REALCOMPATIBILITY}");
-					words.Add("{$R}");
-					words.Add("{$RESOURCE}");
-					words.Add("{$RUNONLY}");
-					words.Add("{$M}");
-					words.Add("{$TYPEINFO}");
-					words.Add("{$W}");
-					words.Add("{$STACKFRAMES}");
-					words.Add("{$T}");
-					words.Add("{$TYPEDADDRESS}");
-					words.Add("{$UNDEF}");
-					words.Add("{$UNSAFECODE}");
-					words.Add("{$V}");
-					words.Add("{$VARSTRINGCHECKS}");
-					words.Add("{$WARN}");
-					words.Add("{$WARNINGS}");
-					words.Add("{$WEAKPACKAGEUNIT}");
-					words.Add("{$J}");
-					words.Add("{$WRITEABLECONST}");
-					words.Add("True");
-					words.Add("False");
-					words.Add("real(-5.0 x 10^324 .. 1.7 x 10^308)");
-					words.Add("Pointer");
-					words.Add("PChar");
-					words.Add("PWideChar");
-					words.Add("PAnsiString");
-					words.Add("PByteArray ");
-					words.Add("PCurrency");
-					words.Add("PDouble");
-					words.Add("PExtended");
-					words.Add("PSingle");
-					words.Add("PInteger");
-					words.Add("POleVariant");
-					words.Add("Integer(-2147483648..2147483647)");
-					words.Add("Longint(-2147483648..2147483647)");
-					words.Add("Shortint(-128..127)");
-					words.Add("Byte(0..255)");
-					words.Add("Word(0..65535)");
-					words.Add("Cardinal(0..4294967295)");
-					words.Add("Smallint(-32768..32767)");
-					words.Add("Int64(-2^63..2^631)");
-					words.Add("Longword(0..4294967295)");
-					words.Add("WideChar");
-					words.Add("AnsiChar");
-					words.Add("Char");
-					words.Add("Boolean");
-					words.Add("ByteBool");
-					words.Add("LongBool");
-					words.Add("WordBool");
-					words.Add("real48(-2.9 x 10^39 .. 1.7 x 10^38)");
-					words.Add("Single(-1.5 x 10^45 .. 3.4 x 10^38)");
-					words.Add("Double(-5.0 x 10^324 .. 1.7 x 10^308)");
-					words.Add("Extended(-3.6 x 10^4951 .. 1.1 x 10^4932)");
-					words.Add("Comp(-2^63+1 .. 2^63 1)");
-					words.Add("Currency(-922337203685477.5808 .. 922337203685477.5807)");
-					words.Add("ShortString");
-					words.Add("Variant");
-					words.Add("PShortString");
-					words.Add("PTextBuf");
-					words.Add("PVarRec");
-					words.Add("PVariant");
-					words.Add("PWideString");
-					words.Add("PWordArray");
-					words.Add("Append");
-					words.Add("AssignFile");
-					words.Add("BlockRead");
-					words.Add("BlockWrite");
-					words.Add("ChDir");
-					words.Add("CloseFile");
-					words.Add("Eof");
-					words.Add("Eoln");
-					words.Add("Erase");
-					words.Add("FilePos");
-					words.Add("FileSize");
-					words.Add("Flush");
-					words.Add("GetDir");
-					words.Add("IOResult");
-					words.Add("MkDir");
-					words.Add("Read");
-					words.Add("Readln");
-					words.Add("Rename");
-					words.Add("Reset");
-					words.Add("Rewrite");
-					words.Add("RmDir");
-					words.Add("Seek");
-					words.Add("SeekEof");
-					words.Add("SeekEoln");
-					words.Add("SetTextBuf");
-					words.Add("Truncate  ");
-					words.Add("Writeln");
-					words.Add("StrAlloc");
-					words.Add("StrBufSize");
-					words.Add("StrCat");
-					words.Add("StrComp");
-					words.Add("StrCopy");
-					words.Add("StrDispose");
-					words.Add("StrECopy");
-					words.Add("StrEnd");
-					words.Add("StrFmt");
-					words.Add("StrIComp");
-					words.Add("StrLCat");
-					words.Add("StrLComp");
-					words.Add("StrLCopy");
-					words.Add("StrLen");
-					words.Add("StrLFmt");
-					words.Add("StrLIComp");
-					words.Add("StrLower");
-					words.Add("StrMove");
-					words.Add("StrNew");
-					words.Add("StrPCopy");
-					words.Add("StrPLCopy");
-					words.Add("StrPos");
-					words.Add("StrRScan");
-					words.Add("StrScan");
-					words.Add("StrUpper");
-					words.Add("Addr");
-					words.Add("AllocMem");
-					words.Add("ArcTan");
-					words.Add("Assert");
-					words.Add("Assigned");
-					words.Add("Beep");
-					words.Add("ByteToCharIndex");
-					words.Add("Chr");
-					words.Add("Close");
-					words.Add("CompareMem");
-					words.Add("CompareStr");
-					words.Add("CompareText");
-					words.Add("Copy");
-					words.Add("Cos");
-					words.Add("CurrToStr");
-					words.Add("Date");
-					words.Add("DateTimeToStr");
-					words.Add("DateToStr");
-					words.Add("Dec");
-					words.Add("Dispose");
-					words.Add("ExceptAddr");
-					words.Add("Exp");
-					words.Add("FillChar");
-					words.Add("Finalize");
-					words.Add("FloatToStr");
-					words.Add("FloatToStrF");
-					words.Add("FmtLoadStr");
-					words.Add("FmtStr");
-					words.Add("Format");
-					words.Add("FormatDateTime");
-					words.Add("FormatFloat");
-					words.Add("FreeMem");
-					words.Add("GetMem");
-					words.Add("Halt");
-					words.Add("Hi");
-					words.Add("High");
-					words.Add("Inc");
-					words.Add("Insert");
-					words.Add("Int");
-					words.Add("IntToStr");
-					words.Add("Length");
-					words.Add("Lo");
-					words.Add("Low");
-					words.Add("LowerCase");
-					words.Add("MaxIntValue");
-					words.Add("MaxValue");
-					words.Add("MinIntValue");
-					words.Add("MinValue");
-					words.Add("New");
-					words.Add("Now");
-					words.Add("Ord");
-					words.Add("Pos");
-					words.Add("Pred");
-					words.Add("Ptr");
-					words.Add("Random");
-					words.Add("ReallocMem");
-					words.Add("Round");
-					words.Add("SetLength");
-					words.Add("SetString");
-					words.Add("ShowException");
-					words.Add("ShowMessage");
-					words.Add("ShowMessageFmt");
-					words.Add("Sin");
-					words.Add("Sqr");
-					words.Add("Sqrt");
-					words.Add("Str");
-					words.Add("StrToCurr");
-					words.Add("StrToDate");
-					words.Add("StrToDateTime");
-					words.Add("StrToFloat");
-					words.Add("StrToInt");
-					words.Add("StrToTime");
-					words.Add("StrUpper");
-					words.Add("Succ");
-					words.Add("Sum");
-					words.Add("Time");
-					words.Add("TimeToStr");
-					words.Add("Trunc");
-					words.Add("UniqueString");
-					words.Add("UpCase");
-					words.Add("UpperCase");
-					words.Add("VarArrayCreate");
-					words.Add("VarArrayDimCount");
-					words.Add("VarArrayHighBound");
-					words.Add("VarArrayLock");
-					words.Add("VarArrayLowBound");
-					words.Add("VarArrayOf");
-					words.Add("VarArrayRedim");
-					words.Add("VarArrayRef");
-					words.Add("VarArrayUnlock");
-					words.Add("VarAsType");
-					words.Add("VarCast");
-					words.Add("VarClear");
-					words.Add("VarCopy");
-					words.Add("VarToStr");
-					words.Add("VarType");
+					suggestionItems.Add("Self");
+					suggestionItems.Add("Class Var");
+					suggestionItems.Add("strict private");
+					suggestionItems.Add("strict protected");
+					suggestionItems.Add("Exception");
+					suggestionItems.Add("Break");
+					suggestionItems.Add("Exit");
+					suggestionItems.Add("Continue");
+					suggestionItems.Add("{$A}");
+					suggestionItems.Add("{$ALIGN}");
+					suggestionItems.Add("{$APPTYPE GUI}");
+					suggestionItems.Add("{$APPTYPE CONSOLE}");
+					suggestionItems.Add("{$C}");
+					suggestionItems.Add("{$ASSERTIONS}");
+					suggestionItems.Add("{$B}");
+					suggestionItems.Add("{$BOOLEVAL}");
+					suggestionItems.Add("{$LIBPREFIX ''}");
+					suggestionItems.Add("{$LIBSUFFIX ''}");
+					suggestionItems.Add("{$LIBVERSION ''}");
+					suggestionItems.Add("{$D}");
+					suggestionItems.Add("{$DEBUGINFO}");
+					suggestionItems.Add("{$DEFINE}");
+					suggestionItems.Add("{$DENYPACKAGEUNIT}");
+					suggestionItems.Add("{$DESCRIPTION ''}");
+					suggestionItems.Add("{$DESIGNONLY}");
+					suggestionItems.Add("{$ELSE}");
+					suggestionItems.Add("{$ELSEIF}");
+					suggestionItems.Add("{$ENDIF}");
+					suggestionItems.Add("{$E}");
+					suggestionItems.Add("{$EXTENSION}");
+					suggestionItems.Add("{$ObjExportAll}");
+					suggestionItems.Add("{$X}");
+					suggestionItems.Add("{$EXTENDEDSYNTAX}");
+					suggestionItems.Add("{$EXTERNALSYM}");
+					suggestionItems.Add("{$HINTS}");
+					suggestionItems.Add("{$HPPEMIT ''}");
+					suggestionItems.Add("{$IF}");
+					suggestionItems.Add("{$IFDEF}");
+					suggestionItems.Add("{$IFEND}");
+					suggestionItems.Add("{$IFNDEF}");
+					suggestionItems.Add("{$IFOPT}");
+					suggestionItems.Add("{$IMAGEBASE}");
+					suggestionItems.Add("{$IMPLICITBUILD}");
+					suggestionItems.Add("{$G}");
+					suggestionItems.Add("{$IMPORTEDDATA}");
+					suggestionItems.Add("{$I}");
+					suggestionItems.Add("{$INCLUDE}");
+					suggestionItems.Add("{$IOCHECKS}");
+					suggestionItems.Add("{$L}");
+					suggestionItems.Add("{$LINK}");
+					suggestionItems.Add("{$L}");
+					suggestionItems.Add("{$LOCALSYMBOLS}");
+					suggestionItems.Add("{$MESSAGE HINT ''}");
+					suggestionItems.Add("{$MESSAGE WARN ''}");
+					suggestionItems.Add("{$MESSAGE ERROR ''}");
+					suggestionItems.Add("{$MESSAGE FATAL ''}");
+					suggestionItems.Add("{$Z}");
+					suggestionItems.Add("{$MINENUMSIZE}");
+					suggestionItems.Add("{$NODEFINE}");
+					suggestionItems.Add("{$NOINCLUDE}");
+					suggestionItems.Add("{$P}");
+					suggestionItems.Add("{$OPENSTRINGS}");
+					suggestionItems.Add("{$O}");
+					suggestionItems.Add("{$OPTIMIZATION}");
+					suggestionItems.Add("{$Q}");
+					suggestionItems.Add("{$OVERFLOWCHECKS}");
+					suggestionItems.Add("{$U}");
+					suggestionItems.Add("{$SAFEDIVIDE}");
+					suggestionItems.Add("{$R}");
+					suggestionItems.Add("{$RANGECHECKS}");
+					suggestionItems.Add("{$REALCOMPATIBILITY}");
+					suggestionItems.Add("{$R}");
+					suggestionItems.Add("{$RESOURCE}");
+					suggestionItems.Add("{$RUNONLY}");
+					suggestionItems.Add("{$M}");
+					suggestionItems.Add("{$TYPEINFO}");
+					suggestionItems.Add("{$W}");
+					suggestionItems.Add("{$STACKFRAMES}");
+					suggestionItems.Add("{$T}");
+					suggestionItems.Add("{$TYPEDADDRESS}");
+					suggestionItems.Add("{$UNDEF}");
+					suggestionItems.Add("{$UNSAFECODE}");
+					suggestionItems.Add("{$V}");
+					suggestionItems.Add("{$VARSTRINGCHECKS}");
+					suggestionItems.Add("{$WARN}");
+					suggestionItems.Add("{$WARNINGS}");
+					suggestionItems.Add("{$WEAKPACKAGEUNIT}");
+					suggestionItems.Add("{$J}");
+					suggestionItems.Add("{$WRITEABLECONST}");
+					suggestionItems.Add("True");
+					suggestionItems.Add("False");
+					suggestionItems.Add("real(-5.0 x 10^324 .. 1.7 x 10^308)");
+					suggestionItems.Add("Pointer");
+					suggestionItems.Add("PChar");
+					suggestionItems.Add("PWideChar");
+					suggestionItems.Add("PAnsiString");
+					suggestionItems.Add("PByteArray ");
+					suggestionItems.Add("PCurrency");
+					suggestionItems.Add("PDouble");
+					suggestionItems.Add("PExtended");
+					suggestionItems.Add("PSingle");
+					suggestionItems.Add("PInteger");
+					suggestionItems.Add("POleVariant");
+					suggestionItems.Add("Integer(-2147483648..2147483647)");
+					suggestionItems.Add("Longint(-2147483648..2147483647)");
+					suggestionItems.Add("Shortint(-128..127)");
+					suggestionItems.Add("Byte(0..255)");
+					suggestionItems.Add("Word(0..65535)");
+					suggestionItems.Add("Cardinal(0..4294967295)");
+					suggestionItems.Add("Smallint(-32768..32767)");
+					suggestionItems.Add("Int64(-2^63..2^631)");
+					suggestionItems.Add("Longword(0..4294967295)");
+					suggestionItems.Add("WideChar");
+					suggestionItems.Add("AnsiChar");
+					suggestionItems.Add("Char");
+					suggestionItems.Add("Boolean");
+					suggestionItems.Add("ByteBool");
+					suggestionItems.Add("LongBool");
+					suggestionItems.Add("WordBool");
+					suggestionItems.Add("real48(-2.9 x 10^39 .. 1.7 x 10^38)");
+					suggestionItems.Add("Single(-1.5 x 10^45 .. 3.4 x 10^38)");
+					suggestionItems.Add("Double(-5.0 x 10^324 .. 1.7 x 10^308)");
+					suggestionItems.Add("Extended(-3.6 x 10^4951 .. 1.1 x 10^4932)");
+					suggestionItems.Add("Comp(-2^63+1 .. 2^63 1)");
+					suggestionItems.Add("Currency(-922337203685477.5808 .. 922337203685477.5807)");
+					suggestionItems.Add("ShortString");
+					suggestionItems.Add("Variant");
+					suggestionItems.Add("PShortString");
+					suggestionItems.Add("PTextBuf");
+					suggestionItems.Add("PVarRec");
+					suggestionItems.Add("PVariant");
+					suggestionItems.Add("PWideString");
+					suggestionItems.Add("PWordArray");
+					suggestionItems.Add("Append");
+					suggestionItems.Add("AssignFile");
+					suggestionItems.Add("BlockRead");
+					suggestionItems.Add("BlockWrite");
+					suggestionItems.Add("ChDir");
+					suggestionItems.Add("CloseFile");
+					suggestionItems.Add("Eof");
+					suggestionItems.Add("Eoln");
+					suggestionItems.Add("Erase");
+					suggestionItems.Add("FilePos");
+					suggestionItems.Add("FileSize");
+					suggestionItems.Add("Flush");
+					suggestionItems.Add("GetDir");
+					suggestionItems.Add("IOResult");
+					suggestionItems.Add("MkDir");
+					suggestionItems.Add("Read");
+					suggestionItems.Add("Readln");
+					suggestionItems.Add("Rename");
+					suggestionItems.Add("Reset");
+					suggestionItems.Add("Rewrite");
+					suggestionItems.Add("RmDir");
+					suggestionItems.Add("Seek");
+					suggestionItems.Add("SeekEof");
+					suggestionItems.Add("SeekEoln");
+					suggestionItems.Add("SetTextBuf");
+					suggestionItems.Add("Truncate  ");
+					suggestionItems.Add("Writeln");
+					suggestionItems.Add("StrAlloc");
+					suggestionItems.Add("StrBufSize");
+					suggestionItems.Add("StrCat");
+					suggestionItems.Add("StrComp");
+					suggestionItems.Add("StrCopy");
+					suggestionItems.Add("StrDispose");
+					suggestionItems.Add("StrECopy");
+					suggestionItems.Add("StrEnd");
+					suggestionItems.Add("StrFmt");
+					suggestionItems.Add("StrIComp");
+					suggestionItems.Add("StrLCat");
+					suggestionItems.Add("StrLComp");
+					suggestionItems.Add("StrLCopy");
+					suggestionItems.Add("StrLen");
+					suggestionItems.Add("StrLFmt");
+					suggestionItems.Add("StrLIComp");
+					suggestionItems.Add("StrLower");
+					suggestionItems.Add("StrMove");
+					suggestionItems.Add("StrNew");
+					suggestionItems.Add("StrPCopy");
+					suggestionItems.Add("StrPLCopy");
+					suggestionItems.Add("StrPos");
+					suggestionItems.Add("StrRScan");
+					suggestionItems.Add("StrScan");
+					suggestionItems.Add("StrUpper");
+					suggestionItems.Add("Addr");
+					suggestionItems.Add("AllocMem");
+					suggestionItems.Add("ArcTan");
+					suggestionItems.Add("Assert");
+					suggestionItems.Add("Assigned");
+					suggestionItems.Add("Beep");
+					suggestionItems.Add("ByteToCharIndex");
+					suggestionItems.Add("Chr");
+					suggestionItems.Add("Close");
+					suggestionItems.Add("CompareMem");
+					suggestionItems.Add("CompareStr");
+					suggestionItems.Add("CompareText");
+					suggestionItems.Add("Copy");
+					suggestionItems.Add("Cos");
+					suggestionItems.Add("CurrToStr");
+					suggestionItems.Add("Date");
+					suggestionItems.Add("DateTimeToStr");
+					suggestionItems.Add("DateToStr");
+					suggestionItems.Add("Dec");
+					suggestionItems.Add("Dispose");
+					suggestionItems.Add("ExceptAddr");
+					suggestionItems.Add("Exp");
+					suggestionItems.Add("FillChar");
+					suggestionItems.Add("Finalize");
+					suggestionItems.Add("FloatToStr");
+					suggestionItems.Add("FloatToStrF");
+					suggestionItems.Add("FmtLoadStr");
+					suggestionItems.Add("FmtStr");
+					suggestionItems.Add("Format");
+					suggestionItems.Add("FormatDateTime");
+					suggestionItems.Add("FormatFloat");
+					suggestionItems.Add("FreeMem");
+					suggestionItems.Add("GetMem");
+					suggestionItems.Add("Halt");
+					suggestionItems.Add("Hi");
+					suggestionItems.Add("High");
+					suggestionItems.Add("Inc");
+					suggestionItems.Add("Insert");
+					suggestionItems.Add("Int");
+					suggestionItems.Add("IntToStr");
+					suggestionItems.Add("Length");
+					suggestionItems.Add("Lo");
+					suggestionItems.Add("Low");
+					suggestionItems.Add("LowerCase");
+					suggestionItems.Add("MaxIntValue");
+					suggestionItems.Add("MaxValue");
+					suggestionItems.Add("MinIntValue");
+					suggestionItems.Add("MinValue");
+					suggestionItems.Add("New");
+					suggestionItems.Add("Now");
+					suggestionItems.Add("Ord");
+					suggestionItems.Add("Pos");
+					suggestionItems.Add("Pred");
+					suggestionItems.Add("Ptr");
+					suggestionItems.Add("Random");
+					suggestionItems.Add("ReallocMem");
+					suggestionItems.Add("Round");
+					suggestionItems.Add("SetLength");
+					suggestionItems.Add("SetString");
+					suggestionItems.Add("ShowException");
+					suggestionItems.Add("ShowMessage");
+					suggestionItems.Add("ShowMessageFmt");
+					suggestionItems.Add("Sin");
+					suggestionItems.Add("Sqr");
+					suggestionItems.Add("Sqrt");
+					suggestionItems.Add("Str");
+					suggestionItems.Add("StrToCurr");
+					suggestionItems.Add("StrToDate");
+					suggestionItems.Add("StrToDateTime");
+					suggestionItems.Add("StrToFloat");
+					suggestionItems.Add("StrToInt");
+					suggestionItems.Add("StrToTime");
+					suggestionItems.Add("StrUpper");
+					suggestionItems.Add("Succ");
+					suggestionItems.Add("Sum");
+					suggestionItems.Add("Time");
+					suggestionItems.Add("TimeToStr");
+					suggestionItems.Add("Trunc");
+					suggestionItems.Add("UniqueString");
+					suggestionItems.Add("UpCase");
+					suggestionItems.Add("UpperCase");
+					suggestionItems.Add("VarArrayCreate");
+					suggestionItems.Add("VarArrayDimCount");
+					suggestionItems.Add("VarArrayHighBound");
+					suggestionItems.Add("VarArrayLock");
+					suggestionItems.Add("VarArrayLowBound");
+					suggestionItems.Add("VarArrayOf");
+					suggestionItems.Add("VarArrayRedim");
+					suggestionItems.Add("VarArrayRef");
+					suggestionItems.Add("VarArrayUnlock");
+					suggestionItems.Add("VarAsType");
+					suggestionItems.Add("VarCast");
+					suggestionItems.Add("VarClear");
+					suggestionItems.Add("VarCopy");
+					suggestionItems.Add("VarToStr");
+					suggestionItems.Add("VarType");
 					// These entries are inserted as they stand and sorted with the rest.
-					words.Add("array宣言");
-					words.Add("type class宣言");
-					words.Add("case宣言");
-					words.Add("for宣言");
-					words.Add("function宣言");
-					words.Add("if宣言");
-					words.Add("program宣言");
-					words.Add("procedure宣言");
-					words.Add("property宣言");
-					words.Add("repeat宣言");
-					words.Add("try except宣言");
-					words.Add("try except finally宣言");
-					words.Add("unit宣言");
-					words.Add("while宣言");
-					words.Add("with宣言");
-					words.Add("begin end宣言");
+					suggestionItems.Add("array宣言");
+					suggestionItems.Add("type class宣言");
+					suggestionItems.Add("case宣言");
+					suggestionItems.Add("for宣言");
+					suggestionItems.Add("function宣言");
+					suggestionItems.Add("if宣言");
+					suggestionItems.Add("program宣言");
+					suggestionItems.Add("procedure宣言");
+					suggestionItems.Add("property宣言");
+					suggestionItems.Add("repeat宣言");
+					suggestionItems.Add("try except宣言");
+					suggestionItems.Add("try except finally宣言");
+					suggestionItems.Add("unit宣言");
+					suggestionItems.Add("while宣言");
+					suggestionItems.Add("with宣言");
+					suggestionItems.Add("begin end宣言");
 				} else {
 					// Any language without its own branch falls back to a plain renderer and an
 					// empty label.
@@ -537,7 +537,7 @@ namespace Dalvalor.LorlaTra {
 				// The list is sorted once after every branch has added its words. Code that
 				// searches or shows the completion list can then rely on ordinal order whatever
 				// language was chosen.
-				words.Sort();
+				suggestionItems.Sort();
 				// With RefreshEditorOnScroll off, the language label is cleared after the branch
 				// has set it, so no branch's label survives.
 				if(!RefreshEditorOnScroll) {
@@ -670,10 +670,10 @@ namespace Dalvalor.LorlaTra {
 		/// </summary>
 		public bool WordList {
 			get {
-				return wordbool;
+				return wordListEnabled;
 			}
 			set {
-				wordbool = value;
+				wordListEnabled = value;
 			}
 		}
 		public int ShowWordListTime {
@@ -687,10 +687,10 @@ namespace Dalvalor.LorlaTra {
 		}
 		public bool WordList2 {
 			get {
-				return wordbool2;
+				return memberListEnabled;
 			}
 			set {
-				wordbool2 = value;
+				memberListEnabled = value;
 			}
 		}
 		/// <summary>

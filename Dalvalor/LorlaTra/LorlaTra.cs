@@ -23,7 +23,7 @@ namespace Dalvalor.LorlaTra
 			this.LeftPanel = new System.Windows.Forms.Panel();
 			this.BottomPanel = new System.Windows.Forms.Panel();
 			this.CompletionButton = new System.Windows.Forms.Button();
-			this.panel4 = new System.Windows.Forms.Panel();
+			this.completionPanel = new System.Windows.Forms.Panel();
 			this.CompletionListBox = new MyListBox();
 			this.suggestionPanel = new System.Windows.Forms.Panel();
 			this.SuggestListBox = new MyListBox();
@@ -39,15 +39,15 @@ namespace Dalvalor.LorlaTra
 			this.horizontalScrollBar = new System.Windows.Forms.HScrollBar();
 			this.RightPanel = new System.Windows.Forms.Panel();
 			this.verticalScrollBar = new System.Windows.Forms.VScrollBar();
-			this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+			this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+			this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
 			this.RefreshTimer = new System.Windows.Forms.Timer(this.Components);
 			this.BookmarkImages = new System.Windows.Forms.ImageList(this.Components);
 			this.HideTimer = new System.Windows.Forms.Timer(this.Components);
 			this.ActivationTimer = new System.Windows.Forms.Timer(this.Components);
 			this.LeftPanel.SuspendLayout();
 			this.BottomPanel.SuspendLayout();
-			this.panel4.SuspendLayout();
+			this.completionPanel.SuspendLayout();
 			this.suggestionPanel.SuspendLayout();
 			this.LeftEditor.SuspendLayout();
 			this.RightPanel.SuspendLayout();
@@ -91,7 +91,7 @@ namespace Dalvalor.LorlaTra
 			this.BottomPanel.BackColor = System.Drawing.SystemColors.Desktop;
 			this.BottomPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("editorBack.BackgroundImage")));
 			this.BottomPanel.Controls.Add(this.CompletionButton);
-			this.BottomPanel.Controls.Add(this.panel4);
+			this.BottomPanel.Controls.Add(this.completionPanel);
 			this.BottomPanel.Controls.Add(this.suggestionPanel);
 			this.BottomPanel.Controls.Add(this.StatusLabel);
 			this.BottomPanel.Controls.Add(this.GutterEditor);
@@ -136,36 +136,36 @@ namespace Dalvalor.LorlaTra
 			this.CompletionButton.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button1.TextAlign")));
 			this.CompletionButton.Visible = ((bool)(resources.GetObject("button1.Visible")));
 			// 
-			// panel4
+			// completionPanel
 			// 
-			this.panel4.AccessibleDescription = resources.GetString("panel4.AccessibleDescription");
-			this.panel4.AccessibleName = resources.GetString("panel4.AccessibleName");
-			this.panel4.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panel4.Anchor")));
-			this.panel4.AutoScroll = ((bool)(resources.GetObject("panel4.AutoScroll")));
-			this.panel4.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panel4.AutoScrollMargin")));
-			this.panel4.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panel4.AutoScrollMinSize")));
-			this.panel4.BackColor = System.Drawing.Color.LightSteelBlue;
-			this.panel4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel4.BackgroundImage")));
-			this.panel4.Controls.Add(this.CompletionListBox);
-			this.panel4.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panel4.Dock")));
-			this.panel4.DockPadding.Bottom = 12;
-			this.panel4.DockPadding.Left = 1;
-			this.panel4.DockPadding.Right = 1;
-			this.panel4.DockPadding.Top = 1;
-			this.panel4.Enabled = ((bool)(resources.GetObject("panel4.Enabled")));
-			this.panel4.Font = ((System.Drawing.Font)(resources.GetObject("panel4.Font")));
-			this.panel4.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panel4.ImeMode")));
-			this.panel4.Location = ((System.Drawing.Point)(resources.GetObject("panel4.Location")));
-			this.panel4.Name = "panel4";
-			this.panel4.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panel4.RightToLeft")));
-			this.panel4.Size = ((System.Drawing.Size)(resources.GetObject("panel4.Size")));
-			this.panel4.TabIndex = ((int)(resources.GetObject("panel4.TabIndex")));
-			this.panel4.Text = resources.GetString("panel4.Text");
-			this.panel4.Visible = ((bool)(resources.GetObject("panel4.Visible")));
-			this.panel4.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ResizeListOnMouseMove);
-			this.panel4.Paint += new System.Windows.Forms.PaintEventHandler(this.PaintListSizeGrip);
-			this.panel4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel4_MouseDown);
-			this.panel4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.EndListResize);
+			this.completionPanel.AccessibleDescription = resources.GetString("panel4.AccessibleDescription");
+			this.completionPanel.AccessibleName = resources.GetString("panel4.AccessibleName");
+			this.completionPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("panel4.Anchor")));
+			this.completionPanel.AutoScroll = ((bool)(resources.GetObject("panel4.AutoScroll")));
+			this.completionPanel.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("panel4.AutoScrollMargin")));
+			this.completionPanel.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("panel4.AutoScrollMinSize")));
+			this.completionPanel.BackColor = System.Drawing.Color.LightSteelBlue;
+			this.completionPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel4.BackgroundImage")));
+			this.completionPanel.Controls.Add(this.CompletionListBox);
+			this.completionPanel.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("panel4.Dock")));
+			this.completionPanel.DockPadding.Bottom = 12;
+			this.completionPanel.DockPadding.Left = 1;
+			this.completionPanel.DockPadding.Right = 1;
+			this.completionPanel.DockPadding.Top = 1;
+			this.completionPanel.Enabled = ((bool)(resources.GetObject("panel4.Enabled")));
+			this.completionPanel.Font = ((System.Drawing.Font)(resources.GetObject("panel4.Font")));
+			this.completionPanel.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panel4.ImeMode")));
+			this.completionPanel.Location = ((System.Drawing.Point)(resources.GetObject("panel4.Location")));
+			this.completionPanel.Name = "panel4";
+			this.completionPanel.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panel4.RightToLeft")));
+			this.completionPanel.Size = ((System.Drawing.Size)(resources.GetObject("panel4.Size")));
+			this.completionPanel.TabIndex = ((int)(resources.GetObject("panel4.TabIndex")));
+			this.completionPanel.Text = resources.GetString("panel4.Text");
+			this.completionPanel.Visible = ((bool)(resources.GetObject("panel4.Visible")));
+			this.completionPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ResizeListOnMouseMove);
+			this.completionPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.PaintListSizeGrip);
+			this.completionPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel4_MouseDown);
+			this.completionPanel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.EndListResize);
 			// 
 			// CompletionListBox
 			// 
@@ -519,15 +519,15 @@ namespace Dalvalor.LorlaTra
 			this.verticalScrollBar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OnVerticalScroll);
 			this.verticalScrollBar.SizeChanged += new System.EventHandler(this.HandleEditorPlaceholder);
 			// 
-			// saveFileDialog1
+			// saveFileDialog
 			// 
-			this.saveFileDialog1.Filter = resources.GetString("saveFileDialog1.Filter");
-			this.saveFileDialog1.Title = resources.GetString("saveFileDialog1.Title");
+			this.saveFileDialog.Filter = resources.GetString("saveFileDialog1.Filter");
+			this.saveFileDialog.Title = resources.GetString("saveFileDialog1.Title");
 			// 
-			// openFileDialog1
+			// openFileDialog
 			// 
-			this.openFileDialog1.Filter = resources.GetString("openFileDialog1.Filter");
-			this.openFileDialog1.Title = resources.GetString("openFileDialog1.Title");
+			this.openFileDialog.Filter = resources.GetString("openFileDialog1.Filter");
+			this.openFileDialog.Title = resources.GetString("openFileDialog1.Title");
 			// 
 			// RefreshTimer
 			// 
@@ -578,7 +578,7 @@ namespace Dalvalor.LorlaTra
 			this.DragOver += new System.Windows.Forms.DragEventHandler(this.HandleDragOver);
 			this.LeftPanel.ResumeLayout(false);
 			this.BottomPanel.ResumeLayout(false);
-			this.panel4.ResumeLayout(false);
+			this.completionPanel.ResumeLayout(false);
 			this.suggestionPanel.ResumeLayout(false);
 			this.LeftEditor.ResumeLayout(false);
 			this.RightPanel.ResumeLayout(false);
