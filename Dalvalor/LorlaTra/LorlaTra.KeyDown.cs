@@ -1682,7 +1682,7 @@ namespace Dalvalor.LorlaTra
 
 			// This common ending positions the system caret from the row, records the anchors and
 			// notifies listeners of the new line and column. It also hands the caret position and
-			// a copy of the font to gy.
+			// a copy of the font to the IME window.
 			caretLocation.Y = document.LabelHeight * caretRow;
 			SetCaretPos(caretLocation.X, caretLocation.Y + caretYOffset);
 			ShowCaret(MainEditor.Handle);
@@ -1701,8 +1701,8 @@ namespace Dalvalor.LorlaTra
 			MainEditor.Invalidate();
 
 			LeftEditor.Invalidate();
-			gy.a(caretLocation.X, caretLocation.Y);
-			gy.a(new Font(editorFont.Name, editorFont.Size));
+			ImeWindow.MoveTo(caretLocation.X, caretLocation.Y);
+			ImeWindow.SetFont(new Font(editorFont.Name, editorFont.Size));
 		}
 
 

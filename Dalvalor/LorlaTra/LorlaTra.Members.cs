@@ -13,7 +13,7 @@ namespace Dalvalor.LorlaTra
 
 		// IME の変換ウィンドウ（初めて使うときに本文の面に作る）
 		private ImeComposition imeComposition;
-		private ImeComposition gy
+		private ImeComposition ImeWindow
 		{
 			get
 			{
@@ -606,8 +606,8 @@ namespace Dalvalor.LorlaTra
 	}
 
 	/// <summary>
-	/// IME の変換ウィンドウ: a(x, y) でキャレットの所（本文の面のクライアント座標）へ動かし、
-	/// a(Font) でそのフォントを本文のフォントにする。Windows では imm32 を呼ぶ。imm32 のない環境
+	/// IME の変換ウィンドウ: MoveTo(x, y) でキャレットの所（本文の面のクライアント座標）へ動かし、
+	/// SetFont(Font) でそのフォントを本文のフォントにする。Windows では imm32 を呼ぶ。imm32 のない環境
 	/// （Mono の X11 など）では変換ウィンドウは入力メソッドが置くので、何もしない。
 	/// </summary>
 	internal class ImeComposition
@@ -670,7 +670,7 @@ namespace Dalvalor.LorlaTra
 			get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
 		}
 
-		public void a(int x, int y)
+		public void MoveTo(int x, int y)
 		{
 			if (!HasImm)
 			{
@@ -685,7 +685,7 @@ namespace Dalvalor.LorlaTra
 			ImmReleaseContext(control.Handle, context);
 		}
 
-		public void a(Font font)
+		public void SetFont(Font font)
 		{
 			if (!HasImm)
 			{
