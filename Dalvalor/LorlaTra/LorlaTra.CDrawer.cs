@@ -11,7 +11,7 @@ namespace Dalvalor.LorlaTra
 	#region LorlaTra Class
 	public sealed partial class LorlaTra : System.Windows.Forms.UserControl, ICloneable
 	{
-		private void DrawMarkedLine(Graphics graphic, Font drawFont, Color drawBrushes, string sourceText, int positionX, int positionY, int lineIndex)
+		private void DrawCLine(Graphics graphic, Font drawFont, Color drawBrushes, string sourceText, int positionX, int positionY, int lineIndex)
 		{
 			// MeasureTrailingSpaces makes MeasureString count trailing spaces. Without it, a
 			// single space or a run of spaces would measure near zero and dx would not advance

@@ -8,7 +8,7 @@ namespace Dalvalor.LorlaTra
         /// and the caller places the caret at that offset. Line 0 uses the plain measure.
         /// lineNumber is otherwise 1-based, because document.Lines is indexed with lineNumber - 1.
         /// </summary>
-        private int MeasureLineWidthWithBlocks(string text, int lineNumber)
+        private int MeasureCWidth(string text, int lineNumber)
         {
             // Line 0 cannot be used with the 1-based document.Lines lookups further down, so it
             // falls back to the plain-font measure.
@@ -357,7 +357,7 @@ namespace Dalvalor.LorlaTra
         /// tokenizer.KeepWhitespace, which carries over between calls. Line 0 uses the plain
         /// measure.
         /// </summary>
-        private int MeasureLineWidthWithSymbols(string text, int lineNumber)
+        private int MeasureHtmlWidth(string text, int lineNumber)
         {
             if (lineNumber == 0)
             {
@@ -623,7 +623,7 @@ namespace Dalvalor.LorlaTra
         /// marker is tracked. There is no block-comment carry-over, so every call starts in code.
         /// Line 0 uses the plain measure.
         /// </summary>
-        private int MeasureLineWidthWithItalics(string text, int lineNumber)
+        private int MeasurePerlWidth(string text, int lineNumber)
         {
             if (lineNumber == 0)
             {
@@ -819,7 +819,7 @@ namespace Dalvalor.LorlaTra
         /// measure, with the same single-line comment tracking and no state carried across lines.
         /// Line 0 uses the plain measure.
         /// </summary>
-        private int MeasureLineWidthWithBoldMarks(string text, int lineNumber)
+        private int MeasurePythonWidth(string text, int lineNumber)
         {
             if (lineNumber == 0)
             {
@@ -1010,7 +1010,7 @@ namespace Dalvalor.LorlaTra
         /// as the Perl and Python measures and does not carry comment state across lines. Line 0
         /// uses the plain measure.
         /// </summary>
-        private int MeasureLineWidthWithUnderlines(string text, int lineNumber)
+        private int MeasureRubyWidth(string text, int lineNumber)
         {
             if (lineNumber == 0)
             {

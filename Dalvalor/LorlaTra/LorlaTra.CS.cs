@@ -233,8 +233,8 @@ namespace Dalvalor.LorlaTra
 		private Panel EditorHostPanel;
 		private System.Windows.Forms.Timer RefreshTimer;
 		private ImageList BookmarkImages;
-		private LineRenderer CaretposChangeHandlerState;
-		private LineWidthDelegate BeforeCaretposChangeHandlerState;
+		private LineRenderer lineDrawer;
+		private LineWidthDelegate lineWidthMeasurer;
 		private bool isHighlighting;
 		private Syntaxtype syntaxType;
 		private SyntaxDefinitions tokenizer;

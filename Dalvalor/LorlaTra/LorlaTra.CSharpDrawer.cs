@@ -20,7 +20,7 @@ namespace Dalvalor.LorlaTra
 		/// <param name="int_index_char">未使用</param>
 		/// <param name="int_y_pos">输出的纵坐标</param>
 		/// <param name="int_index_line">行号(从1开始)</param>
-		private void DrawSourceLine(System.Drawing.Graphics g, System.Drawing.Font text_font, System.Drawing.Color color, string strLine, int int_index_char, int int_y_pos, int int_index_line)
+		private void DrawCSharpLine(System.Drawing.Graphics g, System.Drawing.Font text_font, System.Drawing.Color color, string strLine, int int_index_char, int int_y_pos, int int_index_line)
 		{
 			#region "声明变量"
 			//文本输出格式

@@ -12,7 +12,7 @@ namespace Dalvalor.LorlaTra
 		/// single delimiter characters are drawn one at a time, left to right, with drawX carrying
 		/// the running pen position.
 		/// </summary>
-		private void DrawLine3(Graphics graphics, System.Drawing.Font lineFont, System.Drawing.Color textColor, string line, int x, int y, int lineNumber)
+		private void DrawCobolLine(Graphics graphics, System.Drawing.Font lineFont, System.Drawing.Color textColor, string line, int x, int y, int lineNumber)
 		{
 			// GenericTypographic is a shared instance, so adding the flag below changes it for
 			// every later user of that property in the process, not only for this call.

@@ -12,7 +12,7 @@ namespace Dalvalor.LorlaTra
         /// advances by measured widths, so the x argument does not shift the drawn text. An empty
         /// line skips all highlighting but still gets its end marker.
         /// </summary>
-        private void DrawHighlightedLine(Graphics g, Font font, Color color, string line, int x, int y, int lineNumber)
+        private void DrawCppLine(Graphics g, Font font, Color color, string line, int x, int y, int lineNumber)
         {
             StringFormat stringFormat = StringFormat.GenericTypographic;
             // Trailing spaces must count in the measured widths. Each piece's width is added to

@@ -51,8 +51,8 @@ namespace Dalvalor.LorlaTra
 			CurrentLineMarker = "";
 			OtherLineMarker = "";
 
-			CaretposChangeHandlerState = new LineRenderer(DrawLineWithMarkers);
-			BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+			lineDrawer = new LineRenderer(DrawPlainLine);
+			lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 
 			SetDefaultColors();
 			setEdit(editorFont);

@@ -12,7 +12,7 @@ namespace Dalvalor.LorlaTra
         /// which document lines are scanned for block-comment state, and it is compared with
         /// caretLine and with document.LineCount.
         /// </summary>
-        private void PaintLine(Graphics grp, Font font, Color color, string StrData, int Position_X, int position_Y, int LineMaxCount)
+        private void DrawDb2Line(Graphics grp, Font font, Color color, string StrData, int Position_X, int position_Y, int LineMaxCount)
         {
             // Typographic format with trailing spaces measured, so a piece ending in a space still
             // advances X by its full width and the next piece does not overlap it.

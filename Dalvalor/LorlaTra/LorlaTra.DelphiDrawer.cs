@@ -6,7 +6,7 @@ namespace Dalvalor.LorlaTra
 {
 	public sealed partial class LorlaTra : UserControl, ICloneable
 	{
-		private void DrawTextLine(Graphics graphics, Font font, Color color, string line, int x, int y, int lineNumber)
+		private void DrawDelphiLine(Graphics graphics, Font font, Color color, string line, int x, int y, int lineNumber)
 		{
 			StringFormat format = StringFormat.GenericTypographic;
 			format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;

@@ -13,7 +13,7 @@ namespace Dalvalor.LorlaTra
 		/// Draws one line of markup text with tag, attribute, comment and quoted-text colours,
 		/// whitespace markers, highlighted matching angle brackets and the end-of-line marker.
 		/// </summary>
-		private void DrawTaggedLine(Graphics g, Font font, Color foreColor, string line, int left, int y, int lineNumber)
+		private void DrawHtmlLine(Graphics g, Font font, Color foreColor, string line, int left, int y, int lineNumber)
 		{
 			// MeasureTrailingSpaces makes a run that ends in spaces measure with its full width.
 			// Without it, the x position would not advance past those spaces.

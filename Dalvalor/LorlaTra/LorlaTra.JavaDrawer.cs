@@ -16,7 +16,7 @@ namespace Dalvalor.LorlaTra
 		/// <summary>
 		/// 行の文字列を色分けして描画
 		/// </summary>
-		private void DrawLine2(Graphics g, Font fnt, Color color, string str, int pos_x, int pos_y, int h)
+		private void DrawJavaLine(Graphics g, Font fnt, Color color, string str, int pos_x, int pos_y, int h)
 		{
 			// Tab markers, spaces and keywords are measured with this format so that trailing
 			// spaces count toward the width; without MeasureTrailingSpaces a token that ends in a

@@ -14,7 +14,7 @@ namespace Dalvalor.LorlaTra
         /// used: drawing starts at offset_x = 0. row is 1-based, because document.Lines is indexed
         /// with row - 1 further down.
         /// </summary>
-        private void DrawStyledText(Graphics g, Font textFont, Color textColor, string text, int x, int y, int row)
+        private void DrawJavaScriptLine(Graphics g, Font textFont, Color textColor, string text, int x, int y, int row)
         {
             StringFormat drawFormat = StringFormat.GenericTypographic;
             drawFormat.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;

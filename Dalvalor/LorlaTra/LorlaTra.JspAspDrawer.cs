@@ -13,10 +13,10 @@ namespace Dalvalor.LorlaTra
         /// each tokenizer segment word by word, with whitespace markers and bracket highlights.
         /// Last it draws the end-of-line marker. lineNumber is 1-based, and document.Lines is
         /// indexed with lineNumber - 1.
-        /// JSP and ASP (DrawTokens) share this drawer: the Page* members in
+        /// JSP and ASP (DrawAspLine) share this drawer: the Page* members in
         /// LorlaTra.Members.Asp.cs give the lists, tests and colours of the current language.
         /// </summary>
-        private void DrawLine6(Graphics graphics, Font font, Color textColor, string lineText, int x, int y, int lineNumber)
+        private void DrawJspLine(Graphics graphics, Font font, Color textColor, string lineText, int x, int y, int lineNumber)
         {
             // MeasureTrailingSpaces is needed because every single space is measured and added to
             // posX. Without it a lone space would measure as zero width and the text after it

@@ -8,15 +8,15 @@ namespace Dalvalor.LorlaTra
     public sealed partial class LorlaTra : UserControl, ICloneable
     {
         /// <summary>
-        /// The ASP drawer. It is DrawLine6, the JSP drawer: while the language is ASP the Page*
+        /// The ASP drawer. It is DrawJspLine, the JSP drawer: while the language is ASP the Page*
         /// members below give it the ASP lists and tests and the ASP colours.
         /// </summary>
-        private void DrawTokens(Graphics graphics, Font font, Color textColor, string lineText, int x, int y, int lineNumber)
+        private void DrawAspLine(Graphics graphics, Font font, Color textColor, string lineText, int x, int y, int lineNumber)
         {
-            this.DrawLine6(graphics, font, textColor, lineText, x, y, lineNumber);
+            this.DrawJspLine(graphics, font, textColor, lineText, x, y, lineNumber);
         }
 
-        // The members DrawLine6 reads that differ between ASP and JSP.
+        // The members DrawJspLine reads that differ between ASP and JSP.
         private bool IsAspPage { get { return this.syntaxType == Syntaxtype.ActiveServerPages; } }
 
         private ArrayList PageTokenList { get { return this.IsAspPage ? this.tokenizer.AspTokenList : this.tokenizer.JspTokenList; } }

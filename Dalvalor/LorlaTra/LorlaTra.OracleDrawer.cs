@@ -11,7 +11,7 @@ namespace Dalvalor.LorlaTra
         /// <summary>
         /// 指定されたDCに指定された文字列を描く。
         /// </summary>
-        private void DrawLine4(Graphics g, Font font, Color color, string text, int x, int y, int line)
+        private void DrawOracleLine(Graphics g, Font font, Color color, string text, int x, int y, int line)
         {
             // MeasureTrailingSpaces makes a trailing space count toward the measured width.
             // Without it, px would not advance past spaces.

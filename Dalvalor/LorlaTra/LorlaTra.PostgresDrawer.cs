@@ -23,7 +23,7 @@ namespace Dalvalor.LorlaTra
 		/// <param name="findlen">Not used.</param>
 		/// <param name="y">Y position to draw the string on.</param>
     /// <param name="lin">Line number, used for meta-data highlighting.</param>
-    private void DrawLine5(Graphics graphics, Font font, Color color, string text, int findlen, int y, int lin) 
+    private void DrawPostgresLine(Graphics graphics, Font font, Color color, string text, int findlen, int y, int lin) 
 		{	
 			StringFormat sf = StringFormat.GenericTypographic;
 			sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;

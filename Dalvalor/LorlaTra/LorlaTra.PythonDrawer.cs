@@ -12,7 +12,7 @@ namespace Dalvalor.LorlaTra
 		/// document.LineCount, and Lines is indexed with caretLine-1, so line and caret line
 		/// numbers are 1-based while columns are 0-based offsets into the line.
 		/// </summary>
-		private void DrawTokenizedLine(Graphics g, Font f, Color c, string str, int x, int y, int line_n)
+		private void DrawPythonLine(Graphics g, Font f, Color c, string str, int x, int y, int line_n)
 		{
 			// GenericTypographic leaves out the padding GDI+ normally adds, and
 			// MeasureTrailingSpaces keeps trailing blanks in the measured width; without both, the

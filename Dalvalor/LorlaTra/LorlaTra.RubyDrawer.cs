@@ -2,7 +2,7 @@ namespace Dalvalor.LorlaTra
 {
 	public sealed partial class LorlaTra : System.Windows.Forms.UserControl, System.ICloneable
 	{
-		private void DrawFormattedLine(System.Drawing.Graphics graphics, System.Drawing.Font font, System.Drawing.Color baseColor, string text, int left, int top, int lineNumber)
+		private void DrawRubyLine(System.Drawing.Graphics graphics, System.Drawing.Font font, System.Drawing.Color baseColor, string text, int left, int top, int lineNumber)
 		{
 			System.Drawing.StringFormat format = System.Drawing.StringFormat.GenericTypographic;
 			// GenericTypographic hands back a fresh copy on each access, so adding this flag

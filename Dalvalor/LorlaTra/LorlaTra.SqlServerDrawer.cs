@@ -20,7 +20,7 @@ namespace Dalvalor.LorlaTra{
 		/// the measured width of each piece. Only y is used for placement; drawing always starts at
 		/// left 0. Empty text skips all token drawing, but the end-of-line marker is still drawn.
 		/// </summary>
-		private void DrawTokenLine(System.Drawing.Graphics graphics, System.Drawing.Font font, System.Drawing.Color color, string text, int x, int y, int lineNumber){
+		private void DrawSqlServerLine(System.Drawing.Graphics graphics, System.Drawing.Font font, System.Drawing.Color color, string text, int x, int y, int lineNumber){
 		   StringFormat format = StringFormat.GenericTypographic;
            
            // MeasureTrailingSpaces is needed because widths are summed into left: without it a

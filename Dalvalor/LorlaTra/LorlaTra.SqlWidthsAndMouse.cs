@@ -14,7 +14,7 @@ namespace Dalvalor.LorlaTra
 	{
 
 		#region 줄 너비 측정
-		private int MeasureLineWidth(string strText, int CaretpointY)
+		private int MeasureOracleWidth(string strText, int CaretpointY)
 		{
 			// Row 0 has no document line to check for comment state, so the plain measurement is
 			// used.
@@ -281,11 +281,11 @@ namespace Dalvalor.LorlaTra
 		}
 
 		/// <summary>
-		/// Same algorithm as MeasureLineWidth, but it uses the Postgres token list, delimiters and
+		/// Same algorithm as MeasureOracleWidth, but it uses the Postgres token list, delimiters and
 		/// word lists, and measures with normalFontStyle and alternateFontStyle. Changes to one
 		/// copy must be mirrored in the others.
 		/// </summary>
-		private int MeasureLineWidthAlt(string strText, int CaretpointY)
+		private int MeasurePostgresWidth(string strText, int CaretpointY)
 		{
 			if (CaretpointY == 0) return MeasureTextWidth(strText, CaretpointY);
 			Graphics g = MainEditor.CreateGraphics();
@@ -320,7 +320,7 @@ namespace Dalvalor.LorlaTra
 			}
 
 			// Decides from PostgresTokenList whether the caret line starts inside a block comment.
-			// See MeasureLineWidth for the rules.
+			// See MeasureOracleWidth for the rules.
 			if (CaretpointY != 1)
 			{
 				tokenizer.SetPostgresCaseSensitive(true);
@@ -517,7 +517,7 @@ namespace Dalvalor.LorlaTra
 		/// Db2 variant of the line measurement. Only keywords get a styled font. There is no
 		/// function font, so the caret correction below handles keywords only.
 		/// </summary>
-		private int MeasureLineWidthPlain(string strText, int CaretpointY)
+		private int MeasureDb2Width(string strText, int CaretpointY)
 		{
 			if (CaretpointY == 0) return MeasureTextWidth(strText, CaretpointY);
 			Graphics g = MainEditor.CreateGraphics();

@@ -39,13 +39,13 @@ namespace Dalvalor.LorlaTra {
 				// measurer and the language label. A new language must set all three, or drawing
 				// and caret placement fall out of step.
 				if(syntaxType == Syntaxtype.Java) {
-					CaretposChangeHandlerState = new LineRenderer(DrawLine2);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureMarkupWidth);
+					lineDrawer = new LineRenderer(DrawJavaLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureJavaWidth);
 					placeholderText = "Java";
 					suggestionItems.AddRange(tokenizer.JavaKeywordArray());
 				} else if(syntaxType == Syntaxtype.Cobol) {
-					CaretposChangeHandlerState = new LineRenderer(DrawLine3);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStringLiteralWidth);
+					lineDrawer = new LineRenderer(DrawCobolLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureCobolWidth);
 					placeholderText = "COBOL";
 					// The word arrays are merged with a Contains check, so a word found in two
 					// arrays appears once. Each check scans the list, so the merge grows
@@ -61,8 +61,8 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.C) {
-					CaretposChangeHandlerState = new LineRenderer(DrawMarkedLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBlocks);
+					lineDrawer = new LineRenderer(DrawCLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureCWidth);
 					placeholderText = "C";
 					for(int i = 0; i < tokenizer.CKeywordArray().Length; i++) {
 						if(!suggestionItems.Contains(tokenizer.CKeywordArray()[i])) {
@@ -80,14 +80,14 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.JavaScript) {
-					CaretposChangeHandlerState = new LineRenderer(DrawStyledText);
+					lineDrawer = new LineRenderer(DrawJavaScriptLine);
 					// JavaScript, HTML, XML, Python, JSP and ASP add no completion words, so the
 					// list stays empty for them.
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(DocumentModel);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureJavaScriptWidth);
 					placeholderText = "JavaScript";
 				} else if(syntaxType == Syntaxtype.CPlus) {
-					CaretposChangeHandlerState = new LineRenderer(DrawHighlightedLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureSyntaxWidth);
+					lineDrawer = new LineRenderer(DrawCppLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureCppWidth);
 					placeholderText = "C++";
 					for(int i = 0; i < tokenizer.CppKeywords().Length; i++) {
 						if(!suggestionItems.Contains(tokenizer.CppKeywords()[i])) {
@@ -105,53 +105,53 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.HTML) {
-					CaretposChangeHandlerState = new LineRenderer(DrawTaggedLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithSymbols);
+					lineDrawer = new LineRenderer(DrawHtmlLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureHtmlWidth);
 					placeholderText = "HTML";
 				} else if(syntaxType == Syntaxtype.XML) {
-					CaretposChangeHandlerState = new LineRenderer(DrawMarkedText2);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+					lineDrawer = new LineRenderer(DrawXmlLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "XML";
 				} else if(syntaxType == Syntaxtype.VisualBasic) {
-					CaretposChangeHandlerState = new LineRenderer(DrawCodeLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureStyledWidth);
+					lineDrawer = new LineRenderer(DrawVbLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureVbWidth);
 					placeholderText = "Visual Basic";
 					suggestionItems.AddRange(tokenizer.VbKeywordArray());
 				} else if(syntaxType == Syntaxtype.VBScript) {
-					CaretposChangeHandlerState = new LineRenderer(DrawKakko);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth2);
+					lineDrawer = new LineRenderer(DrawVbScriptLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureVbScriptWidth);
 					placeholderText = "VBScript";
 					suggestionItems.AddRange(tokenizer.VbScriptKeywordArray());
 					suggestionItems.AddRange(tokenizer.VbScriptFunctionArray());
 				} else if(syntaxType == Syntaxtype.Perl) {
-					CaretposChangeHandlerState = new LineRenderer(DrawMarkedText);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithItalics);
+					lineDrawer = new LineRenderer(DrawPerlLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasurePerlWidth);
 					placeholderText = "Perl";
 					suggestionItems.AddRange(tokenizer.PerlKeywordArray());
 					suggestionItems.AddRange(tokenizer.PerlFunctionArray());
 				} else if(syntaxType == Syntaxtype.Python) {
-					CaretposChangeHandlerState = new LineRenderer(DrawTokenizedLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithBoldMarks);
+					lineDrawer = new LineRenderer(DrawPythonLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasurePythonWidth);
 					placeholderText = "Python";
 				} else if(syntaxType == Syntaxtype.Ruby) {
-					CaretposChangeHandlerState = new LineRenderer(DrawFormattedLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthWithUnderlines);
+					lineDrawer = new LineRenderer(DrawRubyLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureRubyWidth);
 					placeholderText = "Ruby";
 					suggestionItems.AddRange(tokenizer.RubyKeywordArray());
 					suggestionItems.AddRange(tokenizer.RubyBuiltinArray());
 				} else if(syntaxType == Syntaxtype.Bat) {
-					CaretposChangeHandlerState = new LineRenderer(DrawCommentLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTaggedWidth);
+					lineDrawer = new LineRenderer(DrawBatLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureBatWidth);
 					placeholderText = "BAT";
 					suggestionItems.AddRange(tokenizer.BatchCommandArray());
 				} else if(syntaxType == Syntaxtype.CSharp) {
-					CaretposChangeHandlerState = new LineRenderer(DrawSourceLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasurePreprocessorWidth);
+					lineDrawer = new LineRenderer(DrawCSharpLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureCSharpWidth);
 					placeholderText = "C#";
 					suggestionItems.AddRange(tokenizer.CSharpKeywordArray());
 				} else if(syntaxType == Syntaxtype.SQLServerSQL) {
-					CaretposChangeHandlerState = new LineRenderer(DrawTokenLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureKeywordWidth);
+					lineDrawer = new LineRenderer(DrawSqlServerLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureSqlServerWidth);
 					placeholderText = "Transact-SQL";
 					// sqlDialect is set only by the four SQL branches. Other languages leave it as it
 					// was.
@@ -168,8 +168,8 @@ namespace Dalvalor.LorlaTra {
 						suggestionItems.Add(tokenizer.SqlServerKeywordArray()[i]);
 					}
 				} else if(syntaxType == Syntaxtype.DB2) {
-					CaretposChangeHandlerState = new LineRenderer(PaintLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthPlain);
+					lineDrawer = new LineRenderer(DrawDb2Line);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureDb2Width);
 					placeholderText = "DB2";
 					sqlDialect = SqlIs.DB2;
 					for(int i = 0; i < tokenizer.Db2ReservedArray().Length; i++) {
@@ -183,8 +183,8 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.PostgreSQL) {
-					CaretposChangeHandlerState = new LineRenderer(DrawLine5);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidthAlt);
+					lineDrawer = new LineRenderer(DrawPostgresLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasurePostgresWidth);
 					placeholderText = "PostgreSQL";
 					sqlDialect = SqlIs.PostgreSQL;
 					for(int i = 0; i < tokenizer.PostgresKeywordArray().Length; i++) {
@@ -198,8 +198,8 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.OracleSQL) {
-					CaretposChangeHandlerState = new LineRenderer(DrawLine4);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureLineWidth);
+					lineDrawer = new LineRenderer(DrawOracleLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureOracleWidth);
 					placeholderText = "PL/SQL";
 					sqlDialect = SqlIs.Oracle;
 					for(int i = 0; i < tokenizer.OracleKeywordArray().Length; i++) {
@@ -213,16 +213,16 @@ namespace Dalvalor.LorlaTra {
 						}
 					}
 				} else if(syntaxType == Syntaxtype.JavaServerPages) {
-					CaretposChangeHandlerState = new LineRenderer(DrawLine6);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+					lineDrawer = new LineRenderer(DrawJspLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "JSP";
 				} else if(syntaxType == Syntaxtype.ActiveServerPages) {
-					CaretposChangeHandlerState = new LineRenderer(DrawTokens);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+					lineDrawer = new LineRenderer(DrawAspLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "ASP";
 				} else if(syntaxType == Syntaxtype.Delphi) {
-					CaretposChangeHandlerState = new LineRenderer(DrawTextLine);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+					lineDrawer = new LineRenderer(DrawDelphiLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "Delphi";
 					// Delphi words are added without a duplicate check. Entries repeated below,
 					// such as StrUpper, appear twice in the sorted list.
@@ -530,8 +530,8 @@ namespace Dalvalor.LorlaTra {
 				} else {
 					// Any language without its own branch falls back to a plain renderer and an
 					// empty label.
-					CaretposChangeHandlerState = new LineRenderer(DrawLineWithMarkers);
-					BeforeCaretposChangeHandlerState = new LineWidthDelegate(MeasureTextWidth);
+					lineDrawer = new LineRenderer(DrawPlainLine);
+					lineWidthMeasurer = new LineWidthDelegate(MeasureTextWidth);
 					placeholderText = "";
 				}
 				// The list is sorted once after every branch has added its words. Code that

@@ -7,7 +7,7 @@ namespace Dalvalor.LorlaTra {
 
     public sealed partial class LorlaTra : UserControl, ICloneable {
         int GetTextWidth(string text, int lineNumber) {
-            return this.BeforeCaretposChangeHandlerState.Invoke(text, lineNumber);
+            return this.lineWidthMeasurer.Invoke(text, lineNumber);
         }
         int MeasureTextWidth(string text, int lineNumber) {
             Graphics graphics = MainEditor.CreateGraphics();
@@ -24,7 +24,7 @@ namespace Dalvalor.LorlaTra {
             graphics.Dispose();
             return (int)size.Width;
         }
-        int MeasureMarkupWidth(string text, int lineNumber) {
+        int MeasureJavaWidth(string text, int lineNumber) {
             if (lineNumber == 0) {
                 return MeasureTextWidth(text, lineNumber);
             }
@@ -229,7 +229,7 @@ namespace Dalvalor.LorlaTra {
             graphics.Dispose();
             return (int)width;
         }
-        int MeasureTaggedWidth(string text, int lineNumber) {
+        int MeasureBatWidth(string text, int lineNumber) {
             if (lineNumber == 0) {
                 return MeasureTextWidth(text, lineNumber);
             }
@@ -319,7 +319,7 @@ namespace Dalvalor.LorlaTra {
             graphics.Dispose();
             return (int)width;
         }
-        int MeasureSyntaxWidth(string text, int lineNumber) {
+        int MeasureCppWidth(string text, int lineNumber) {
             if (lineNumber == 0) {
                 return MeasureTextWidth(text, lineNumber);
             }
@@ -531,7 +531,7 @@ namespace Dalvalor.LorlaTra {
             graphics.Dispose();
             return (int)width;
         }
-        int DocumentModel(string text, int lineNumber) {
+        int MeasureJavaScriptWidth(string text, int lineNumber) {
             if (lineNumber == 0) {
                 return MeasureTextWidth(text, lineNumber);
             }

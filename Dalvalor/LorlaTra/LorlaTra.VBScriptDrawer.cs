@@ -11,7 +11,7 @@ namespace Dalvalor.LorlaTra
 		/// dtc is its text, and fc is the colour for plain text. An empty dtc draws only the
 		/// end-of-line marker.
 		/// </summary>
-		private void DrawKakko(Graphics g, Font ff, Color fc, string dtc, int x, int y, int n)
+		private void DrawVbScriptLine(Graphics g, Font ff, Color fc, string dtc, int x, int y, int n)
 		{
 			StringFormat sf = StringFormat.GenericTypographic;
 			sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;

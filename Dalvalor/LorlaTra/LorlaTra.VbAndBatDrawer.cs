@@ -15,7 +15,7 @@ namespace Dalvalor.LorlaTra
         /// document.LineCount, so it uses the same numbering as caretLine, which is read as 1-based
         /// below.
         /// </summary>
-        private void DrawCodeLine(Graphics g, System.Drawing.Font font, Color strForeColor, string strValue, int left, int top, int the_line)
+        private void DrawVbLine(Graphics g, System.Drawing.Font font, Color strForeColor, string strValue, int left, int top, int the_line)
         {
             // GenericTypographic drops the padding GDI+ adds around each string, so widths
             // measured one piece at a time add up to the width of the whole line. Without it every
@@ -566,12 +566,12 @@ namespace Dalvalor.LorlaTra
         }
 
         /// <summary>
-        /// This is the batch-script form of DrawCodeLine. It uses batch tokens, batch commands in
+        /// This is the batch-script form of DrawVbLine. It uses batch tokens, batch commands in
         /// boldTextColor and defaultStyle, and a remark keyword that colours the rest of the line.
         /// There is no string state. The layout, bracket boxing and end-of-line marker follow the
-        /// same rules as DrawCodeLine.
+        /// same rules as DrawVbLine.
         /// </summary>
-        private void DrawCommentLine(Graphics g, System.Drawing.Font font, Color strForeColor, string strValue, int left, int top, int the_line)
+        private void DrawBatLine(Graphics g, System.Drawing.Font font, Color strForeColor, string strValue, int left, int top, int the_line)
         {
             StringFormat stringFormat = StringFormat.GenericTypographic;
             stringFormat.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
@@ -886,7 +886,7 @@ namespace Dalvalor.LorlaTra
                 fontKW.Dispose();
             }
             Font font2;
-            // As in DrawCodeLine, only the line equal to document.LineCount gets
+            // As in DrawVbLine, only the line equal to document.LineCount gets
             // CurrentLineMarker. It is placed 3 pixels past GetTextWidth and centred in
             // LabelHeight.
             if (the_line != this.document.LineCount)

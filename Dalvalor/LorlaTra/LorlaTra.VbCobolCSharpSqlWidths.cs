@@ -7,7 +7,7 @@ namespace Dalvalor.LorlaTra
 	public sealed partial class LorlaTra : System.Windows.Forms.UserControl, ICloneable
 	{
 		//VBScriptの行幅を算出する
-		private int MeasureTaggedWidth2(string text, int lineNumber)
+		private int MeasureVbScriptWidth(string text, int lineNumber)
 		{
 			if (lineNumber == 0)
 			{
@@ -199,7 +199,7 @@ namespace Dalvalor.LorlaTra
 		}
 
 		//VBの行幅を算出する
-		private int MeasureStyledWidth(string text, int lineNumber)
+		private int MeasureVbWidth(string text, int lineNumber)
 		{
 			if (lineNumber == 0)
 			{
@@ -364,7 +364,7 @@ namespace Dalvalor.LorlaTra
 		}
 
 		//COBOLの行幅を算出する
-		private int MeasureStringLiteralWidth(string text, int lineNumber)
+		private int MeasureCobolWidth(string text, int lineNumber)
 		{
 			if (lineNumber == 0)
 			{
@@ -584,7 +584,7 @@ namespace Dalvalor.LorlaTra
 		}
 
 		//C#の行幅を算出する
-		private int MeasurePreprocessorWidth(string text, int lineNumber)
+		private int MeasureCSharpWidth(string text, int lineNumber)
 		{
 			if (lineNumber == 0)
 			{
@@ -865,7 +865,7 @@ namespace Dalvalor.LorlaTra
 		}
 
 		//SQL Serverの行幅を算出する
-		private int MeasureKeywordWidth(string text, int lineNumber)
+		private int MeasureSqlServerWidth(string text, int lineNumber)
 		{
 			if (lineNumber == 0)
 			{

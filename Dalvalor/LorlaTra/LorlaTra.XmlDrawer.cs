@@ -10,7 +10,7 @@ namespace Dalvalor.LorlaTra
 {
 	public sealed partial class LorlaTra : UserControl, ICloneable
 	{
-        #region 字体处理的方法 private void DrawMarkedText2(Graphics g,Font _font,Color color,string str,int x,int y,int lineNumber)
+        #region 字体处理的方法 private void DrawXmlLine(Graphics g,Font _font,Color color,string str,int x,int y,int lineNumber)
 		/// <summary>
 		/// Draws one line of markup text, then its end marker. lineNumber is 1-based: the line
 		/// before it is read as document.Lines[lineNumber - 2]. The x parameter is not read here;
@@ -18,7 +18,7 @@ namespace Dalvalor.LorlaTra
 		/// each piece's measured width moves the pen, so every token depends on all the tokens
 		/// before it on the line.
 		/// </summary>
-		private void DrawMarkedText2(Graphics g,Font _font,Color color,string str,int x,int y,int lineNumber)
+		private void DrawXmlLine(Graphics g,Font _font,Color color,string str,int x,int y,int lineNumber)
 		{
             // MeasureTrailingSpaces makes a piece that is only a space measure at its real width.
             // Without it that width would add little or nothing, and the next glyphs would be

@@ -17,7 +17,7 @@ namespace Dalvalor.LorlaTra
         /// <param name="strText">文本</param>
         /// <param name="Origin_X">起始X坐标</param>
         /// <param name="Origin_Y">起始Y坐标</param>
-        private void DrawMarkedText(Graphics g, Font DefaultFont, Color DefaultForeColor, String strText, int Origin_X, int Origin_Y, int RowIndex)
+        private void DrawPerlLine(Graphics g, Font DefaultFont, Color DefaultForeColor, String strText, int Origin_X, int Origin_Y, int RowIndex)
         {
             StringFormat sF = StringFormat.GenericTypographic;
             sF.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;

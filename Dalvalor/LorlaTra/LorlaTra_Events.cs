@@ -329,7 +329,7 @@ namespace Dalvalor.LorlaTra
         {
             // Drawing is delegated, so the render style can be swapped without touching the paint
             // loop.
-            CaretposChangeHandlerState.Invoke(graphics, font, foreColor, text, x, y, row);
+            lineDrawer.Invoke(graphics, font, foreColor, text, x, y, row);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace Dalvalor.LorlaTra
         /// <param name="x">文本X轴的位置</param>
         /// <param name="y">文本Y轴的位置</param>
         /// <param name="row">当前行索引</param>
-        private void DrawLineWithMarkers(Graphics graphics, Font font, Color foreColor, string text, int x, int y, int row)
+        private void DrawPlainLine(Graphics graphics, Font font, Color foreColor, string text, int x, int y, int row)
         {
             // Typographic format together with MeasureTrailingSpaces keeps measured widths free of
             // padding, so the pieces line up end to end.
