@@ -70,10 +70,6 @@ namespace Dalvalor.LorlaTra
 			list.Add(entry);
 			position = list.Count;
 		}
-		public void a(string text, int kind, int line, int column, int row, int verticalScroll, int horizontalScroll, int lastColumn, int topLine)
-		{
-			Record(text, kind, line, column, row, verticalScroll, horizontalScroll, lastColumn, topLine);
-		}
 		/// <summary>
 		/// Records a line command (indent, comment, numbering) after it has changed the line: the
 		/// lines before it are the current ones with the command taken back, kind 5 having put the

@@ -50,7 +50,7 @@ namespace Dalvalor.LorlaTra
 		{
 			lines[index] = text;
 			Widen(text, old);
-			Settoken();
+			RecordCommentOpeners();
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Dalvalor.LorlaTra
 		{
 			lines.Insert(index, text);
 			Widen(text, "");
-			Settoken();
+			RecordCommentOpeners();
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Dalvalor.LorlaTra
 		{
 			lines.RemoveAt(index);
 			Widen("", text);
-			Settoken();
+			RecordCommentOpeners();
 		}
 
 		public void RemoveLines(int index, int count)
@@ -212,7 +212,7 @@ namespace Dalvalor.LorlaTra
 		/// that open a block comment (or a scriptlet); the Delphi, JSP and ASP lists also get the
 		/// opener itself after the line number padded to nine characters.
 		/// </summary>
-		public void Settoken()
+		public void RecordCommentOpeners()
 		{
 			ArrayList tokens = null;
 			ArrayList symbols = null;
@@ -272,7 +272,7 @@ namespace Dalvalor.LorlaTra
 		private void Changed()
 		{
 			RefreshLayout();
-			Settoken();
+			RecordCommentOpeners();
 		}
 		#endregion
 

@@ -307,7 +307,7 @@ namespace Dalvalor.LorlaTra
 							// line.
 							if (caretColumn == 0)
 							{
-								editHistory.a("FIRST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+								editHistory.Record("FIRST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
 								document.InsertLine(caretLine - 1, indent);
 								caretLine += 1;
@@ -317,7 +317,7 @@ namespace Dalvalor.LorlaTra
 							}
 							else if (caretColumn == document.Lines[caretLine - 1].ToString().Length)
 							{
-								editHistory.a("LAST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+								editHistory.Record("LAST", 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 								if (autoIndent)
 								{
 									// Substring(indentLength, 1) needs the line to be non-empty.
@@ -349,7 +349,7 @@ namespace Dalvalor.LorlaTra
 								//Break off the lines from the caret position and split them
 								//into two lines
 								SplitAtColumn(document.Lines[caretLine - 1].ToString(), ref leftPart, ref rightPart, caretColumn);
-								editHistory.a(rightPart, 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+								editHistory.Record(rightPart, 3, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 								document.ReplaceLine(caretLine - 1, leftPart, document.Lines[caretLine - 1].ToString());
 
 								caretLine += 1;
@@ -471,7 +471,7 @@ namespace Dalvalor.LorlaTra
 						{
 							// If the caret is at the beginning of the line and the line isn't the top line
 							previousLine = document.Lines[caretLine - 2].ToString();
-							editHistory.a(document.Lines[caretLine - 1].ToString(), 2, caretLine, previousLine.Length, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+							editHistory.Record(document.Lines[caretLine - 1].ToString(), 2, caretLine, previousLine.Length, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
 							document.RemoveLine(caretLine - 1, currentLine);
 							caretLine--;
@@ -491,7 +491,7 @@ namespace Dalvalor.LorlaTra
 						{
 							// Otherwise one character before the caret is removed. The undo record
 							// keeps that single character.
-							editHistory.a(document.Lines[caretLine - 1].ToString().Substring(caretColumn - 1, 1), 2, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+							editHistory.Record(document.Lines[caretLine - 1].ToString().Substring(caretColumn - 1, 1), 2, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 							document.ReplaceLine(caretLine - 1, currentLine.Substring(0, caretColumn - 1) + currentLine.Substring(caretColumn, currentLine.Length - caretColumn), currentLine);
 							caretColumn -= 1;
 							caretLocation.X = GetTextWidth(document.Lines[caretLine - 1].ToString().Substring(0, caretColumn), caretLine);
@@ -580,7 +580,7 @@ namespace Dalvalor.LorlaTra
 					{
 
 						currentLine = document.Lines[caretLine].ToString();
-						editHistory.a(currentLine, 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+						editHistory.Record(currentLine, 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 
 						document.RemoveLine(caretLine, currentLine);
 						document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString() + currentLine, currentLine);
@@ -589,7 +589,7 @@ namespace Dalvalor.LorlaTra
 					{
 						// Otherwise the character after the caret is removed, and the caret stays
 						// where it is.
-						editHistory.a(document.Lines[caretLine - 1].ToString().Substring(caretColumn, 1), 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
+						editHistory.Record(document.Lines[caretLine - 1].ToString().Substring(caretColumn, 1), 1, caretLine, caretColumn, caretRow, verticalScrollBar.Value, horizontalScrollBar.Value, lastColumn, TopLine);
 						document.ReplaceLine(caretLine - 1, document.Lines[caretLine - 1].ToString().Remove(caretColumn, 1), document.Lines[caretLine - 1].ToString());
 					}
 

@@ -183,12 +183,12 @@ namespace Dalvalor.LorlaTra
 								// The edit is recorded before the line changes, using the caret
 								// and scroll state from before the insert, so an undo can restore
 								// that exact view.
-								this.editHistory.a(text, 5, this.caretLine, this.caretColumn, this.caretRow, this.verticalScrollBar.Value, this.horizontalScrollBar.Value, this.lastColumn, this.TopLine);
+								this.editHistory.Record(text, 5, this.caretLine, this.caretColumn, this.caretRow, this.verticalScrollBar.Value, this.horizontalScrollBar.Value, this.lastColumn, this.TopLine);
 							}
 							else
 							{
 								text = e.KeyChar.ToString();
-								this.editHistory.a(text, 0, this.caretLine, this.caretColumn, this.caretRow, this.verticalScrollBar.Value, this.horizontalScrollBar.Value, this.lastColumn, this.TopLine);
+								this.editHistory.Record(text, 0, this.caretLine, this.caretColumn, this.caretRow, this.verticalScrollBar.Value, this.horizontalScrollBar.Value, this.lastColumn, this.TopLine);
 							}
 							// caretLine is 1-based and Lines is 0-based, hence caretLine - 1.
 							// caretColumn is a character index into that line.

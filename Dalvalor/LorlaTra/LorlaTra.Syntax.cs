@@ -22,7 +22,7 @@ namespace Dalvalor.LorlaTra {
 				// The word list is cleared before and after the popup is hidden. Either way it
 				// starts empty before the branch below fills it.
 				suggestionItems.Clear();
-				// The document keeps its own copy of the language; Settoken below tokenizes with
+				// The document keeps its own copy of the language; RecordCommentOpeners below tokenizes with
 				// it.
 				document.Syntax = value;
 				// An open completion popup is closed and its index reset, because its entries
@@ -545,7 +545,7 @@ namespace Dalvalor.LorlaTra {
 				}
 				// The document is re-tokenized only after document.Syntax holds the new language, so
 				// the tokens follow the new syntax.
-				document.Settoken();
+				document.RecordCommentOpeners();
 				MainEditor.Invalidate();
 				// The caret X is re-measured after the switch because the new width delegate can
 				// give a different width for the same text. caretLine is 1-based, hence the minus
