@@ -97,25 +97,6 @@ namespace Dalvalor.Tests
 			return -1;
 		}
 
-		// Runs the action while a timer answers the first message box with the given result.
-		static string AnswerMessageBox(DialogResult answer, Action action)
-		{
-			string shown = null;
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-				if (box == null) return;
-				timer.Stop();
-				shown = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-				box.DialogResult = answer;
-			};
-			timer.Start();
-			action();
-			timer.Dispose();
-			return shown;
-		}
-
 		string WriteFile(string name, string text, Encoding encoding)
 		{
 			string path = Path.Combine(folder, name);
@@ -593,7 +574,7 @@ namespace Dalvalor.Tests
 			Assert.Equal("old", editor.Text);
 
 			File.WriteAllText(path, "new\r\ntext", Encoding.GetEncoding("Shift_JIS"));
-			string asked = AnswerMessageBox(DialogResult.Yes, () => Raise(refresh, "OnTick", EventArgs.Empty));
+			string asked = ShownDialogs.AnswerMessageBox(DialogResult.Yes, () => Raise(refresh, "OnTick", EventArgs.Empty));
 			Assert.Equal("編集中ファイルが変更されました、再読込しますか？", asked);
 			Assert.Equal("new\r\ntext", editor.Text);
 			Assert.True(refresh.Enabled);
@@ -649,7 +630,7 @@ namespace Dalvalor.Tests
 			editor.JumpTo(1, 0);
 			editor.Find("f.o", FindOption.CareCase | FindOption.RegularExpression);
 			Assert.Equal("fxo", editor.SelectedText);
-			string shown = AnswerMessageBox(DialogResult.OK, () => Key(Keys.F3));
+			string shown = ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Key(Keys.F3));
 			Assert.Null(shown);
 			Assert.Equal(3, editor.CurrentLine);
 			Assert.Equal("fzo", editor.SelectedText);
@@ -667,7 +648,7 @@ namespace Dalvalor.Tests
 			Click(dialog, "btnReplace");
 			Assert.Equal("bb x a\r\na", editor.Text);
 			editor.JumpTo(1, 2);
-			string shown = AnswerMessageBox(DialogResult.OK, () => Click(dialog, "btnReplaceAll"));
+			string shown = ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Click(dialog, "btnReplaceAll"));
 			Assert.Equal("2回 置き換えを実行しました", shown);
 			Assert.Equal("bb x bb\r\nbb", editor.Text);
 		}
@@ -721,7 +702,7 @@ namespace Dalvalor.Tests
 			Raise(Part<Timer>("HideTimer"), "OnTick", EventArgs.Empty);
 			Raise(list, "OnKeyPress", new KeyPressEventArgs('L'));
 			string chosen = (string)list.SelectedItem;
-			string shown = AnswerMessageBox(DialogResult.OK, () => Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Return)));
+			string shown = ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Return)));
 			Assert.Null(shown);
 			Assert.Equal("using System.Windows.Forms." + chosen, editor.Text);
 		}

@@ -177,30 +177,10 @@ namespace Dalvalor.Tests
 			Get<ComboBox>(g, "combFindword").Text = word;
 			Get<ComboBox>(g, "combDirectory").Text = folderExists ? folder : Path.Combine(folder, "missing");
 
-			string shown = CloseMessageBoxDuring(() => Get<Button>(g, "btnExec").PerformClick());
+			string shown = ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Get<Button>(g, "btnExec").PerformClick());
 
 			Assert.Equal(message, shown);
 			Assert.Empty(Get<ListView>(g, "listView1").Items);
-		}
-
-		// Mono shows MessageBox as a form of its own (MessageBoxForm, text in msgbox_text):
-		// a timer reads and closes it, so the modal box does not stop the test.
-		static string CloseMessageBoxDuring(Action action)
-		{
-			string shown = null;
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-				if (box == null) return;
-				timer.Stop();
-				shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-				box.Close();
-			};
-			timer.Start();
-			action();
-			timer.Dispose();
-			return shown;
 		}
 
 		// Registers a tool through frmRegTool as the Tools menu's "add" does (newTool = true).

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Dalvalor.Tests
@@ -20,6 +21,27 @@ namespace Dalvalor.Tests
 				act(form);
 			};
 			timer.Start();
+		}
+
+		// Runs the action while a timer answers the first message box with the given result and
+		// returns its text (Mono shows MessageBox as a form of its own, MessageBoxForm, with the
+		// text in msgbox_text).
+		public static string AnswerMessageBox(DialogResult answer, Action action)
+		{
+			string shown = null;
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+				if (box == null) return;
+				timer.Stop();
+				shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.DialogResult = answer;
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return shown;
 		}
 	}
 }
