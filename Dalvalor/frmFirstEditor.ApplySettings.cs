@@ -233,8 +233,8 @@ namespace Dalvalor
                     lorlaTra1.FileName = args[1];
                     lorlaTra1.OpenFile(false, "");
                     SetText(true);
-                    // The recent-file count is capped at 20. Zero or a negative value skips
-                    // updating the recent-file list.
+                    // The recent-file list is cut to its count, which is capped at 20. Zero or a
+                    // negative value skips updating the recent-file list.
                     s = ReadConfig("RecentFiles", "10", "FirstEditor");
                     int x = int.Parse(s);
                     if (x > 20)
@@ -258,6 +258,7 @@ namespace Dalvalor
                                 aList.Add(list1[i].ToString());
                             }
                         }
+                        if (aList.Count > x) { aList.RemoveRange(x, aList.Count - x); }
                         WtiteFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", aList);
                     }
                 }
@@ -719,7 +720,7 @@ namespace Dalvalor
             if (s == "1")
             {
                 s1 = ReadConfig("WaitingTime", "1.0", "CodeAssistant");
-                lorlaTra1.ShowWordListTime = int.Parse(s1);
+                lorlaTra1.ShowWordListTime = (int)double.Parse(s1);
             }
             //検索語履歴
             ArrayList ary = new ArrayList();
@@ -856,7 +857,7 @@ namespace Dalvalor
                     lorlaTra1.SaveFile(false);
                     SetText(true);
                     // Recent files are updated the same way as at startup: newest first, no
-                    // duplicates, at most 20 allowed.
+                    // duplicates, cut to the count, at most 20 allowed.
                     string s = ReadConfig("RecentFiles", "10", "FirstEditor");
                     int x = int.Parse(s);
                     if (x > 20)
@@ -876,12 +877,14 @@ namespace Dalvalor
                                 aList.Add(list1[i].ToString());
                             }
                         }
+                        if (aList.Count > x) { aList.RemoveRange(x, aList.Count - x); }
                         WtiteFile(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\save\RecentFiles", aList);
                     }
                 }
             }
             catch (Exception)
             {
+                MessageBox.Show("ファイルを保存できませんでした");
             }
         }
 

@@ -554,8 +554,8 @@ namespace Dalvalor {
 		}
 
 		/// <summary>
-		/// Yes saves through the normal save handler, and Cancel keeps the form open. No leaves
-		/// without saving.
+		/// Yes saves through the normal save handler, and Cancel keeps the form open, as does a
+		/// save that is cancelled or fails. No leaves without saving.
 		/// </summary>
 		private void frmFirstEditor_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
 			DialogResult result = 0 ;
@@ -563,6 +563,7 @@ namespace Dalvalor {
 				result = MessageBox.Show (this , "変更した内容を保存しますか？" , "1Editor" , MessageBoxButtons.YesNoCancel  , MessageBoxIcon.Question  , MessageBoxDefaultButton.Button1 );
 				if (result == DialogResult.Yes) {
 					this.mnuSave_Click (null , null);
+					e.Cancel = EditorComp.Modified ;
 				}
 				else if (result == DialogResult.Cancel) {
 					e.Cancel = true ;
@@ -609,8 +610,8 @@ namespace Dalvalor {
 					bool tr = toolBar1.Enabled;
 					toolBar1.Enabled = false ;
 					toolBar1.Enabled = tr ;
-					// The recent-files setting is capped at 20. Zero or a negative value skips the
-					// list update, and a non-numeric value throws to the outer handler.
+					// The recent-files setting is capped at 20 and cuts the list. Zero or a negative
+					// value skips the list update, and a non-numeric value throws to the outer handler.
 					string rr = frmFirstEditor.ReadConfig ("RecentFiles" , "10" , "FirstEditor");
 					int re = int.Parse (rr);
 					if (re > 20) {
@@ -628,6 +629,9 @@ namespace Dalvalor {
 							if (al2.Contains(al[i].ToString()) == false) {
 								al2.Add (al[i].ToString ());
 							}
+						}
+						if (al2.Count > re) {
+							al2.RemoveRange (re , al2.Count - re);
 						}
 						frmFirstEditor.WtiteFile (System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\save\RecentFiles",al2);
 					}

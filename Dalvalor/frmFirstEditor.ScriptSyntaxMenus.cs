@@ -120,9 +120,11 @@ namespace Dalvalor
                         this.lorlaTra1.EditorKeyPress -= new EditorKeyPressEventHandler(this.ViModeKeyPress);
                         return;
 
-                    // Unlike the Set methods above, this adds without removing first. Each
-                    // assignment of VI therefore attaches one more copy of each vi handler.
+                    // As in the Set methods above, each handler is removed before it is added, so
+                    // assigning VI again attaches no second copy.
                     case KeyStates.VI:
+                        this.lorlaTra1.EditorKeyDown -= new EditorKeyDownEventHandler(this.ViModeKeyDown);
+                        this.lorlaTra1.EditorKeyPress -= new EditorKeyPressEventHandler(this.ViModeKeyPress);
                         this.lorlaTra1.EditorKeyDown += new EditorKeyDownEventHandler(this.ViModeKeyDown);
                         this.lorlaTra1.EditorKeyPress += new EditorKeyPressEventHandler(this.ViModeKeyPress);
                         return;
@@ -760,21 +762,30 @@ namespace Dalvalor
                         if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
                             lorlaTra1.FileName = this.saveFileDialog1.FileName;
-                            // A failure while saving to a newly chosen path is ignored, and the
-                            // open still goes ahead. Saving to an existing path is not wrapped
-                            // here, so its failure reaches the outer catch.
+                            // A failed save shows a message and the chosen file is not opened,
+                            // so the changes stay in the editor.
                             try
                             {
                                 lorlaTra1.SaveFile(false);
                             }
                             catch (Exception)
                             {
+                                MessageBox.Show(this, "保存できませんでした", "1Editor");
+                                return;
                             }
                         }
                     }
                     else
                     {
-                        lorlaTra1.SaveFile(false);
+                        try
+                        {
+                            lorlaTra1.SaveFile(false);
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show(this, "保存できませんでした", "1Editor");
+                            return;
+                        }
                     }
                 }
             }

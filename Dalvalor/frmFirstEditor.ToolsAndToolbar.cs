@@ -262,8 +262,8 @@ namespace Dalvalor
 			ReadFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\RecentFiles",out alstMRUFile);
 
 			// The file just opened goes first and any earlier entry for it is skipped, so the list
-			// stays free of duplicates with the newest file at the top. The list is never cut to
-			// the number set above.
+			// stays free of duplicates with the newest file at the top. The list is then cut to the
+			// number set above.
 			alstNew.Add(this.lorlaTra1.FileName);
 
 			for(int i=0;i<alstMRUFile.Count;i++)
@@ -274,6 +274,10 @@ namespace Dalvalor
 				}
 			}
 			
+			if(alstNew.Count>a)
+			{
+				alstNew.RemoveRange(a,alstNew.Count-a);
+			}
 			WtiteFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\RecentFiles",alstNew);
 			}
 
@@ -910,6 +914,10 @@ namespace Dalvalor
 						}
 					}
 			
+					if(alstNew.Count>a)
+					{
+						alstNew.RemoveRange(a,alstNew.Count-a);
+					}
 					WtiteFile(Path.GetDirectoryName(Application.ExecutablePath)+"\\save\\RecentFiles",alstNew);
 				}
 			

@@ -493,6 +493,8 @@ public class Form1 : Form
         }
         catch (System.Exception ex)
         {
+            //再生用の呼び出し先も解除します
+            DoKeyMacro("");
             MessageBox.Show(this, "エラーが発生しました", "キーマクロ");
         }
         finally
@@ -565,7 +567,7 @@ public class Form1 : Form
             else if (aMac[4] == "End") { _Keys = Keys.End; }
             else if (aMac[4] == "PageUp" || aMac[4] == "Prior") { _Keys = Keys.PageUp; }
             else if (aMac[4] == "PageDown" || aMac[4] == "Next") { _Keys = Keys.PageDown; }
-            else if (aMac[4] == "Enter") { _Keys = Keys.Enter; }
+            else if (aMac[4] == "Enter" || aMac[4] == "Return") { _Keys = Keys.Enter; }
             else if (aMac[4] == "Back") { _Keys = Keys.Back; }
             else if (aMac[4] == "Delete") { _Keys = Keys.Delete; }
             else if (aMac[4] == "Escape") { _Keys = Keys.Escape; }

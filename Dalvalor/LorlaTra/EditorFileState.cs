@@ -393,6 +393,12 @@ class EditorFileState : Form {
 		}
 		if ( checkRegex.Checked ) {
 			fin_options |= FindOption.RegularExpression;
+			try {
+				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
+			} catch (Exception ex) {
+				MessageBox.Show( this, ex.Message, "1Editor" );
+				return;
+			}
 		}
 		//
 		// 置換
@@ -436,6 +442,12 @@ class EditorFileState : Form {
 		}
 		if ( checkRegex.Checked ) {
 			fin_options |= FindOption.RegularExpression;
+			try {
+				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
+			} catch (Exception ex) {
+				MessageBox.Show( this, ex.Message, "1Editor" );
+				return;
+			}
 		}
 		//
 		// 置換

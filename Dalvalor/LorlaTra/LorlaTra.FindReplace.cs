@@ -691,6 +691,15 @@ namespace Dalvalor.LorlaTra
 				{
 					InsertText(replacestr);
 					blnReplace = true;
+					// A backward search goes on from the start of the inserted text, so a match
+					// inside the replacement is not found again.
+					if((fo & DirectionMask) == FindOption.Backward)
+					{
+						caretColumn = lastColumn = caretColumn - replacestr.Length;
+						caretLocation.X = GetTextWidth(
+							document[caretLine-1].ToString().Substring(0,caretColumn),
+							caretLine);
+					}
 				}
 			}
 			// Searching again after a replacement leaves the next match selected for the next
@@ -727,8 +736,6 @@ namespace Dalvalor.LorlaTra
 			// The loop stops when ReplaceNext finds no matching selection.
 			SearchFrom(originalstr , FindOption_);
 			int replaceNumber = 0;
-			// If the replacement text itself matches the search string, and the search moves
-			// backward or starts at the inserted text, this loop may keep replacing.
 			while(ReplaceNext(originalstr , replacestr , FindOption_))
 			{
 				replaceNumber++;

@@ -651,6 +651,21 @@ namespace Dalvalor.Tests
 			string shown = ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Click(dialog, "btnReplaceAll"));
 			Assert.Equal("2回 置き換えを実行しました", shown);
 			Assert.Equal("bb x bb\r\nbb", editor.Text);
+
+			// Searching backward, the next match is looked for before the replacement, not in it.
+			editor.Text = "a a";
+			editor.JumpTo(1, 3);
+			Box(dialog, "combForReplaceSTR").Text = "ba";
+			((CheckBox)typeof(EditorFileState).GetField("checkBackward", Any).GetValue(dialog)).Checked = true;
+			for (int i = 0; i < 3; i++) Click(dialog, "btnReplace");
+			Assert.Equal("ba ba", editor.Text);
+
+			// A pattern that is no regular expression is refused with its error, as Search does.
+			((CheckBox)typeof(EditorFileState).GetField("checkRegex", Any).GetValue(dialog)).Checked = true;
+			Box(dialog, "combSearchSTR").Text = "(";
+			Assert.NotNull(ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Click(dialog, "btnReplace")));
+			Assert.NotNull(ShownDialogs.AnswerMessageBox(DialogResult.OK, () => Click(dialog, "btnReplaceAll")));
+			Assert.Equal("ba ba", editor.Text);
 		}
 
 		[Fact]

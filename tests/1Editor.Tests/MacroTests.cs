@@ -218,14 +218,40 @@ namespace Dalvalor.Tests
 			Control typing = (Control)Field(main.EditorComp, "MainEditor");
 			MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
 
+			MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+
 			((Button)keys.Controls["buttonStart"]).PerformClick();
-			foreach (char c in "ab") keyPress.Invoke(typing, new object[] { new KeyPressEventArgs(c) });
+			keyPress.Invoke(typing, new object[] { new KeyPressEventArgs('a') });
+			keyDown.Invoke(typing, new object[] { new KeyEventArgs(Keys.Enter) });
+			keyPress.Invoke(typing, new object[] { new KeyPressEventArgs('b') });
 			((Button)keys.Controls["buttonStop"]).PerformClick();
-			Assert.Equal("ab", main.EditorComp.Text);
+			Assert.Equal("a\r\nb", main.EditorComp.Text);
 			main.EditorComp.Text = "";
 			Run(() => ((Button)keys.Controls["buttonRun"]).PerformClick());
 
-			Assert.Equal("ab", main.EditorComp.Text);
+			Assert.Equal("a\r\nb", main.EditorComp.Text);
+
+			// A macro file plays Enter under the name .NET records it by (Return), and one that
+			// breaks off at a bad line gives the keyboard back to the editor.
+			// (Mono's dialog would start in the folder it was last in, or Desktop, which may be gone.)
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), file = Path.Combine(folder, "bad.keymac");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(file, "1\a0\a0\a0\ay\r\n0\a0\a0\a0\aReturn\r\n0");
+			main.EditorComp.Text = "";
+			FileDialog open = (FileDialog)Field(keys, "openFileDialog1");
+			open.InitialDirectory = folder;
+			var choose = new Timer { Interval = 100 };
+			choose.Tick += (s, e) =>
+			{
+				if (!((Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).Visible) return;
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).Text = file;
+				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).PerformClick();
+			};
+			choose.Start();
+			try { Run(() => ((Button)keys.Controls["buttonRunFromFile"]).PerformClick()); }
+			finally { choose.Dispose(); Directory.Delete(folder, true); }
+			keyPress.Invoke(typing, new object[] { new KeyPressEventArgs('x') });
+			Assert.Equal("y\r\nx", main.EditorComp.Text);
 		}
 
 		// The start (OpenParameters) opens the file and line named on its command line, which here
@@ -257,6 +283,10 @@ namespace Dalvalor.Tests
 			var doc = new XmlDocument();
 			doc.Load(config);
 			doc.SelectSingleNode("//Macro/Warning").InnerText = "0";
+			// A code assistant with no waiting time saved takes the default, "1.0".
+			doc.SelectSingleNode("//CodeAssistant/Use").InnerText = "1";
+			XmlNode wait = doc.SelectSingleNode("//CodeAssistant/WaitingTime");
+			wait.ParentNode.RemoveChild(wait);
 			doc.Save(config);
 			string text;
 			try

@@ -31,6 +31,10 @@ namespace Dalvalor.Tests
 			File.WriteAllText(Recent, "");
 			Directory.CreateDirectory(folder);
 			main = new frmFirstEditor();
+			// Mono's file dialogs start in the folder they were last in (or Desktop), which may be
+			// gone; a missing one stops them with a message.
+			Get<OpenFileDialog>("openFileDialog1").InitialDirectory = folder;
+			Get<SaveFileDialog>("saveFileDialog1").InitialDirectory = folder;
 		}
 
 		public void Dispose()
@@ -91,9 +95,10 @@ namespace Dalvalor.Tests
 		}
 
 		// While the action runs, message boxes get the answer, and the form's file dialogs get the
-		// file name and their OK button (Mono's own dialog controls).
-		void Answer(DialogResult answer, Action action, string file = null)
+		// file name and their OK button (Mono's own dialog controls). Returns the last message.
+		string Answer(DialogResult answer, Action action, string file = null)
 		{
+			string shown = null;
 			var timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
@@ -103,6 +108,7 @@ namespace Dalvalor.Tests
 						.FirstOrDefault(d => typeof(CommonDialog).GetField("form", Private).GetValue(d) == f);
 					if (dialog == null)
 					{
+						shown = (string)f.GetType().GetField("msgbox_text", Private)?.GetValue(f) ?? shown;
 						f.DialogResult = answer;
 						continue;
 					}
@@ -113,17 +119,21 @@ namespace Dalvalor.Tests
 			timer.Start();
 			try { action(); }
 			finally { timer.Dispose(); }
+			return shown;
 		}
 
 		[Fact]
 		public void FileMenuOpensSavesAndSavesAs()
 		{
 			string a = NewFile("a.cs", "class A {}");
+			// The list keeps as many files as the settings say (RecentFiles, 10 in 1Editor.xml).
+			string[] old = Enumerable.Range(0, 12).Select(i => "old" + i).ToArray();
+			File.WriteAllLines(Recent, old);
 			Answer(DialogResult.No, () => Click("mnuOpen"), a);
 			Assert.Equal("class A {}", Editor.Text);
 			Assert.Equal(Syntaxtype.CSharp, Editor.Syntax);
 			Assert.StartsWith(a, main.Text);
-			Assert.Equal(new[] { a }, File.ReadAllLines(Recent));
+			Assert.Equal(new[] { a }.Concat(old.Take(9)), File.ReadAllLines(Recent));
 
 			Editor.Text = "class B {}";
 			Click("mnuSave");
@@ -133,7 +143,21 @@ namespace Dalvalor.Tests
 			Answer(DialogResult.No, () => Click("mnuSaveAs"), b);
 			Assert.Equal(b, Editor.FileName);
 			Assert.Equal("class B {}", File.ReadAllText(b));
-			Assert.Equal(new[] { b, a }, File.ReadAllLines(Recent));
+			Assert.Equal(new[] { b, a }.Concat(old.Take(8)), File.ReadAllLines(Recent));
+
+			string shown = Answer(DialogResult.OK, () => Click("mnuSaveAs"), Path.Combine(folder, new string('x', 300)));
+			Assert.Equal("ファイルを保存できませんでした", shown);
+		}
+
+		[Fact]
+		public void ClosingWithUnsavedChangesStaysOpenWhenTheSaveFails()
+		{
+			Editor.Text = "changed";
+			Editor.FileName = Path.Combine(folder, "gone", "a.txt");
+			var closing = new System.ComponentModel.CancelEventArgs();
+			Assert.Equal("ファイルを保存できませんでした", Answer(DialogResult.Yes, () => Handler("frmFirstEditor_Closing", main, closing)));
+			Assert.True(closing.Cancel);
+			Assert.Equal("changed", Editor.Text);
 		}
 
 		[Fact]
@@ -160,6 +184,15 @@ namespace Dalvalor.Tests
 			reopen.MenuItems[1].PerformClick();
 			Assert.Equal("b", Editor.Text);
 			Assert.Equal(new[] { b, a }, File.ReadAllLines(Recent));
+
+			// A failed save offered before the other file is opened keeps the changes.
+			Editor.Text = "changed";
+			Editor.FileName = Path.Combine(folder, "gone", "b.txt");
+			Assert.Equal("保存できませんでした", Answer(DialogResult.Yes, () => reopen.MenuItems[1].PerformClick()));
+			Assert.Equal("changed", Editor.Text);
+			Editor.FileName = "";
+			Assert.Equal("保存できませんでした", Answer(DialogResult.Yes, () => reopen.MenuItems[1].PerformClick(), Path.Combine(folder, new string('x', 300))));
+			Assert.Equal("changed", Editor.Text);
 
 			Popup("mnuFile");
 			Answer(DialogResult.Yes, () => reopen.MenuItems[3].PerformClick());
@@ -493,6 +526,12 @@ namespace Dalvalor.Tests
 			Handler("ViModeKeyPress", Editor, press);
 			Assert.Equal(Keys.Down | Keys.Shift, down.kea.KeyData);
 			Assert.Equal('\0', press.kpea.KeyChar);
+
+			// Chosen twice, vi mode still ends with one switch back to normal.
+			Click("mnuModeVi");
+			main.KeyState = KeyStates.Normal;
+			Delegate keyDown = (Delegate)typeof(Dalvalor.LorlaTra.LorlaTra).GetField("EditorKeyDown2", Private).GetValue(Editor);
+			Assert.DoesNotContain(keyDown?.GetInvocationList() ?? new Delegate[0], d => d.Method.Name == "ViModeKeyDown");
 		}
 
 		[Fact]
