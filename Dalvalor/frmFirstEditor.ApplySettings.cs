@@ -982,6 +982,7 @@ namespace Dalvalor
             }
             catch (Exception)
             {
+                MessageBox.Show("ファイルを保存できませんでした");
             }
         }
 

@@ -163,7 +163,11 @@ namespace Dalvalor.Tests
 		[Fact]
 		public void NewFileOffersToSaveThenStartsEmpty()
 		{
+			// A save that fails says so, and the text stays.
 			Editor.Text = "changed";
+			Assert.Equal("ファイルを保存できませんでした", Answer(DialogResult.Yes, () => Press("tbbNew"), Path.Combine(folder, new string('x', 300))));
+			Assert.Equal("changed", Editor.Text);
+
 			Click("mnuReadOnly");
 			Answer(DialogResult.No, () => Press("tbbNew"));
 			Assert.Equal("", Editor.Text);
