@@ -489,16 +489,15 @@ public class Form1 : Form
             {
                 DoKeyMacro(sLine);
             }
-            DoKeyMacro("");
         }
         catch (System.Exception ex)
         {
-            //再生用の呼び出し先も解除します
-            DoKeyMacro("");
             MessageBox.Show(this, "エラーが発生しました", "キーマクロ");
         }
         finally
         {
+            //途中で失敗しても再生用の呼び出し先を解除します
+            DoKeyMacro("");
             sr.Close();
         }
     }

@@ -305,10 +305,7 @@ class EditorFileState : Form {
 		}
 		if ( checkRegex.Checked ) {
 			fin_options |= FindOption.RegularExpression;
-			try {
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
-			} catch (Exception ex) {
-				MessageBox.Show( this, ex.Message, "1Editor" );
+			if ( !IsValidRegex () ) {
 				return;
 			}
 		}
@@ -374,6 +371,17 @@ class EditorFileState : Form {
 	}
 	#endregion
 
+	// A search text that is no regular expression shows its error, and the button does nothing.
+	private bool IsValidRegex () {
+		try {
+			System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
+		} catch (Exception ex) {
+			MessageBox.Show( this, ex.Message, "1Editor" );
+			return false;
+		}
+		return true;
+	}
+
 	private void btnReplace_Click ( object sender, EventArgs e ) {
 		if ( combSearchSTR.Text =="" ) {
 			return;
@@ -393,10 +401,7 @@ class EditorFileState : Form {
 		}
 		if ( checkRegex.Checked ) {
 			fin_options |= FindOption.RegularExpression;
-			try {
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
-			} catch (Exception ex) {
-				MessageBox.Show( this, ex.Message, "1Editor" );
+			if ( !IsValidRegex () ) {
 				return;
 			}
 		}
@@ -442,10 +447,7 @@ class EditorFileState : Form {
 		}
 		if ( checkRegex.Checked ) {
 			fin_options |= FindOption.RegularExpression;
-			try {
-				System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex ( combSearchSTR.Text );
-			} catch (Exception ex) {
-				MessageBox.Show( this, ex.Message, "1Editor" );
+			if ( !IsValidRegex () ) {
 				return;
 			}
 		}
