@@ -217,7 +217,6 @@ namespace Dalvalor.Tests
 			Form keys = Application.OpenForms.Cast<Form>().Single(f => f.Name == "Form1");
 			Control typing = (Control)Field(main.EditorComp, "MainEditor");
 			MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-
 			MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
 
 			((Button)keys.Controls["buttonStart"]).PerformClick();
@@ -243,9 +242,7 @@ namespace Dalvalor.Tests
 			var choose = new Timer { Interval = 100 };
 			choose.Tick += (s, e) =>
 			{
-				if (!((Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).Visible) return;
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).Text = file;
-				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open)).PerformClick();
+				if (ShownDialogs.FormOf(open).Visible) ShownDialogs.ChooseFile(open, file);
 			};
 			choose.Start();
 			try { Run(() => ((Button)keys.Controls["buttonRunFromFile"]).PerformClick()); }

@@ -95,7 +95,7 @@ namespace Dalvalor.Tests
 		}
 
 		// While the action runs, message boxes get the answer, and the form's file dialogs get the
-		// file name and their OK button (Mono's own dialog controls). Returns the last message.
+		// file name and their OK button. Returns the last message.
 		string Answer(DialogResult answer, Action action, string file = null)
 		{
 			string shown = null;
@@ -105,15 +105,14 @@ namespace Dalvalor.Tests
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
 				{
 					FileDialog dialog = new FileDialog[] { Get<OpenFileDialog>("openFileDialog1"), Get<SaveFileDialog>("saveFileDialog1") }
-						.FirstOrDefault(d => typeof(CommonDialog).GetField("form", Private).GetValue(d) == f);
+						.FirstOrDefault(d => ShownDialogs.FormOf(d) == f);
 					if (dialog == null)
 					{
 						shown = (string)f.GetType().GetField("msgbox_text", Private)?.GetValue(f) ?? shown;
 						f.DialogResult = answer;
 						continue;
 					}
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = file;
-					((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+					ShownDialogs.ChooseFile(dialog, file);
 				}
 			};
 			timer.Start();

@@ -23,6 +23,19 @@ namespace Dalvalor.Tests
 			timer.Start();
 		}
 
+		// Mono shows a file dialog as a form of its own (CommonDialog.form) with its own controls.
+		public static Form FormOf(CommonDialog dialog)
+		{
+			return (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+		}
+
+		// Types the file name into a shown file dialog and presses its OK button.
+		public static void ChooseFile(FileDialog dialog, string file)
+		{
+			((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+			((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+		}
+
 		// Runs the action while a timer answers the first message box with the given result and
 		// returns its text (Mono shows MessageBox as a form of its own, MessageBoxForm, with the
 		// text in msgbox_text).
